@@ -1,0 +1,987 @@
+using System;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Media;
+
+namespace Chasing_Styx
+{
+    partial class BossHandler
+    {
+        ///////////
+        //Methods
+        //Draws and animates the boss
+        public void DrawBoss(SpriteBatch spriteBatch, Camera camera, EventHandler eventHandler, MainAction mainAction)
+        {
+            Rectangle bossSheetPos1;
+            Rectangle bossSheetPos2;
+
+            for(int i=0; i<=totalBosses; i++)
+            {
+                bossSheetPos1 = new Rectangle(0, 0, 0, 0);
+                bossSheetPos2 = new Rectangle(0, 0, 0, 0);
+
+                //Tutorial Slime
+                if (currentBoss == 0)
+                {
+                    bossSheetPos1 = new Rectangle(0, 0, 1, 1);
+                    bossSheetPos2 = new Rectangle(1, 1, 1, 1);
+                    spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White);
+                    spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White);
+                }
+
+                //Slime King
+                if (currentBoss == 1)
+                {
+                    if (bossDecayTime[i] > 0)
+                    {
+                        if (bossDecayTime[i] > 30)
+                        {
+                            if(bossActionType[i] == 0)
+                            {
+                                if(i == 0 && bossActionCounter[i] < 105)
+                                    bossSheetPos1 = new Rectangle(93 * 4, 54 * 0, 93, 54);
+                                else if (i == 0 && bossActionCounter[i] < 120)
+                                    bossSheetPos1 = new Rectangle(93 * 3, 54 * 0, 93, 54);
+                                else if(i == 1)
+                                {
+                                    if (eventHandler.currentLevel == 7 && bossActionCounter[1] < 70)
+                                        bossSheetPos1 = new Rectangle(93 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 15) / 15), 54 * i, 93, 44);
+                                    else
+                                        bossSheetPos1 = new Rectangle(93 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 15) / 15), 54 * i, 93, 54);
+                                }
+                            }
+                            else if(bossActionType[i] == 9)
+                                bossSheetPos1 = new Rectangle(93 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 15) / 15), (54 * i) + (54 * 2 * bossHitIndicator[i]) , 93, 54);
+                            else if(bossActionType[i] == 10)
+                                bossSheetPos1 = new Rectangle(93 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 15) / 15), (54 * ((bossDirection[i] - 2) / 4)) + (54 * 2 * bossHitIndicator[i]), 93, 54);
+                            else if (bossActionType[i] == 1 || bossActionType[i] == 2)
+                                bossSheetPos1 = new Rectangle(93 * 4 + 93 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10), (54 * i) + (54 * 2 * bossHitIndicator[i]), 93, 54);
+                            else if (bossActionType[i] == 11)
+                                bossSheetPos1 = new Rectangle(93 * 4 + 93 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10), (54 * ((bossDirection[i] - 2) / 4)) + (54 * 2 * bossHitIndicator[i]), 93, 54);
+                            else if(bossActionType[i] == 3)
+                            {
+                                if (bossActionCounter[i] < 20)
+                                    bossSheetPos1 = new Rectangle(93 * 8, (54 * i) + (54 * 2 * bossHitIndicator[i]), 93, 54);
+                                else if (bossActionCounter[i] < 50)
+                                    bossSheetPos1 = new Rectangle(93 * 4, (54 * i) + (54 * 2 * bossHitIndicator[i]), 93, 54);
+                                else
+                                    bossSheetPos1 = new Rectangle(93 * 4 + (93 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10)), (54 * i) + (54 * 2 * bossHitIndicator[i]), 93, 54);
+                            }
+                            else if (bossActionType[i] == 4)
+                                bossSheetPos1 = new Rectangle(0, (54 * i) + (54 * 2 * bossHitIndicator[i]), 93, 54);
+                            if (i==1 && eventHandler.currentLevel == 7 && bossActionType[i] == 0 && bossActionCounter[1] < 70)
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 372, 176);
+                            else
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 372, 216);
+                            spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White);
+                        }
+
+                        if (bossHealth[i] <= 0)
+                        {
+                            if (bossDecayTime[i] <= 27)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX + 30, bossPosY[i] - camera.distanceScrolledY + 30, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 47 && bossDecayTime[i] >= 20)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX + 80, bossPosY[i] - camera.distanceScrolledY - 30, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 67 && bossDecayTime[i] >= 40)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY + 50, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 87 && bossDecayTime[i] >= 60)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX + 100, bossPosY[i] - camera.distanceScrolledY - 10, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 107 && bossDecayTime[i] >= 80)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX + 50, bossPosY[i] - camera.distanceScrolledY + 20, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+                        }
+                    }
+                }
+
+                //Summoner
+                else if (currentBoss == 2)
+                {
+
+                    if (bossDecayTime[i] > 0)
+                    {
+                        if (bossDecayTime[i] > 30 && (bossActionType[i] > 0 && bossActionType[i] < 100 || bossActionCounter[i]%2 == 0))
+                        {
+                            if(bossActionType[i]%100 == 2)
+                            {
+                                if(realSummoner != 0)
+                                {
+                                    bossSheetPos1 = new Rectangle(85 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10), 188 * bossHitIndicator[i], 85, 94);
+                                    bossSheetPos2 = new Rectangle(596 - camera.distanceScrolledX, 672 - camera.distanceScrolledY, (int)(85 * 3.0), (int)(94 * 3.0));
+                                    spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White);
+                                }
+
+                                if (realSummoner != 1)
+                                {
+                                    bossSheetPos1 = new Rectangle(85 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10), 188 * bossHitIndicator[i], 85, 94);
+                                    bossSheetPos2 = new Rectangle(596 - camera.distanceScrolledX, 1152 - camera.distanceScrolledY, (int)(85 * 3.0), (int)(94 * 3.0));
+                                    spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White);
+                                }
+
+                                if (realSummoner != 2)
+                                {
+                                    bossSheetPos1 = new Rectangle(85 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10), 94 + (188 * bossHitIndicator[i]), 85, 94);
+                                    bossSheetPos2 = new Rectangle(1556 - camera.distanceScrolledX, 672 - camera.distanceScrolledY, (int)(85 * 3.0), (int)(94 * 3.0));
+                                    spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White);
+                                }
+
+                                if (realSummoner != 3)
+                                {
+                                    bossSheetPos1 = new Rectangle(85 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10), 94 + (188 * bossHitIndicator[i]), 85, 94);
+                                    bossSheetPos2 = new Rectangle(1556 - camera.distanceScrolledX, 1152 - camera.distanceScrolledY, (int)(85 * 3.0), (int)(94 * 3.0));
+                                    spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White);
+                                }
+                            }
+                            bossSheetPos1 = new Rectangle(85 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10), (94 * ((bossOrientation[i] - 2) / 4)) + (188 * bossHitIndicator[i]), 85, 94);
+                            bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, (int)(85 * 3.0), (int)(94 * 3.0));
+                            spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White);
+                        }
+
+                        if (bossHealth[i] <= 0)
+                        {
+                            if (bossDecayTime[i] <= 27)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY + 100, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 47 && bossDecayTime[i] >= 20)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX - 50, bossPosY[i] - camera.distanceScrolledY, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 67 && bossDecayTime[i] >= 40)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX + 50, bossPosY[i] - camera.distanceScrolledY + 50, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 87 && bossDecayTime[i] >= 60)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX - 75, bossPosY[i] - camera.distanceScrolledY, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 107 && bossDecayTime[i] >= 80)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX + 75, bossPosY[i] - camera.distanceScrolledY + 100, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+                        }
+
+                    }
+                }
+
+                //Plaguebringer
+                else if (currentBoss == 3)
+                {
+                    if (bossDecayTime[i] > 0)
+                    {
+                        if (bossDecayTime[i] > 30)
+                        {
+                            if ((bossActionType[i] % 10 == 0 || bossActionType[i] % 10 == 1 || bossActionType[i] % 10 == 4) && ((bossOrientation[i] == 2 && bossPosX[i] > 1592 && bossPosX[i] < 1613) || (bossOrientation[i] == 6 && bossPosX[i] < 587)))
+                                bossSheetPos1 = new Rectangle(57 * 3, 1832 + (88 * bossHitIndicator[i]), 57, 88);
+                            else if ((bossActionType[i] % 10 == 0 || bossActionType[i] % 10 == 1 || bossActionType[i] % 10 == 4) && ((bossOrientation[i] == 2 && bossPosX[i] > 1612 && bossPosX[i] < 1623) || (bossOrientation[i] == 6 && bossPosX[i] < 597)))
+                                bossSheetPos1 = new Rectangle(57 * 4, 1832 + (88 * bossHitIndicator[i]), 57, 88);
+                            else if ((bossActionType[i] % 10 == 0 || bossActionType[i] % 10 == 1 || bossActionType[i] % 10 == 4) && ((bossOrientation[i] == 2 && bossPosX[i] > 1622) || (bossOrientation[i] == 6 && bossPosX[i] < 617)))
+                                bossSheetPos1 = new Rectangle(57 * 1, 1832 + (88 * bossHitIndicator[i]), 57, 88);
+                            else if(bossActionType[i] == 2 || bossActionType[i] == 3)
+                            {
+                                bossSheetPos1 = new Rectangle(480 + (57 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10)), 1344 + ((88 * 2) * ((bossOrientation[i] - 2) / 4)) + ((88 * 4) * bossHitIndicator[i]), 57, 88);
+                            }
+                            else
+                            {
+                                bossSheetPos1 = new Rectangle(480 + (57 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10)), 1256 + ((88 * 2) * ((bossOrientation[i] - 2) / 4)) + ((88 * 4) * bossHitIndicator[i]), 57, 88);
+                            }
+                            bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 171, 264);
+                            spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White);
+                        }
+                        if (bossHealth[i] <= 0)
+                        {
+                            if (bossDecayTime[i] <= 27)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY + 70, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 47 && bossDecayTime[i] >= 20)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX - 50, bossPosY[i] - camera.distanceScrolledY - 30, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 67 && bossDecayTime[i] >= 40)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX + 20, bossPosY[i] - camera.distanceScrolledY + 20, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 87 && bossDecayTime[i] >= 60)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX - 75, bossPosY[i] - camera.distanceScrolledY, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 107 && bossDecayTime[i] >= 80)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY + 30, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+                        }
+                    }
+                }
+
+                //Oncus
+                else if (currentBoss == 4)
+                {
+                    if (bossDecayTime[i] > 0)
+                    {
+                        if (bossDecayTime[i] > 30)
+                        {
+                            int[] outerTentacleTemp = { bossPosY[0], tentaclePosY[0] + 60, tentaclePosY[1] + 60, tentaclePosY[2] + 60, tentaclePosY[3] + 60 };
+                            int[] tentacleOrder = { 0, 1, 2, 3, 4 };
+
+                            Array.Sort(outerTentacleTemp, tentacleOrder);
+
+                            for (int p = 0; p < 5; p++)
+                            {
+                                if (tentacleOrder[p] == 0)
+                                {
+                                    //bossType
+                                    if (bossActionType[i] > 0 && bossActionType[i] < 9)
+                                    {
+                                        bossSheetPos1 = new Rectangle(160 + (80 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10)), (520 + (140 * bossHitIndicator[i])), 80, 70);
+                                        bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 240, 210);
+                                        spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White);
+                                    }
+
+                                    //bossTentacle
+                                    else if (bossActionType[i] > 100 && bossActionType[i] < 200)
+                                    {
+                                        bossSheetPos1 = new Rectangle(80 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 3) / 3), 50 * 9, 80, 70);
+                                        bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 240, 210);
+                                        spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White);
+                                    }
+
+                                    //bossTentaclePlacement
+                                    else if (bossActionType[i] > 200)
+                                    {
+                                        bossSheetPos1 = new Rectangle(80 * 11 - (80 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 3) / 3)), 50 * 9, 80, 70);
+                                        bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 240, 210);
+                                        spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White);
+                                    }
+                                }
+                                else
+                                {
+                                    //tentaclesType1
+                                    if (bossActionType[i] > 0 && bossActionType[i] < 9)
+                                    {
+                                        bossSheetPos1 = new Rectangle(25 * 13 + (25 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 6) / 6)), (730 + (90 * bossHitIndicator[i])), 25, 90);
+                                        bossSheetPos2 = new Rectangle(tentaclePosX[tentacleOrder[p]-1] - camera.distanceScrolledX, tentaclePosY[tentacleOrder[p]-1] - camera.distanceScrolledY, 75, 270);
+                                        spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White);
+                                    }
+                                    //tentaclesType2
+                                    else if (bossActionType[i] > 100 && bossActionType[i] < 200)
+                                    {
+                                        bossSheetPos1 = new Rectangle(25 + (25 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 3) / 3)), 730, 25, 90);
+                                        bossSheetPos2 = new Rectangle(tentaclePosX[tentacleOrder[p]-1] - camera.distanceScrolledX, tentaclePosY[tentacleOrder[p]-1] - camera.distanceScrolledY, 75, 270);
+                                        spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White);
+                                    }
+                                    //tentaclesAction
+                                    else if (bossActionType[i] > 200)
+                                    {
+                                        bossSheetPos1 = new Rectangle(25 * 12 - (25 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 3) / 3)), 730, 25, 90);
+                                        bossSheetPos2 = new Rectangle(tentaclePosX[tentacleOrder[p]-1] - camera.distanceScrolledX, tentaclePosY[tentacleOrder[p]-1] - camera.distanceScrolledY, 75, 270);
+                                        spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White);
+                                    }
+                                }
+                            }
+                        }
+
+                        if (bossHealth[0] <= 0)
+                        {
+                            if (bossDecayTime[i] <= 27)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX + 20, bossPosY[i] - camera.distanceScrolledY + 20, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 47 && bossDecayTime[i] >= 20)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX - 30, bossPosY[i] - camera.distanceScrolledY - 20, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 67 && bossDecayTime[i] >= 40)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX + 5, bossPosY[i] - camera.distanceScrolledY - 40, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            } 
+
+                            if (bossDecayTime[i] <= 87 && bossDecayTime[i] >= 60)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX - 50, bossPosY[i] - camera.distanceScrolledY, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 107 && bossDecayTime[i] >= 80)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX + 20, bossPosY[i] - camera.distanceScrolledY + 20, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            for (int j = 0; j <= 3; j++)
+                            {
+                                if (bossDecayTime[i] <= 27)
+                                {
+                                    bossSheetPos1 = new Rectangle(890 + (57 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3)), 1846, 57, 57);
+                                    bossSheetPos2 = new Rectangle(tentaclePosX[j] - camera.distanceScrolledX + 20, (int)tentaclePosY[j] - camera.distanceScrolledY + 40, 171, 171);
+                                    spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                                }
+
+                                if (bossDecayTime[i] <= 47 && bossDecayTime[i] >= 20)
+                                {
+                                    bossSheetPos1 = new Rectangle(890 + (57 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3)), 1846, 57, 57);
+                                    bossSheetPos2 = new Rectangle(tentaclePosX[j] - camera.distanceScrolledX - 30, (int)tentaclePosY[j] - camera.distanceScrolledY + 80, 171, 171);
+                                    spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                                }
+
+                                if (bossDecayTime[i] <= 67 && bossDecayTime[i] >= 40)
+                                {
+                                    bossSheetPos1 = new Rectangle(890 + (57 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3)), 1846, 57, 57);
+                                    bossSheetPos2 = new Rectangle(tentaclePosX[j] - camera.distanceScrolledX + 5, (int)tentaclePosY[j] - camera.distanceScrolledY + 150, 171, 171);
+                                    spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                                }
+
+                                if (bossDecayTime[i] <= 87 && bossDecayTime[i] >= 60)
+                                {
+                                    bossSheetPos1 = new Rectangle(890 + (57 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3)), 1846, 57, 57);
+                                    bossSheetPos2 = new Rectangle(tentaclePosX[j] - camera.distanceScrolledX - 50, (int)tentaclePosY[j] - camera.distanceScrolledY + 100, 171, 171);
+                                    spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                                }
+
+                                if (bossDecayTime[i] <= 107 && bossDecayTime[i] >= 80)
+                                {
+                                    bossSheetPos1 = new Rectangle(890 + (57 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3)), 1846, 57, 57);
+                                    bossSheetPos2 = new Rectangle(tentaclePosX[j] - camera.distanceScrolledX + 20, (int)tentaclePosY[j] - camera.distanceScrolledY + 60, 171, 171);
+                                    spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                                }
+                            }
+                        }
+                    }
+                }
+
+                //Hades
+                else if (currentBoss == 5)
+                {
+                    if (bossDecayTime[i] > 0)
+                    {
+                        if (bossDecayTime[i] > 30)
+                        {
+                            int dashSpriteCounter;
+                            //Hades Dash
+                            if (darkDash > 10 && darkDash < 30)
+                            {
+                                dashSpriteCounter = 4;
+                                if (bossOrientation[i] % 2 == 1)
+                                    dashSpriteCounter = 7;
+                                for (int j = 1; j <= dashSpriteCounter; j++)
+                                {
+                                    bossSheetPos1 = new Rectangle(45 * 16 + 32 * bossOrientation[i], 8 * 35, 32, 32);
+                                    if (bossOrientation[i] == 0)
+                                        bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] + j * 96 - camera.distanceScrolledY, 96, 96);
+                                    else if (bossOrientation[i] == 1)
+                                        bossSheetPos2 = new Rectangle(bossPosX[i] - j * 48 - camera.distanceScrolledX, bossPosY[i] + j * 48 - camera.distanceScrolledY, 96, 96);
+                                    else if (bossOrientation[i] == 2)
+                                        bossSheetPos2 = new Rectangle(bossPosX[i] - j * 96 - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 96, 96);
+                                    else if (bossOrientation[i] == 3)
+                                        bossSheetPos2 = new Rectangle(bossPosX[i] - j * 48 - camera.distanceScrolledX, bossPosY[i] - j * 48 - camera.distanceScrolledY, 96, 96);
+                                    else if (bossOrientation[i] == 4)
+                                        bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - j * 96 - camera.distanceScrolledY, 96, 96);
+                                    else if (bossOrientation[i] == 5)
+                                        bossSheetPos2 = new Rectangle(bossPosX[i] + j * 48 - camera.distanceScrolledX, bossPosY[i] - j * 48 - camera.distanceScrolledY, 96, 96);
+                                    else if (bossOrientation[i] == 6)
+                                        bossSheetPos2 = new Rectangle(bossPosX[i] + j * 96 - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 96, 96);
+                                    else if (bossOrientation[i] == 7)
+                                        bossSheetPos2 = new Rectangle(bossPosX[i] + j * 48 - camera.distanceScrolledX, bossPosY[i] + j * 48 - camera.distanceScrolledY, 96, 96);
+                                    spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White);
+                                }
+                                if (darkDash > 10)
+                                {
+                                    if (darkDash > 20)
+                                        bossSheetPos1 = new Rectangle(700, 8 * 35, 20, 32);
+                                    else
+                                        bossSheetPos1 = new Rectangle(680, 8 * 35, 20, 32);
+                                    if (bossOrientation[i] == 0)
+                                        bossSheetPos2 = new Rectangle((int)(bossPosX[i] + 18 - camera.distanceScrolledX), bossPosY[i] + 384 - camera.distanceScrolledY, 60, 96);
+                                    else if (bossOrientation[i] == 1)
+                                        bossSheetPos2 = new Rectangle((int)(bossPosX[i] + 18 - 384 - camera.distanceScrolledX), bossPosY[i] + 384 - camera.distanceScrolledY, 60, 96);
+                                    else if (bossOrientation[i] == 2)
+                                        bossSheetPos2 = new Rectangle((int)(bossPosX[i] + 18 - 384 - camera.distanceScrolledX), bossPosY[i] - camera.distanceScrolledY, 60, 96);
+                                    else if (bossOrientation[i] == 3)
+                                        bossSheetPos2 = new Rectangle((int)(bossPosX[i] + 18 - 384 - camera.distanceScrolledX), bossPosY[i] - 384 - camera.distanceScrolledY, 60, 96);
+                                    else if (bossOrientation[i] == 4)
+                                        bossSheetPos2 = new Rectangle((int)(bossPosX[i] + 18 - camera.distanceScrolledX), bossPosY[i] - 384 - camera.distanceScrolledY, 60, 96);
+                                    else if (bossOrientation[i] == 5)
+                                        bossSheetPos2 = new Rectangle((int)(bossPosX[i] + 18 + 384 - camera.distanceScrolledX), bossPosY[i] - 384 - camera.distanceScrolledY, 60, 96);
+                                    else if (bossOrientation[i] == 6)
+                                        bossSheetPos2 = new Rectangle((int)(bossPosX[i] + 18 + 384 - camera.distanceScrolledX), bossPosY[i] - camera.distanceScrolledY, 60, 96);
+                                    else if (bossOrientation[i] == 7)
+                                        bossSheetPos2 = new Rectangle((int)(bossPosX[i] + 18 + 384 - camera.distanceScrolledX), bossPosY[i] + 384 - camera.distanceScrolledY, 60, 96);
+                                    spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White);
+                                }
+                            }
+
+                            //Hades Standard
+                            int startPosRow = 0, startPosColumn = 0;
+                            if (bossHitIndicator[i] == 1)
+                                startPosColumn += 18 * 16;
+                            if (darkCerberusAttack)
+                                startPosRow += 14 * 16;
+                            if (darkWalk)
+                                startPosRow += 32 + 32 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 5) / 5);
+                            if (darkDash > 20)
+                                startPosRow = 32;
+                            else if (darkDash > 0)
+                                startPosRow = 0;
+
+                            if (bossActionType[i] == 0 && eventHandler.currentLevel == 5)
+                            {
+                                if (bossActionCounter[i] < 150 && bossActionCounter[i] % 2 == 0)
+                                    bossSheetPos1 = new Rectangle(0, 1384, 32, 32);
+                                else if (bossActionCounter[i] >= 150)
+                                    bossSheetPos1 = new Rectangle(32 * 7, 1384, 32, 32);
+                            }
+                            else if (bossActionType[i] == 0 && eventHandler.currentLevel == 7)
+                            {
+                                if (bossActionCounter[i] < 144)
+                                    bossSheetPos1 = new Rectangle(startPosRow, 1256 + startPosColumn + 32 * bossOrientation[i], 32, 22);
+                                else if (bossActionCounter[i] < 264)
+                                    bossSheetPos1 = new Rectangle(startPosRow, 1256 + startPosColumn + 32 * bossOrientation[i], 32, 32);
+                                else if (bossActionCounter[i] >= 264)
+                                    bossSheetPos1 = new Rectangle(32 * 7, 1384, 32, 32);
+                            }
+                            else if (bossHealth[i] <= 0)
+                                bossSheetPos1 = new Rectangle(32 * 1, 1512, 32, 32);
+                            else
+                                bossSheetPos1 = new Rectangle(startPosRow, 1256 + startPosColumn + 32 * bossOrientation[i], 32, 32);
+
+                            if(eventHandler.currentLevel == 7 && bossActionType[i] == 0 && bossActionCounter[i] < 144)
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, (int)(3.0 * 32), (int)(3 * 22.0));
+                            else
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, (int)(3 * 32.0), (int)(3 * 32.0));
+                            spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White);
+                        }
+                        if (bossHealth[i] <= 0)
+                        {
+                            if (bossDecayTime[i] <= 27)
+                            {
+                                bossSheetPos1 = new Rectangle(890 + (57 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3)), 1846, 57, 57);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX - 60, bossPosY[i] - camera.distanceScrolledY - 90, 171, 171);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 47 && bossDecayTime[i] >= 20)
+                            {
+                                bossSheetPos1 = new Rectangle(890 + (57 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3)), 1846, 57, 57);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX - 100, bossPosY[i] - camera.distanceScrolledY - 50, 171, 171);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 67 && bossDecayTime[i] >= 40)
+                            {
+                                bossSheetPos1 = new Rectangle(890 + (57 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3)), 1846, 57, 57);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX - 30, bossPosY[i] - camera.distanceScrolledY - 70, 171, 171);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 87 && bossDecayTime[i] >= 60)
+                            {
+                                bossSheetPos1 = new Rectangle(890 + (57 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3)), 1846, 57, 57);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX - 50, bossPosY[i] - camera.distanceScrolledY - 40, 171, 171);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 107 && bossDecayTime[i] >= 80)
+                            {
+                                bossSheetPos1 = new Rectangle(890 + (57 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3)), 1846, 57, 57);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX - 80, bossPosY[i] - camera.distanceScrolledY - 60, 171, 171);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+                        }
+                    }
+                }
+
+                //Mysterious Girl
+                else if (currentBoss == 6)
+                {
+                    if (bossDecayTime[i] > 0)
+                    {
+                        if (bossDecayTime[i] > 30)
+                        {
+                            if (bossActionType[i] == 0)
+                            {
+                                if (bossAnimationCounter[i] < 10)
+                                {
+                                    bossSheetPos1 = new Rectangle(784, 216, 98, 117);
+                                    bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 294, 351);
+                                    spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White*.2f);
+                                }
+                                else if (bossAnimationCounter[i] < 20)
+                                {
+                                    bossSheetPos1 = new Rectangle(784, 216, 98, 117);
+                                    bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 294, 351);
+                                    spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White*.4f);
+                                }
+                                else if (bossAnimationCounter[i] < 30)
+                                {
+                                    bossSheetPos1 = new Rectangle(784, 216, 98, 117);
+                                    bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 294, 351);
+                                    spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White*.6f);
+                                }
+                                else if (bossAnimationCounter[i] < 40)
+                                {
+                                    bossSheetPos1 = new Rectangle(784, 216, 98, 117);
+                                    bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 294, 351);
+                                    spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White*.8f);
+                                }
+                                else if (bossAnimationCounter[i] < 180)
+                                {
+                                    bossSheetPos1 = new Rectangle(784, 216, 98, 117);
+                                    bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 294, 351);
+                                    spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White);
+                                }
+                                else if (bossAnimationCounter[i] < 190)
+                                {
+                                    bossSheetPos1 = new Rectangle(392, 216, 98, 117);
+                                    bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 294, 351);
+                                    spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White * .2f);
+                                }
+                                else if (bossAnimationCounter[i] < 200)
+                                {
+                                    bossSheetPos1 = new Rectangle(392, 216, 98, 117);
+                                    bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 294, 351);
+                                    spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White * .4f);
+                                }
+                                else if (bossAnimationCounter[i] < 210)
+                                {
+                                    bossSheetPos1 = new Rectangle(392, 216, 98, 117);
+                                    bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 294, 351);
+                                    spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White * .6f);
+                                }
+                                else if (bossAnimationCounter[i] < 220)
+                                {
+                                    bossSheetPos1 = new Rectangle(392, 216, 98, 117);
+                                    bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 294, 351);
+                                    spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White * .8f);
+                                    
+                                }
+                                else
+                                {
+                                    bossSheetPos1 = new Rectangle(392, 216, 98, 117);
+                                    bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 294, 351);
+                                    spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White);
+
+                                }
+                            }
+
+                            else if (bossActionType[i] >= 10 || bossHealth[i] < bossHealthTable[mainAction.totalPlayer - 1, 6]/2)
+                            {
+                                bossSheetPos1 = new Rectangle(98 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 5) / 5), 216 + 117 * bossHitIndicator[i], 98, 117);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 294, 351);
+                                spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            //Points before phase 2 and phase 2 general attacks
+                            else if (bossActionType[i] > 0 && bossActionType[i] < 10)
+                            {
+                                bossSheetPos1 = new Rectangle(98 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10), 216 + 117 * bossHitIndicator[i], 98, 117);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 294, 351);
+                                spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+                        }
+
+                        if (bossHealth[i] <= 0)
+                        {
+                            if (bossDecayTime[i] <= 27)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY + 100, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 47 && bossDecayTime[i] >= 20)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX - 50, bossPosY[i] - camera.distanceScrolledY, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 67 && bossDecayTime[i] >= 40)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX + 50, bossPosY[i] - camera.distanceScrolledY + 50, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 87 && bossDecayTime[i] >= 60)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX - 75, bossPosY[i] - camera.distanceScrolledY, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 107 && bossDecayTime[i] >= 80)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX + 75, bossPosY[i] - camera.distanceScrolledY + 100, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+                        }
+                    }
+                }
+
+                //Cthulhu
+                else if (currentBoss == 7)
+                {
+                    if (bossDecayTime[i] > 0)
+                    {
+                        if (bossDecayTime[i] > 10)
+                        {
+                            float inkColorValue = 0;
+                            if (bossActionCounter[i]%100 < 10)
+                                inkColorValue = 0.3f;
+                            else if (bossActionCounter[i]%100 < 20 || bossActionCounter[i]%100 >= 90)
+                                inkColorValue = 0.4f;
+                            else if (bossActionCounter[i]%100 < 30 || bossActionCounter[i]%100 >= 80)
+                                inkColorValue = 0.5f;
+                            else if (bossActionCounter[i]%100 < 40 || bossActionCounter[i]%100 >= 70)
+                                inkColorValue = 0.6f;
+                            else if (bossActionCounter[i]%100 < 50 || bossActionCounter[i]%100 >= 60)
+                                inkColorValue = 0.7f;
+                            else if (bossActionCounter[i]%100 >= 50)
+                                inkColorValue = 0.8f;
+
+                            //Cthulhu Standing
+                            if (bossActionType[i] == 0 && bossActionCounter[i] < 240 && bossActionCounter[i]%2==0)
+                            {
+                                bossSheetPos1 = new Rectangle(85 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10), 94 * ((bossOrientation[i]-2)/4), 85, 94);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX + 36, bossPosY[i] - camera.distanceScrolledY + 27, 255, 282);
+                                spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            //Cthulhu Phases
+                            else if ((bossActionType[i] == 0 && bossActionCounter[i] >= 240) || ((bossActionType[i] > 0) && (bossActionType[i] < 100 || bossActionCounter[i] % 2 == 0)))
+                            {
+                                bossSheetPos1 = new Rectangle(122 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10), (376) + 220 * (bossHitIndicator[i]) + 110 * ((bossOrientation[i] - 2) / 4), 122, 110);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 366, 330);
+                                spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            //Cthulhu Attacks
+                            if ((bossActionType[i] < 90 && (bossActionType[i] % 10 == 1 || bossActionType[i] % 10 == 4 || bossActionType[i] % 10 == 5)) || bossActionType[i] == 94)
+                            {
+                                if (bossOrientation[i] == 2)
+                                {
+                                    bossSheetPos1 = new Rectangle(456 * 2, 1036, 3 * 6, 26);
+                                    bossSheetPos2 = new Rectangle(bossPosX[i] + 312 - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 3 * 3 * 6, 3 * 26);
+                                    spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White*inkColorValue);
+                                }
+                                else if (bossOrientation[i] == 6)
+                                {
+                                    bossSheetPos1 = new Rectangle(404 * 2, 1146, 3 * 6, 26);
+                                    bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 3 * 3 * 6, 3 * 26);
+                                    spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White * inkColorValue );
+                                }
+                            }
+                            //Vertical tenticle
+                            if ((bossActionType[i] < 90 && (bossActionType[i] % 10 == 2 || bossActionType[i] % 10 == 4 || bossActionType[i] % 10 == 6)) || bossActionType[i] == 95)
+                            {
+                                if (bossOrientation[i] == 2)
+                                {
+                                    bossSheetPos1 = new Rectangle(404 * 2, 1067, 30, 30);
+                                    bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] + 31*3 - camera.distanceScrolledY, 30 * 3, 30 * 3);
+                                    spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White*inkColorValue );
+                                }
+                                else if (bossOrientation[i] == 6)
+                                {
+                                    bossSheetPos1 = new Rectangle(450 * 2, 1177, 30, 30);
+                                    bossSheetPos2 = new Rectangle(bossPosX[i] + 276 - camera.distanceScrolledX, bossPosY[i] + 31 * 3 - camera.distanceScrolledY, 30 * 3, 30 * 3);
+                                    spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White*inkColorValue );
+                                }
+                            }
+                            //Small tenticle
+                            if ((bossActionType[i] < 90 && (bossActionType[i] % 10 == 3 || bossActionType[i] % 10 == 5 || bossActionType[i] % 10 == 6)) || bossActionType[i] == 96)
+                            {
+                                if (bossOrientation[i] == 2)
+                                {
+                                    bossSheetPos1 = new Rectangle(454 * 2, 1092, 10, 13);
+                                    bossSheetPos2 = new Rectangle(bossPosX[i] + 10 * 3 * 10 - camera.distanceScrolledX, bossPosY[i] + 56 * 3 - camera.distanceScrolledY, 10 * 3, 13 * 3);
+                                    spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White * inkColorValue);
+                                }
+                                else if (bossOrientation[i] == 6)
+                                {
+                                    bossSheetPos1 = new Rectangle(410 * 2, 1202, 10, 13);
+                                    bossSheetPos2 = new Rectangle(bossPosX[i] + 12 * 3 - camera.distanceScrolledX, bossPosY[i] + 56 * 3 - camera.distanceScrolledY, 10 * 3, 13 * 3);
+                                    spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White * inkColorValue);
+                                }
+                            }
+                            //Ink
+                            if (bossActionType[i] > 90 && bossActionType[i] < 100)
+                            {
+                                if (bossOrientation[i] == 2)
+                                {
+                                    bossSheetPos1 = new Rectangle(833, 1057, 11, 11);
+                                    bossSheetPos2 = new Rectangle(bossPosX[i] + 25 * 3 - camera.distanceScrolledX, bossPosY[i] + 21 * 3 - camera.distanceScrolledY, 11 * 3, 11 * 3);
+                                    spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White * inkColorValue);
+                                }
+                                else if (bossOrientation[i] == 6)
+                                {
+                                    bossSheetPos1 = new Rectangle(447 * 2, 1167, 11, 11);
+                                    bossSheetPos2 = new Rectangle(bossPosX[i] + 86 * 3 - camera.distanceScrolledX, bossPosY[i] + 21 * 3 - camera.distanceScrolledY, 11 * 3, 11 * 3);
+                                    spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White * inkColorValue);
+                                }
+                            }
+
+                        }
+
+                        if (bossHealth[i] <= 0)
+                        {
+                            if (bossDecayTime[i] <= 27)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX + 30, bossPosY[i] - camera.distanceScrolledY + 100, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 47 && bossDecayTime[i] >= 20)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX - 25, bossPosY[i] - camera.distanceScrolledY, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 67 && bossDecayTime[i] >= 40)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX + 75, bossPosY[i] - camera.distanceScrolledY + 50, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 87 && bossDecayTime[i] >= 60)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX - 50, bossPosY[i] - camera.distanceScrolledY, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 107 && bossDecayTime[i] >= 80)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX + 110, bossPosY[i] - camera.distanceScrolledY + 100, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+                        }
+                    }
+                }
+                
+                else if(currentBoss == 8)
+                {
+                    if (bossDecayTime[i] > 0)
+                    {
+                        if (bossDecayTime[i] > 30)
+                        {
+                            float thanatosOpacity = 0;
+                            bossSheetPos1 = new Rectangle(87 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10), 816 + 220 * (bossHitIndicator[i]) + 110 * ((bossOrientation[i] - 2) / 4), 87, 110);
+                            bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 261, 330);
+                            if (bossActionType[i] > 100)
+                            {
+                                if (bossActionType[i] > 200)
+                                {
+                                    if (bossActionCounter[i] < 10)
+                                        thanatosOpacity = 0.1f;
+                                    else if (bossActionCounter[i] > 9 && bossActionCounter[i] < 20)
+                                        thanatosOpacity = 0.3f;
+                                    else if (bossActionCounter[i] > 19 && bossActionCounter[i] < 30)
+                                        thanatosOpacity = 0.5f;
+                                    else if (bossActionCounter[i] > 29 && bossActionCounter[i] < 40)
+                                        thanatosOpacity = 0.7f;
+                                    else if (bossActionCounter[i] > 39 && bossActionCounter[i] < 50)
+                                        thanatosOpacity = 0.9f;
+                                }
+                                else
+                                {
+                                    if (bossActionCounter[i] < 10)
+                                        thanatosOpacity = 0.9f;
+                                    else if (bossActionCounter[i] > 9 && bossActionCounter[i] < 20)
+                                        thanatosOpacity = 0.7f;
+                                    else if (bossActionCounter[i] > 19 && bossActionCounter[i] < 30)
+                                        thanatosOpacity = 0.5f;
+                                    else if (bossActionCounter[i] > 29 && bossActionCounter[i] < 40)
+                                        thanatosOpacity = 0.3f;
+                                    else if (bossActionCounter[i] > 39 && bossActionCounter[i] < 50)
+                                        thanatosOpacity = 0.1f;
+                                }
+                            }
+                            else
+                                thanatosOpacity = 1;
+                            spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White * thanatosOpacity);
+
+                            if (bossActionType[i] % 100 > 20 && bossActionType[i] % 100 < 30)
+                            {
+                                if (thanatosDummies)
+                                {
+                                    if (bossActionType[i] != 21)
+                                    {
+                                        bossSheetPos1 = new Rectangle(87 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10), 816, 87, 110);
+                                        bossSheetPos2 = new Rectangle(768 - camera.distanceScrolledX, 768 - camera.distanceScrolledY, 261, 330);
+                                        spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White*thanatosOpacity);
+                                    }
+
+                                    if (bossActionType[i] != 22)
+                                    {
+                                        bossSheetPos1 = new Rectangle(87 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10), 926, 87, 110);
+                                        bossSheetPos2 = new Rectangle(1728 - camera.distanceScrolledX, 768 - camera.distanceScrolledY, 261, 330);
+                                        spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White * thanatosOpacity);
+                                    }
+
+                                    if (bossActionType[i] != 23)
+                                    {
+                                        bossSheetPos1 = new Rectangle(87 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10), 926, 87, 110);
+                                        bossSheetPos2 = new Rectangle(1728 - camera.distanceScrolledX, 1152 - camera.distanceScrolledY, 261, 330);
+                                        spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White * thanatosOpacity);
+                                    }
+
+                                    if (bossActionType[i] != 24)
+                                    {
+                                        bossSheetPos1 = new Rectangle(87 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10), 816, 87, 110);
+                                        bossSheetPos2 = new Rectangle(768 - camera.distanceScrolledX, 1152 - camera.distanceScrolledY, 261, 330);
+                                        spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White * thanatosOpacity);
+                                    }
+                                }
+                            }
+                        }
+
+                        if (bossHealth[i] <= 0)
+                        {
+                            if (bossDecayTime[i] <= 27)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY + 100, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 47 && bossDecayTime[i] >= 20)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX - 50, bossPosY[i] - camera.distanceScrolledY, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 67 && bossDecayTime[i] >= 40)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX + 50, bossPosY[i] - camera.distanceScrolledY + 50, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 87 && bossDecayTime[i] >= 60)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX - 75, bossPosY[i] - camera.distanceScrolledY, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+
+                            if (bossDecayTime[i] <= 107 && bossDecayTime[i] >= 80)
+                            {
+                                bossSheetPos1 = new Rectangle(89 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3), 1846, 89, 89);
+                                bossSheetPos2 = new Rectangle(bossPosX[i] - camera.distanceScrolledX + 75, bossPosY[i] - camera.distanceScrolledY + 100, 267, 267);
+                                spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
+                            }
+                        }
+                    }
+                }
+
+            }
+
+            //Special Credits Only Draw
+            if (eventHandler.gameCredits && eventHandler.levelTriggers[0] == 5)
+            {
+                bossSheetPos1 = new Rectangle(0, 0, 0, 0);
+                bossSheetPos2 = new Rectangle(0, 0, 0, 0);
+
+                bossSheetPos1 = new Rectangle(32, 8, 48, 46);
+                bossSheetPos2 = new Rectangle(100, 300, 192, 184);
+                spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White);
+
+                bossSheetPos1 = new Rectangle(392, 216, 98, 117);
+                bossSheetPos2 = new Rectangle(500, 300, 294, 351);
+                spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White);
+
+                bossSheetPos1 = new Rectangle(400, 520, 80, 70);
+                bossSheetPos2 = new Rectangle(930, 300, 240, 210);
+                spriteBatch.Draw(bossSheet, bossSheetPos2, bossSheetPos1, Color.White);
+            }
+
+            //Special Credits Only Draw
+            if (eventHandler.gameCredits && eventHandler.levelTriggers[0] == 6)
+            {
+                bossSheetPos1 = new Rectangle(0, 0, 0, 0);
+                bossSheetPos2 = new Rectangle(0, 0, 0, 0);
+
+                bossSheetPos1 = new Rectangle(480, 1256, 57, 88);
+                bossSheetPos2 = new Rectangle(80, 300, 171, 264);
+                spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White);
+
+                bossSheetPos1 = new Rectangle(224, 1384, 32, 32);
+                bossSheetPos2 = new Rectangle(600, 450, 96, 96);
+                spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White);
+
+                bossSheetPos1 = new Rectangle(244, 486, 122, 110);
+                bossSheetPos2 = new Rectangle(870, 270, 366, 330);
+                spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White);
+            }
+        }
+    }
+}

@@ -10,6 +10,58 @@ namespace Chasing_Styx
 {
     partial class BossHandler
     {
+        Texture2D bossSheet, bossSheet2, explosions;
+
+        //The boss of the fight (0 none) and the last slot in use (two slots for the two-slot bosses)
+        public int currentBoss = 0;
+        public int totalBosses = 1;
+
+        public int[] bossPosX = new int[2];
+        public int[] bossPosY = new int[2];
+        public int[] bossHealth = new int[2];
+        public int[] bossDecayTime = new int[2];
+        public int[] bossActionType = new int[2];
+        public int[] bossActionCounter = new int[2];
+        public int[] bossAnimationCounter = new int[2];
+        public int[] bossDirection = new int[2];
+        public int[] bossOrientation = new int[2];
+        public int[] bossHitIndicator = new int[2];
+        public int[] bossHitDelayProj = new int[2];
+        public int[] bossHitDelayDash = new int[2];
+
+        //Health by [players - 1, boss], hit box by [boss, offset X / offset Y / width / height], souls by boss
+        public int[,] bossHealthTable = new int[2, 9];
+        public int[,] bossHitBoxTable = new int[9, 4];
+        public double[] bossSoulsTable = new double[9];
+
+        //Muckety Muck's tentacles, the Summoner's true spot, Dark Cerberus's moves, Thanatos's copies
+        public int[] tentaclePosX = new int[4];
+        public int[] tentaclePosY = new int[4];
+        public int realSummoner = 0;
+        public int darkDash = 0;
+        public bool darkWalk = false;
+        public bool darkCerberusAttack = false;
+        public bool thanatosDummies = false;
+
+        public BossHandler(Texture2D bossTier1Sheet, Texture2D bossTier2Sheet, Texture2D enemySheet)
+        {
+            bossSheet = bossTier1Sheet;
+            bossSheet2 = bossTier2Sheet;
+            explosions = enemySheet;
+        }
+
+        public void InitializeBoss(EventHandler eventHandler, MainAction mainAction)
+        {
+        }
+
+        public void UpdateBoss(MainAction mainAction, EventHandler eventHandler, Projectiles projectiles, BaseLayer baseLayer, Collision collision, EnemyHandler enemyHandler)
+        {
+        }
+
+        public void MuckRemoveTentacleHitBox(EventHandler eventHandler, Collision collision)
+        {
+        }
+
         ///////////
         //Methods
         //Draws and animates the boss

@@ -10,6 +10,162 @@ namespace Chasing_Styx
 {
     partial class Collision
     {
+        //One map cell in pixels
+        public int tileScale = 96;
+
+        //The map of the current screen [row, column] and the stored maps [level, screen]
+        public int[,] currentMapCollision = new int[1, 1];
+        public int[,][,] collisionMapJaggedArray = new int[8, 12][,];
+
+        //Boxes offset from a player's position: hurt box, head box, and the feet box that meets the ground
+        public int playerHitBoxPosX = 40, playerHitBoxPosY = 58, playerHitBoxSizeX = 16, playerHitBoxSizeY = 16;
+        public int headHitBoxPos = 12, headHitBoxSize = 36;
+        public int playerTileHitBoxPosX = 30, playerTileHitBoxPosY = 48, playerTileHitBoxSizeX = 36, playerTileHitBoxSizeY = 36;
+        public int playerTileHitBoxPosXNormal = 30, playerTileHitBoxSizeXNormal = 36;
+        public int playerTileHitBoxPosXLarge = 18, playerTileHitBoxSizeXLarge = 60;
+        public bool largeTileHitBox = false;
+
+        //The raft: world position, size, speed, direction (0 up, 2 right, 4 down, 6 left, 9 stopped), and whether it carries riders
+        public int raftPosX, raftPosY, raftSizeX = 288, raftSizeY = 192, raftSpeed = 0, raftDirection = 9;
+        public bool raftMovement = false;
+        public bool[] cerbOnRaft = new bool[2];
+        public bool[] pitFall = new bool[2];
+        public bool[] scrolledOffScreen = new bool[2];
+
+        //The projectile being tested in UpdateCollision
+        public int currentProjectileStartX, currentProjectileStartY, currentProjectileTotalX, currentProjectileTotalY;
+        public bool projEnvironment;
+
+        public Collision(Texture2D texture)
+        {
+            collisionTexture = texture;
+        }
+
+        //Tile values: 0 floor opened by an event, 1 floor, 2 wall, 3 ladder, 4 damage floor, 5 pit, 6 lava, 7 water; -1 outside the map
+        int Tile(int x, int y)
+        {
+            if (x < 0 || y < 0 || y / tileScale > currentMapCollision.GetUpperBound(0) || x / tileScale > currentMapCollision.GetUpperBound(1))
+                return -1;
+            return currentMapCollision[y / tileScale, x / tileScale];
+        }
+
+        bool Wall(int x, int y)
+        {
+            int tile = Tile(x, y);
+            return tile == 2 || tile == -1;
+        }
+
+        bool EnemyWall(int x, int y)
+        {
+            int tile = Tile(x, y);
+            return tile == 2 || tile == 5 || tile == 6 || tile == -1;
+        }
+
+        public bool PlayerUpBlocked(int x, int y)
+        {
+            return Wall(x, y) || Wall(x + playerTileHitBoxSizeX, y);
+        }
+
+        public bool PlayerDownBlocked(int x, int y)
+        {
+            return Wall(x, y + playerTileHitBoxSizeY) || Wall(x + playerTileHitBoxSizeX, y + playerTileHitBoxSizeY);
+        }
+
+        public bool PlayerLeftBlocked(int x, int y)
+        {
+            return Wall(x, y) || Wall(x, y + playerTileHitBoxSizeY);
+        }
+
+        public bool PlayerRightBlocked(int x, int y)
+        {
+            return Wall(x + playerTileHitBoxSizeX, y) || Wall(x + playerTileHitBoxSizeX, y + playerTileHitBoxSizeY);
+        }
+
+        public bool PlayerUpLeftBlocked(int x, int y)
+        {
+            return Wall(x, y);
+        }
+
+        public bool PlayerUpRightBlocked(int x, int y)
+        {
+            return Wall(x + playerTileHitBoxSizeX, y);
+        }
+
+        public bool PlayerDownLeftBlocked(int x, int y)
+        {
+            return Wall(x, y + playerTileHitBoxSizeY);
+        }
+
+        public bool PlayerDownRightBlocked(int x, int y)
+        {
+            return Wall(x + playerTileHitBoxSizeX, y + playerTileHitBoxSizeY);
+        }
+
+        //Special tiles are read under the centre of the feet box
+        public bool PlayerPitTile(int x, int y)
+        {
+            return Tile(x + playerTileHitBoxSizeX / 2, y + playerTileHitBoxSizeY / 2) == 5;
+        }
+
+        public bool PlayerSwampTile(int x, int y)
+        {
+            return Tile(x + playerTileHitBoxSizeX / 2, y + playerTileHitBoxSizeY / 2) == 7;
+        }
+
+        public bool PlayerLavaTile(int x, int y)
+        {
+            return Tile(x + playerTileHitBoxSizeX / 2, y + playerTileHitBoxSizeY / 2) == 6;
+        }
+
+        public bool PlayerLadder(int x, int y)
+        {
+            return Tile(x + playerTileHitBoxSizeX / 2, y + playerTileHitBoxSizeY / 2) == 3;
+        }
+
+        public bool PlayerDamageTile(int x, int y)
+        {
+            return Tile(x + playerTileHitBoxSizeX / 2, y + playerTileHitBoxSizeY / 2) == 4;
+        }
+
+        //Walls, pits and lava keep enemies and bunnies out
+        public bool EnemyGroundCollisionTop(int x, int y, int w, int h)
+        {
+            return EnemyWall(x, y) || EnemyWall(x + w, y);
+        }
+
+        public bool EnemyGroundCollisionBottom(int x, int y, int w, int h)
+        {
+            return EnemyWall(x, y + h) || EnemyWall(x + w, y + h);
+        }
+
+        public bool EnemyGroundCollisionLeft(int x, int y, int w, int h)
+        {
+            return EnemyWall(x, y) || EnemyWall(x, y + h);
+        }
+
+        public bool EnemyGroundCollisionRight(int x, int y, int w, int h)
+        {
+            return EnemyWall(x + w, y) || EnemyWall(x + w, y + h);
+        }
+
+        public bool EnemySwampTile(int x, int y, int w, int h)
+        {
+            return Tile(x + w / 2, y + h / 2) == 7;
+        }
+
+        //A shot stops at a wall
+        public bool ProjectileGroundCollision(int x, int y, int w, int h)
+        {
+            return Wall(x, y) || Wall(x + w, y) || Wall(x, y + h) || Wall(x + w, y + h);
+        }
+
+        //A teleport spot is refused unless all of it stands on plain floor
+        public bool DiscipleGroundCollision(int x, int y, int w, int h)
+        {
+            return Tile(x, y) > 1 || Tile(x + w, y) > 1 || Tile(x, y + h) > 1 || Tile(x + w, y + h) > 1
+                || Tile(x, y) < 0 || Tile(x + w, y) < 0 || Tile(x, y + h) < 0 || Tile(x + w, y + h) < 0;
+        }
+
         public void UpdateCollision(MainAction mainAction, Camera camera, Projectiles projectiles, EnemyHandler enemyHandler, BaseLayer baseLayer, EventHandler eventHandler, Collision collision, InputManager inputManager, BossHandler bossHandler)
         {
             Rectangle player1HitBox, player2HitBox, headOneOneHitBox, headOneTwoHitBox, headTwoOneHitBox, headTwoTwoHitBox, dashTileOneA, dashTileOneB, dashTileTwoA, dashTileTwoB, dashTileThreeA, dashTileThreeB, enemyHitBox, bossHitBox;

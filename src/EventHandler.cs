@@ -2,14 +2,13 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 
 namespace Chasing_Styx
 {
-    class EventHandler
+    partial class EventHandler
     {
         private int difficulty;
         private bool lockUp;
@@ -686,6 +685,12 @@ namespace Chasing_Styx
         public int[,] IntroLocationYCamera = new int[1, 4]
         {   { 13,7,12,12 } 
         };
+
+        //Temple locations, zones and stages (the locations index TempleLocationX)
+        enum templeLocation { temple1_location0, temple1_location1, temple1_location2, temple1_location3 }
+        enum zone_temple { zone0, zone1, zone2 }
+        enum zone_temple_stages { stage0, stage1, stage2, stage3, stage4, stage5, stage6 }
+        enum tileLocationTemple1 { boss0tile0, boss0tile1 }
 
 
     }

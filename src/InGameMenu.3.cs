@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Audio;
-using SelveRa.Handlers;
 using Microsoft.Xna.Framework.Media;
 using System.IO;
 using System.Diagnostics;

@@ -8,6 +8,65 @@ namespace Chasing_Styx
 {
     partial class InGameMenu
     {
+        public SpriteFont menuFont, bigFont;
+        public Texture2D textureGameMenu;
+
+        public int gameMenuState = 0;
+        public int pauseFrontEnd = 0;
+        public int pauseSubmenuSelection = 0;
+        public int saveFrontEndSelection = 0;
+        public bool saveSuccess = false;
+        public int currentSaveFile = 0;
+        public int loadDelay = 0;
+        public int currentRebind = 0;
+        public int levelSelect = 1;
+        public int shopFrontEnd = 0;
+        public int tradeCurrentAbility = 1;
+        public int currentVendor = 0;
+        public int[] equipCurrentItem = { 1, 10 };
+        public int[] equipCurrentSlot = { 1, 1 };
+        public bool[] equipSlot = new bool[2];
+        public int[] equipDelay = new int[2];
+        public int equipFlash = 0;
+        public bool equipFlashDirection = false;
+        public float deathFade = 0;
+
+        //X offsets of player 2's panels
+        public int[] cerberusXValue = { 0, 480 };
+        public int[] controlsXCoords = { 0, 528 };
+
+        //The two abilities each column of parts can be traded for
+        public int[,] partToAbility = { { 1, 2, 3, 4, 5, 6, 7, 8, 9 }, { 10, 11, 12, 13, 14, 15, 16, 17, 18 } };
+
+        //Tile layouts of the level select and controls screens, drawn from the menu sheet
+        public int[,] menuTextBox = new int[15, 27];
+        public int[,] menuControlsBox = new int[15, 27];
+
+        public string[] levelNames = { "Entrance of the Underworld", "Haunted Forest", "Hades' Castle", "Path of Graves",
+                                         "Murky Swamp", "The Campanile", "Acheron Temple", "River Styx" };
+
+        public string[] partsStrings = { "", "Skull", "Ribcage", "Spine", "Left Arm", "Right Arm", "Pelvis", "Left Leg", "Right Leg", "Tail",
+                                           "Jawbone", "Collarbone", "Shoulder Blade", "Left Hand", "Right Hand", "Hip Bone", "Left Foot", "Right Foot", "Tailbone" };
+
+        public string[] equipStrings = { "", "Spread Shot", "Rapid Shot", "Piercing Shot", "Extra Heart", "Extra Heart", "Quick Special",
+                                           "Double Special", "Bullet Cancel", "Switch Main Shot", "Homing Heads", "Bomb Heads", "Blade Heads",
+                                           "Extra Heart", "Extra Heart", "Long Dash", "Dash Fire", "Main Shot Upgrade", "Switch Heads Shot" };
+
+        public InGameMenu(SpriteFont font, SpriteFont textFont, Texture2D menuFrame)
+        {
+            menuFont = font;
+            bigFont = textFont;
+            textureGameMenu = menuFrame;
+
+            //A frame around a shaded inside
+            for (int i = 0; i < 15; i++)
+                for (int y = 0; y < 27; y++)
+                {
+                    menuTextBox[i, y] = (i == 0 || i == 14 || y == 0 || y == 26) ? 2 : 1;
+                    menuControlsBox[i, y] = menuTextBox[i, y];
+                }
+        }
+
         public void UpdateGameMenu(MainAction mainAction, TextBox textBox, EventHandler eventHandler,
             InputManager inputManager, NpcHandler npcHandler, Collision collision,
             System.Diagnostics.Stopwatch stopwatch, SaveLoad saveLoad, SoundManager soundManager)

@@ -218,5 +218,24 @@ namespace Chasing_Styx
        }
 
        #endregion
+
+       public ObjectsLayer(Texture2D intro, Texture2D forest, Texture2D castle, Texture2D graveyard, Texture2D swamp, Texture2D mainland, Texture2D temple, Texture2D styx)
+       {
+           objectsIntro = intro;
+           objectsForest = forest;
+           objectsCastle = castle;
+           objectsGraveyard = graveyard;
+           objectsSwamp = swamp;
+           objectsCampanile = mainland;
+           objectsTemple = temple;
+           objectsStyx = styx;
+           objectsMapArray = new Texture2D[] { objectsIntro, objectsForest, objectsCastle, objectsGraveyard, objectsSwamp, objectsCampanile, objectsTemple, objectsStyx };
+           objectsMapJaggedArray = new int[8, 12][,];
+           currentObjects = new int[1, 1];
+       }
+
+       public void DrawObjectsMap(SpriteBatch spriteBatch, BaseLayer baseLayer, Collision collision, EventHandler eventHandler)
+       {
+       }
     }
 }

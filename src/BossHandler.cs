@@ -56,6 +56,54 @@ namespace Chasing_Styx
 
         public void UpdateBoss(MainAction mainAction, EventHandler eventHandler, Projectiles projectiles, BaseLayer baseLayer, Collision collision, EnemyHandler enemyHandler)
         {
+            if (currentBoss == 1)
+                UpdateSlimeKing(mainAction, eventHandler, projectiles, collision, enemyHandler);
+            else if (currentBoss == 2)
+                UpdateSummoner(mainAction, eventHandler, projectiles, collision, enemyHandler);
+            else if (currentBoss == 3)
+                UpdatePlaguebringer(mainAction, eventHandler, projectiles, collision, enemyHandler);
+            else if (currentBoss == 4)
+                UpdateOncus(mainAction, eventHandler, projectiles, collision, enemyHandler);
+            else if (currentBoss == 5)
+                UpdateDarkCerberus(mainAction, eventHandler, projectiles, collision, enemyHandler);
+            else if (currentBoss == 6)
+                UpdateAcheronIdols(mainAction, eventHandler, projectiles, collision, enemyHandler);
+            else if (currentBoss == 7)
+                UpdateNeoHades(mainAction, eventHandler, projectiles, baseLayer, collision, enemyHandler);
+            else if (currentBoss == 8)
+                UpdateThanatos(mainAction, eventHandler, projectiles, collision, enemyHandler);
+        }
+
+        void UpdateSlimeKing(MainAction mainAction, EventHandler eventHandler, Projectiles projectiles, Collision collision, EnemyHandler enemyHandler)
+        {
+        }
+
+        void UpdateSummoner(MainAction mainAction, EventHandler eventHandler, Projectiles projectiles, Collision collision, EnemyHandler enemyHandler)
+        {
+        }
+
+        void UpdatePlaguebringer(MainAction mainAction, EventHandler eventHandler, Projectiles projectiles, Collision collision, EnemyHandler enemyHandler)
+        {
+        }
+
+        void UpdateOncus(MainAction mainAction, EventHandler eventHandler, Projectiles projectiles, Collision collision, EnemyHandler enemyHandler)
+        {
+        }
+
+        void UpdateDarkCerberus(MainAction mainAction, EventHandler eventHandler, Projectiles projectiles, Collision collision, EnemyHandler enemyHandler)
+        {
+        }
+
+        void UpdateAcheronIdols(MainAction mainAction, EventHandler eventHandler, Projectiles projectiles, Collision collision, EnemyHandler enemyHandler)
+        {
+        }
+
+        void UpdateNeoHades(MainAction mainAction, EventHandler eventHandler, Projectiles projectiles, BaseLayer baseLayer, Collision collision, EnemyHandler enemyHandler)
+        {
+        }
+
+        void UpdateThanatos(MainAction mainAction, EventHandler eventHandler, Projectiles projectiles, Collision collision, EnemyHandler enemyHandler)
+        {
         }
 
         public void MuckRemoveTentacleHitBox(EventHandler eventHandler, Collision collision)

@@ -361,8 +361,6 @@ namespace Chasing_Styx
             {
                 if (saveDevice.IsReady == false)
                     inGameMenu.saveSuccess = false;
-                else
-                    inGameMenu.saveSuccess = true;
             }
 
         //UPDATE CALL...causes update at rate set at timeSinceLastUpdate

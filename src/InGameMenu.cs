@@ -979,6 +979,7 @@ namespace Chasing_Styx
                     }
                     else if (saveFrontEndSelection == 0)
                     {
+                        saveSuccess = false;
                         if (currentSaveFile == 0 && saveSuccess == false)
                         {
                             try
@@ -1021,7 +1022,7 @@ namespace Chasing_Styx
                                 }
                                 saveLoad.SaveData(mainAction, eventHandler, npcHandler, inputManager);
 
-                                saveSuccess = true;
+                                saveSuccess = SaveLoadGlobal.SaveDevice.IsReady;
                             }
 
                             catch
@@ -1072,7 +1073,7 @@ namespace Chasing_Styx
                                 }
                                 saveLoad.SaveData(mainAction, eventHandler, npcHandler, inputManager);
 
-                                saveSuccess = true;
+                                saveSuccess = SaveLoadGlobal.SaveDevice.IsReady;
                             }
                             catch
                             {
@@ -1122,7 +1123,7 @@ namespace Chasing_Styx
                                 }
                                 saveLoad.SaveData(mainAction, eventHandler, npcHandler, inputManager);
 
-                                saveSuccess = true;
+                                saveSuccess = SaveLoadGlobal.SaveDevice.IsReady;
                             }
 
                             catch

@@ -50,6 +50,13 @@ namespace Chasing_Styx.Tests
             return (T)typeof(Game1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game);
         }
 
+        //Makes InputManager see the keys as just pressed (down now, up the frame before), as its Update would read them
+        public static void Press(params Microsoft.Xna.Framework.Input.Keys[] keys)
+        {
+            typeof(InputManager).GetField("previousKeyboardState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new Microsoft.Xna.Framework.Input.KeyboardState());
+            typeof(InputManager).GetField("currentKeyboardState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new Microsoft.Xna.Framework.Input.KeyboardState(keys));
+        }
+
         //Runs whole frames of the game loop, each long enough for one 1/60 s update
         public static void Frames(int count)
         {

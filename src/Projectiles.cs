@@ -88,33 +88,34 @@ namespace Chasing_Styx
                     projectileExactList[e] += projectileVelocityList[e];
                     projectilePosXList[e] = (int)Math.Round(projectileExactList[e].X);
                     projectilePosYList[e] = (int)Math.Round(projectileExactList[e].Y);
-                    continue;
                 }
-
-                //First decaying frame: the shot stops, and a player's bomb explodes
-                if (projectileVelocityList[e] != Vector2.Zero)
+                else
                 {
-                    projectileVelocityList[e] = Vector2.Zero;
-                    if (projectileTypeList[e] == 4 || projectileTypeList[e] == 8 || projectileTypeList[e] == 14)
+                    //First decaying frame: the shot stops, and a player's bomb explodes
+                    if (projectileVelocityList[e] != Vector2.Zero)
                     {
-                        if (projectilePvEList[e] == 3)
-                            soundManager.player1Explode.Play();
-                        else
-                            soundManager.player2Explode.Play();
+                        projectileVelocityList[e] = Vector2.Zero;
+                        if (projectileTypeList[e] == 4 || projectileTypeList[e] == 8 || projectileTypeList[e] == 14)
+                        {
+                            if (projectilePvEList[e] == 3)
+                                soundManager.player1Explode.Play();
+                            else
+                                soundManager.player2Explode.Play();
+                        }
                     }
-                }
 
-                projectileDecayTimeList[e]--;
-                if (projectileDecayTimeList[e] <= 0)
-                {
-                    projectileTypeList.RemoveAt(e);
-                    projectilePosXList.RemoveAt(e);
-                    projectilePosYList.RemoveAt(e);
-                    projectilePvEList.RemoveAt(e);
-                    projectileDecayList.RemoveAt(e);
-                    projectileDecayTimeList.RemoveAt(e);
-                    projectileExactList.RemoveAt(e);
-                    projectileVelocityList.RemoveAt(e);
+                    projectileDecayTimeList[e]--;
+                    if (projectileDecayTimeList[e] <= 0)
+                    {
+                        projectileTypeList.RemoveAt(e);
+                        projectilePosXList.RemoveAt(e);
+                        projectilePosYList.RemoveAt(e);
+                        projectilePvEList.RemoveAt(e);
+                        projectileDecayList.RemoveAt(e);
+                        projectileDecayTimeList.RemoveAt(e);
+                        projectileExactList.RemoveAt(e);
+                        projectileVelocityList.RemoveAt(e);
+                    }
                 }
             }
         }

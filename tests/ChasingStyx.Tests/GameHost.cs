@@ -8,7 +8,7 @@ using System.Threading;
 namespace Chasing_Styx.Tests
 {
     //Runs the real Game1 on one thread of its own (the thread that owns its window and GL context).
-    //Each test hands its whole body to Run; saves go to a folder of the test run's own.
+    //Each test hands its whole body to Run, which starts it at the title; saves go to a folder of the test run's own.
     static class GameHost
     {
         static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
@@ -35,6 +35,7 @@ namespace Chasing_Styx.Tests
             ManualResetEventSlim done = new ManualResetEventSlim();
             work.Add(() =>
             {
+                Game1.gameState = 0;
                 try { action(game); }
                 catch (Exception e) { error = e; }
                 done.Set();

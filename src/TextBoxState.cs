@@ -4,5 +4,9 @@ namespace Chasing_Styx
     static class TextBoxState
     {
         public const int Off = 0;
+        public const int Treasure = 1;
+        public const int Vendor = 2;
+        public const int Charon = 3;
+        public const int AfterMenu = 4;
     }
 }

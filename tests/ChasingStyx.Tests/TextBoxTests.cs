@@ -1,0 +1,118 @@
+using System.Reflection;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+
+namespace Chasing_Styx.Tests
+{
+    public class TextBoxTests
+    {
+        //InputManager keeps the keyboard of this and the last frame in private statics: hold a key down since this frame
+        static void Keyboard(params Keys[] down)
+        {
+            typeof(InputManager).GetField("previousKeyboardState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new KeyboardState());
+            typeof(InputManager).GetField("currentKeyboardState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new KeyboardState(down));
+        }
+
+        static void Update(int frames)
+        {
+            for (int i = 0; i < frames; i++)
+                GameHost.Part<TextBox>("textBox").UpdateTextBox(GameHost.Part<InGameMenu>("inGameMenu"), GameHost.Part<EventHandler>("eventHandler"), GameHost.Part<InputManager>("inputManager"));
+        }
+
+        static void Draw()
+        {
+            SpriteBatch spriteBatch = GameHost.Part<SpriteBatch>("spriteBatch");
+            spriteBatch.Begin();
+            GameHost.Part<TextBox>("textBox").DrawTextBox(spriteBatch, GameHost.Part<InGameMenu>("inGameMenu"), GameHost.Part<EventHandler>("eventHandler"),
+                GameHost.Part<SaveLoad>("saveLoad"), GameHost.Part<System.Diagnostics.Stopwatch>("stopwatch"), GameHost.Part<MainAction>("mainAction"));
+            spriteBatch.End();
+        }
+
+        [Fact]
+        public void CharonsFirstTalkTurnsPagesOnAttackAndOpensTheLevelSelect()
+        {
+            GameHost.Run(game =>
+            {
+                TextBox textBox = GameHost.Part<TextBox>("textBox");
+                EventHandler eventHandler = GameHost.Part<EventHandler>("eventHandler");
+                InGameMenu inGameMenu = GameHost.Part<InGameMenu>("inGameMenu");
+                GameHost.Part<InputManager>("inputManager").playerInputDevice[0] = 5;
+                Game1.gameState = 1;
+                inGameMenu.gameMenuState = 0;
+                eventHandler.charonConversation = 0;
+                eventHandler.cutscene = false;
+                eventHandler.eventInputDelay = 0;
+
+                eventHandler.NpcConversation(3, 0, eventHandler, textBox);
+                Assert.Equal(TextBoxState.Charon, textBox.textBoxState);
+                Assert.Equal(5, textBox.currentText);
+
+                //the press that opened the talk turns no page
+                Keyboard(Keys.Z);
+                Update(2);
+                Assert.Equal(5, textBox.currentText);
+                for (int page = 6; page <= 12; page++)
+                {
+                    Update(1);
+                    Assert.Equal(page, textBox.currentText);
+                    Draw();
+                }
+                Assert.Equal(1, Game1.gameState);
+
+                Update(1);
+                Assert.Equal(2, Game1.gameState);
+                Assert.Equal(6, inGameMenu.gameMenuState);
+                Assert.Equal(TextBoxState.Off, textBox.textBoxState);
+                Assert.True(eventHandler.eventInputDelay >= 2);
+                Keyboard();
+                Game1.gameState = 0;
+            });
+        }
+
+        [Fact]
+        public void ATreasureMessageClosesByItselfAfterItsDelay()
+        {
+            GameHost.Run(game =>
+            {
+                TextBox textBox = GameHost.Part<TextBox>("textBox");
+                EventHandler eventHandler = GameHost.Part<EventHandler>("eventHandler");
+                Keyboard();
+
+                eventHandler.TreasureGet(21, eventHandler, GameHost.Part<MainAction>("mainAction"), textBox);
+                Draw();
+                Update(239);
+                Assert.Equal(TextBoxState.Treasure, textBox.textBoxState);
+                Update(1);
+                Assert.Equal(TextBoxState.Off, textBox.textBoxState);
+            });
+        }
+
+        [Fact]
+        public void BoneheadsTalkEndsInHisShop()
+        {
+            GameHost.Run(game =>
+            {
+                TextBox textBox = GameHost.Part<TextBox>("textBox");
+                EventHandler eventHandler = GameHost.Part<EventHandler>("eventHandler");
+                InGameMenu inGameMenu = GameHost.Part<InGameMenu>("inGameMenu");
+                GameHost.Part<InputManager>("inputManager").playerInputDevice[0] = 5;
+                Game1.gameState = 1;
+                inGameMenu.gameMenuState = 0;
+                inGameMenu.currentVendor = 0;
+                eventHandler.boneheadConversation = 1;
+                eventHandler.recentTrade[1] = false;
+
+                eventHandler.NpcConversation(1, 0, eventHandler, textBox);
+                Keyboard(Keys.Z);
+                Update(3);
+                Assert.Equal(2, Game1.gameState);
+                Assert.Equal(2, inGameMenu.gameMenuState);
+                Assert.Equal(1, inGameMenu.currentVendor);
+                Assert.Equal(TextBoxState.Off, textBox.textBoxState);
+                Keyboard();
+                Game1.gameState = 0;
+            });
+        }
+    }
+}

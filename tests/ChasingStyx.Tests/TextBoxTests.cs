@@ -71,6 +71,29 @@ namespace Chasing_Styx.Tests
         }
 
         [Fact]
+        public void CharonsFinalSpeechInTheDancePartyJustCloses()
+        {
+            GameHost.Run(game =>
+            {
+                TextBox textBox = GameHost.Part<TextBox>("textBox");
+                EventHandler eventHandler = GameHost.Part<EventHandler>("eventHandler");
+                GameHost.Part<InputManager>("inputManager").playerInputDevice[0] = 5;
+                Game1.gameState = 1;
+                eventHandler.charonConversation = 2;
+                eventHandler.cutscene = true;
+
+                eventHandler.NpcConversation(3, 0, eventHandler, textBox);
+                Keyboard(Keys.Z);
+                Update(6);
+                Assert.Equal(TextBoxState.Off, textBox.textBoxState);
+                Assert.Equal(1, Game1.gameState);
+                eventHandler.cutscene = false;
+                Keyboard();
+                Game1.gameState = 0;
+            });
+        }
+
+        [Fact]
         public void ATreasureMessageClosesByItselfAfterItsDelay()
         {
             GameHost.Run(game =>

@@ -1,4 +1,3 @@
-using System.Reflection;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
@@ -7,13 +6,6 @@ namespace Chasing_Styx.Tests
 {
     public class TextBoxTests
     {
-        //InputManager keeps the keyboard of this and the last frame in private statics: hold a key down since this frame
-        static void Keyboard(params Keys[] down)
-        {
-            typeof(InputManager).GetField("previousKeyboardState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new KeyboardState());
-            typeof(InputManager).GetField("currentKeyboardState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new KeyboardState(down));
-        }
-
         static void Update(int frames)
         {
             for (int i = 0; i < frames; i++)
@@ -49,7 +41,7 @@ namespace Chasing_Styx.Tests
                 Assert.Equal(5, textBox.currentText);
 
                 //the press that opened the talk turns no page
-                Keyboard(Keys.Z);
+                GameHost.Press(Keys.Z);
                 Update(2);
                 Assert.Equal(5, textBox.currentText);
                 for (int page = 6; page <= 12; page++)
@@ -65,8 +57,7 @@ namespace Chasing_Styx.Tests
                 Assert.Equal(6, inGameMenu.gameMenuState);
                 Assert.Equal(TextBoxState.Off, textBox.textBoxState);
                 Assert.True(eventHandler.eventInputDelay >= 2);
-                Keyboard();
-                Game1.gameState = 0;
+                GameHost.Press();
             });
         }
 
@@ -83,13 +74,12 @@ namespace Chasing_Styx.Tests
                 eventHandler.cutscene = true;
 
                 eventHandler.NpcConversation(3, 0, eventHandler, textBox);
-                Keyboard(Keys.Z);
+                GameHost.Press(Keys.Z);
                 Update(6);
                 Assert.Equal(TextBoxState.Off, textBox.textBoxState);
                 Assert.Equal(1, Game1.gameState);
                 eventHandler.cutscene = false;
-                Keyboard();
-                Game1.gameState = 0;
+                GameHost.Press();
             });
         }
 
@@ -100,7 +90,6 @@ namespace Chasing_Styx.Tests
             {
                 TextBox textBox = GameHost.Part<TextBox>("textBox");
                 EventHandler eventHandler = GameHost.Part<EventHandler>("eventHandler");
-                Keyboard();
 
                 eventHandler.TreasureGet(21, eventHandler, GameHost.Part<MainAction>("mainAction"), textBox);
                 Draw();
@@ -127,14 +116,13 @@ namespace Chasing_Styx.Tests
                 eventHandler.recentTrade[1] = false;
 
                 eventHandler.NpcConversation(1, 0, eventHandler, textBox);
-                Keyboard(Keys.Z);
+                GameHost.Press(Keys.Z);
                 Update(3);
                 Assert.Equal(2, Game1.gameState);
                 Assert.Equal(2, inGameMenu.gameMenuState);
                 Assert.Equal(1, inGameMenu.currentVendor);
                 Assert.Equal(TextBoxState.Off, textBox.textBoxState);
-                Keyboard();
-                Game1.gameState = 0;
+                GameHost.Press();
             });
         }
     }

@@ -357,7 +357,7 @@ namespace Chasing_Styx
                         }
                     }
                 }
-                if (scrolledOffScreen[i] && mainAction.hurtCerberusTime[i] != 100 && mainAction.cerberusDeathAnimation[i] != 300)
+                if (scrolledOffScreen[i] && mainAction.hurtCerberusTime[i] < 100 && mainAction.cerberusDeathAnimation[i] != 300)
                 {
                     scrolledOffScreen[i] = false;
                 }

@@ -13,8 +13,8 @@ namespace Chasing_Styx
         //One map cell in pixels
         public int tileScale = 96;
 
-        //The map of the current screen [row, column] and the stored maps [level, screen]
-        public int[,] currentMapCollision = new int[1, 1];
+        //The map of the current screen [row, column] (a screen of floor until the first one loads) and the stored maps [level, screen]
+        public int[,] currentMapCollision = new int[8, 14];
         public int[,][,] collisionMapJaggedArray = new int[8, 12][,];
 
         //Boxes offset from a player's position: hurt box, head box, and the feet box that meets the ground

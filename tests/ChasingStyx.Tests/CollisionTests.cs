@@ -221,5 +221,19 @@ namespace Chasing_Styx.Tests
                 Assert.Equal(4, GameHost.Part<MainAction>("mainAction").cerberusHealth[0]);
             });
         }
+
+        [Fact]
+        public void CerberusIsNotHurtBeforeTheFirstScreenLoads()
+        {
+            GameHost.Run(game =>
+            {
+                Room(7, 300, 300);
+                Collision unloaded = new Collision(null);
+                MainAction mainAction = GameHost.Part<MainAction>("mainAction");
+                unloaded.UpdateCollision(mainAction, GameHost.Part<Camera>("camera"), GameHost.Part<Projectiles>("projectiles"), GameHost.Part<EnemyHandler>("enemyHandler"),
+                    GameHost.Part<BaseLayer>("baseLayer"), GameHost.Part<EventHandler>("eventHandler"), unloaded, GameHost.Part<InputManager>("inputManager"), GameHost.Part<BossHandler>("bossHandler"));
+                Assert.Equal(4, mainAction.cerberusHealth[0]);
+            });
+        }
     }
 }

@@ -333,7 +333,7 @@ namespace Chasing_Styx
                     {
                         for (int n = 0; n < 3; n++)
                         {
-                            if (!done && currentMapCollision[(camera.distanceScrolledY - camera.distanceScrolledY % tileScale) / tileScale + 3 + n, (camera.distanceScrolledX - camera.distanceScrolledX % tileScale) / tileScale + 5 + m] != 0)
+                            if (!done && currentMapCollision[(camera.distanceScrolledY - camera.distanceScrolledY % tileScale) / tileScale + 3 + n, (camera.distanceScrolledX - camera.distanceScrolledX % tileScale) / tileScale + 5 + m] == 1)
                             {
                                 done = true;
                                 mainAction.cerberusPositionX[i] = camera.distanceScrolledX - camera.distanceScrolledX % tileScale + 15 * 32 + m * tileScale;
@@ -347,7 +347,7 @@ namespace Chasing_Styx
                         {
                             for (int n = 0; n < 5; n++)
                             {
-                                if (!done && currentMapCollision[(camera.distanceScrolledY - camera.distanceScrolledY % tileScale) / tileScale + 2 + n, (camera.distanceScrolledX - camera.distanceScrolledX % tileScale) / tileScale + 2 + m] != 0)
+                                if (!done && currentMapCollision[(camera.distanceScrolledY - camera.distanceScrolledY % tileScale) / tileScale + 2 + n, (camera.distanceScrolledX - camera.distanceScrolledX % tileScale) / tileScale + 2 + m] == 1)
                                 {
                                     done = true;
                                     mainAction.cerberusPositionX[i] = camera.distanceScrolledX - camera.distanceScrolledX % tileScale + 6 * 32 + m * tileScale;

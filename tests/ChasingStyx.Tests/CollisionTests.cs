@@ -97,8 +97,9 @@ namespace Chasing_Styx.Tests
         {
             GameHost.Run(game =>
             {
-                int[,] map = Room(1, 192, 96);
-                map[1, 2] = 5;
+                int[,] map = Room(1, 5 * 96, 3 * 96);
+                map[3, 5] = 5;
+                map[4, 5] = 2;
                 Step();
                 MainAction mainAction = GameHost.Part<MainAction>("mainAction");
                 Assert.Equal(3, mainAction.cerberusHealth[0]);
@@ -107,7 +108,7 @@ namespace Chasing_Styx.Tests
                 for (int f = 0; f < 20; f++)
                     Step();
                 Assert.Equal(5 * 96, mainAction.cerberusPositionX[0]);
-                Assert.Equal(3 * 96, mainAction.cerberusPositionY[0]);
+                Assert.Equal(5 * 96, mainAction.cerberusPositionY[0]);
                 Assert.False(GameHost.Part<Collision>("collision").pitFall[0]);
                 Assert.Equal(3, mainAction.cerberusHealth[0]);
             });

@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using System.Reflection;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -50,15 +49,8 @@ namespace Chasing_Styx.Tests
             GameHost.Part<TextBox>("textBox").textBoxState = TextBoxState.Off;
             GameHost.Part<BossHandler>("bossHandler").currentBoss = 0;
             GameHost.Part<EnemyHandler>("enemyHandler").RemoveAllEnemy();
-            Keyboard(new KeyboardState());
+            GameHost.Press();
             return map;
-        }
-
-        //What InputManager read from the keyboard this frame
-        static void Keyboard(KeyboardState state)
-        {
-            typeof(InputManager).GetField("currentKeyboardState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, state);
-            typeof(InputManager).GetField("previousKeyboardState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, state);
         }
 
         //One play frame of the players, in Game1.Update's order
@@ -81,10 +73,10 @@ namespace Chasing_Styx.Tests
                 int[,] map = Room(1, 400, 300);
                 for (int r = 0; r < 8; r++)
                     map[r, 6] = 2;
-                Keyboard(new KeyboardState(Keys.Right));
+                GameHost.Press(Keys.Right);
                 for (int f = 0; f < 30; f++)
                     Step();
-                Keyboard(new KeyboardState());
+                GameHost.Press();
 
                 MainAction mainAction = GameHost.Part<MainAction>("mainAction");
                 Assert.Equal(6 * 96 - 1 - 30 - 36, mainAction.cerberusPositionX[0]);
@@ -165,31 +157,18 @@ namespace Chasing_Styx.Tests
                 int[,] map = Room(1, 1000, 96);
                 map[4, 6] = 2;
                 Projectiles projectiles = GameHost.Part<Projectiles>("projectiles");
-                projectiles.projectileTypeList.Clear();
-                projectiles.projectilePosXList.Clear();
-                projectiles.projectilePosYList.Clear();
-                projectiles.projectilePvEList.Clear();
-                projectiles.projectileDecayList.Clear();
-                projectiles.projectileDecayTimeList.Clear();
-                foreach (int x in new[] { 6 * 96 - 20, 6 * 96 - 40 })
+                projectiles.RemoveAllProjectile();
+                projectiles.AddProjectile(1, 400, 4 * 96 + 20, 2, 2, 100);
+                for (int f = 0; f < 60; f++)
                 {
-                    projectiles.projectileTypeList.Add(1);
-                    projectiles.projectilePosXList.Add(x);
-                    projectiles.projectilePosYList.Add(4 * 96 + 20);
-                    projectiles.projectilePvEList.Add(2);
-                    projectiles.projectileDecayList.Add(false);
-                    projectiles.projectileDecayTimeList.Add(20);
+                    projectiles.UpdateProjectile(projectiles, GameHost.Part<SoundManager>("soundManager"));
+                    Step();
                 }
-                Step();
-                bool touching = projectiles.projectileDecayList[0], away = projectiles.projectileDecayList[1];
-                projectiles.projectileTypeList.Clear();
-                projectiles.projectilePosXList.Clear();
-                projectiles.projectilePosYList.Clear();
-                projectiles.projectilePvEList.Clear();
-                projectiles.projectileDecayList.Clear();
-                projectiles.projectileDecayTimeList.Clear();
-                Assert.True(touching);
-                Assert.False(away);
+                bool decayed = projectiles.projectileDecayList[0];
+                int right = projectiles.projectilePosXList[0] + 10 + 18;
+                projectiles.RemoveAllProjectile();
+                Assert.True(decayed);
+                Assert.InRange(right, 6 * 96, 6 * 96 + 3);
             });
         }
 

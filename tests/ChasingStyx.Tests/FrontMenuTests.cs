@@ -1,0 +1,116 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+
+namespace Chasing_Styx.Tests
+{
+    public class FrontMenuTests
+    {
+        //Presses the confirm key for one update of the title (InputManager keeps its keyboard states in private fields)
+        static void Confirm()
+        {
+            typeof(InputManager).GetField("previousKeyboardState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new KeyboardState());
+            typeof(InputManager).GetField("currentKeyboardState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new KeyboardState(Keys.Z));
+            GameHost.Part<FrontMenu>("frontMenu").UpdateFrontMenu(GameHost.Part<Background>("background"), GameHost.Part<InputManager>("inputManager"),
+                GameHost.Part<EventHandler>("eventHandler"), GameHost.Part<MainAction>("mainAction"), GameHost.Part<Stopwatch>("stopwatch"),
+                GameHost.Part<SaveLoad>("saveLoad"), GameHost.Part<NpcHandler>("npcHandler"), GameHost.Part<SoundManager>("soundManager"),
+                GameHost.Part<Projectiles>("projectiles"), GameHost.Part<Collision>("collision"), GameHost.Part<InGameMenu>("inGameMenu"));
+        }
+
+        //An empty room where the room data has not been written
+        static void Room(int level, int screen)
+        {
+            GameHost.Part<BaseLayer>("baseLayer").baseMapJaggedArray[level, screen] ??= new int[60, 80];
+            GameHost.Part<ObjectsLayer>("objectsLayer").objectsMapJaggedArray[level, screen] ??= new int[60, 80];
+            GameHost.Part<Collision>("collision").collisionMapJaggedArray[level, screen] ??= new int[60, 80];
+        }
+
+        [Fact]
+        public void NewGameOnHellHoundArrivesAtTheStyxHub()
+        {
+            GameHost.Run(game =>
+            {
+                EventHandler eventHandler = GameHost.Part<EventHandler>("eventHandler");
+                FrontMenu frontMenu = GameHost.Part<FrontMenu>("frontMenu");
+                Room(7, 0);
+                Game1.gameState = 0;
+                GameHost.Frames(1);
+                eventHandler.currentLevel = 0;
+                eventHandler.currentLocation = 2;
+                eventHandler.levelClear[3] = 1;
+                frontMenu.frontMenuState = 3;
+                frontMenu.menuSelection = 1;
+
+                Confirm();
+                GameHost.Frames(3);
+
+                Assert.Equal(1, Game1.gameState);
+                Assert.Equal(7, eventHandler.currentLevel);
+                Assert.Equal(0, eventHandler.currentScreen);
+                Assert.Equal(1, eventHandler.gameDifficulty);
+                Assert.False(eventHandler.demonDog);
+                Assert.Equal(0, eventHandler.levelClear[3]);
+            });
+        }
+
+        [Fact]
+        public void LoadingASlotRestoresItsLevelClearsAndSouls()
+        {
+            GameHost.Run(game =>
+            {
+                EventHandler eventHandler = GameHost.Part<EventHandler>("eventHandler");
+                MainAction mainAction = GameHost.Part<MainAction>("mainAction");
+                SaveLoad saveLoad = GameHost.Part<SaveLoad>("saveLoad");
+                FrontMenu frontMenu = GameHost.Part<FrontMenu>("frontMenu");
+                Game1.gameState = 0;
+                GameHost.Frames(2);
+
+                eventHandler.levelClear[2] = 1;
+                mainAction.cerberusSouls[0] = 1234.5;
+                saveLoad.saveFile = 3;
+                saveLoad.SaveData(mainAction, eventHandler, GameHost.Part<NpcHandler>("npcHandler"), GameHost.Part<InputManager>("inputManager"));
+                saveLoad.save3Time = TimeSpan.FromMinutes(5);
+                eventHandler.levelClear[2] = 0;
+                mainAction.cerberusSouls[0] = 0;
+
+                frontMenu.frontMenuState = 2;
+                frontMenu.menuSelection = 1;
+                Confirm();
+                frontMenu.menuSelection = 2;
+                Confirm();
+
+                Assert.Equal(1, Game1.gameState);
+                Assert.Equal(1, eventHandler.levelClear[2]);
+                Assert.Equal(1234.5, mainAction.cerberusSouls[0]);
+                Assert.Equal(3, saveLoad.currentLoad);
+            });
+        }
+
+        [Fact]
+        public void ChoosingOneLevelsBossRushLoadsItsBossScreen()
+        {
+            GameHost.Run(game =>
+            {
+                EventHandler eventHandler = GameHost.Part<EventHandler>("eventHandler");
+                FrontMenu frontMenu = GameHost.Part<FrontMenu>("frontMenu");
+                Room(2, 8);
+                Game1.gameState = 0;
+                GameHost.Frames(1);
+                frontMenu.frontMenuState = 5;
+                frontMenu.survivalSelect = false;
+                frontMenu.menuSelection = 2;
+
+                Confirm();
+                GameHost.Frames(3);
+
+                Assert.Equal(1, Game1.gameState);
+                Assert.Equal(2, eventHandler.currentLevel);
+                Assert.Equal(8, eventHandler.currentScreen);
+                Assert.True(eventHandler.bossRush);
+                Assert.Equal(2, eventHandler.bossRushType);
+            });
+        }
+    }
+}

@@ -66,6 +66,7 @@ namespace Chasing_Styx
                 {
                     frontMenuState = eventHandler.bossRush || eventHandler.survivalMode ? 5 : 2;
                     survivalSelect = eventHandler.survivalMode;
+                    menuSelection = frontMenuState == 5 ? menuSelection : 0;
                 }
                 if (saveLoad.newBestTime != 0 && SaveLoadGlobal.SaveDevice != null)
                 {
@@ -135,7 +136,7 @@ namespace Chasing_Styx
                     UpdateSaveClocks(saveLoad);
                 survivalSelect = menuSelection == 3;
                 helpPage = 0;
-                frontMenuState = menuSelection == 4 ? 6 : menuSelection == 3 ? 5 : menuSelection + 3;
+                frontMenuState = new int[] { 3, 4, 5, 5, 6, 2 }[menuSelection];
                 menuSelection = 0;
             }
             else if (frontMenuState == 3 && confirm)

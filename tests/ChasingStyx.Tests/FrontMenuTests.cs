@@ -52,6 +52,7 @@ namespace Chasing_Styx.Tests
                 Assert.Equal(1, eventHandler.gameDifficulty);
                 Assert.False(eventHandler.demonDog);
                 Assert.Equal(0, eventHandler.levelClear[3]);
+                Game1.gameState = 0;
             });
         }
 
@@ -85,6 +86,7 @@ namespace Chasing_Styx.Tests
                 Assert.Equal(1, eventHandler.levelClear[2]);
                 Assert.Equal(1234.5, mainAction.cerberusSouls[0]);
                 Assert.Equal(3, saveLoad.currentLoad);
+                Game1.gameState = 0;
             });
         }
 
@@ -110,6 +112,7 @@ namespace Chasing_Styx.Tests
                 Assert.Equal(8, eventHandler.currentScreen);
                 Assert.True(eventHandler.bossRush);
                 Assert.Equal(2, eventHandler.bossRushType);
+                Game1.gameState = 0;
             });
         }
     }

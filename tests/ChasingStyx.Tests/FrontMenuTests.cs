@@ -8,15 +8,22 @@ namespace Chasing_Styx.Tests
 {
     public class FrontMenuTests
     {
-        //Presses the confirm key for one update of the title (InputManager keeps its keyboard states in private fields)
-        static void Confirm()
+        //InputManager keeps its keyboard states in private fields
+        static void Keyboard(params Keys[] keys)
         {
             typeof(InputManager).GetField("previousKeyboardState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new KeyboardState());
-            typeof(InputManager).GetField("currentKeyboardState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new KeyboardState(Keys.Z));
+            typeof(InputManager).GetField("currentKeyboardState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new KeyboardState(keys));
+        }
+
+        //Presses the confirm key for one update of the title
+        static void Confirm()
+        {
+            Keyboard(Keys.Z);
             GameHost.Part<FrontMenu>("frontMenu").UpdateFrontMenu(GameHost.Part<Background>("background"), GameHost.Part<InputManager>("inputManager"),
                 GameHost.Part<EventHandler>("eventHandler"), GameHost.Part<MainAction>("mainAction"), GameHost.Part<Stopwatch>("stopwatch"),
                 GameHost.Part<SaveLoad>("saveLoad"), GameHost.Part<NpcHandler>("npcHandler"), GameHost.Part<SoundManager>("soundManager"),
                 GameHost.Part<Projectiles>("projectiles"), GameHost.Part<Collision>("collision"), GameHost.Part<InGameMenu>("inGameMenu"));
+            Keyboard();
         }
 
         //An empty room where the room data has not been written
@@ -70,22 +77,22 @@ namespace Chasing_Styx.Tests
 
                 eventHandler.levelClear[2] = 1;
                 mainAction.cerberusSouls[0] = 1234.5;
-                saveLoad.saveFile = 3;
+                saveLoad.saveFile = 1;
                 saveLoad.SaveData(mainAction, eventHandler, GameHost.Part<NpcHandler>("npcHandler"), GameHost.Part<InputManager>("inputManager"));
-                saveLoad.save3Time = TimeSpan.FromMinutes(5);
+                saveLoad.save1Time = TimeSpan.FromMinutes(5);
                 eventHandler.levelClear[2] = 0;
                 mainAction.cerberusSouls[0] = 0;
 
                 frontMenu.frontMenuState = 2;
                 frontMenu.menuSelection = 1;
                 Confirm();
-                frontMenu.menuSelection = 2;
+                frontMenu.menuSelection = 0;
                 Confirm();
 
                 Assert.Equal(1, Game1.gameState);
                 Assert.Equal(1, eventHandler.levelClear[2]);
                 Assert.Equal(1234.5, mainAction.cerberusSouls[0]);
-                Assert.Equal(3, saveLoad.currentLoad);
+                Assert.Equal(1, saveLoad.currentLoad);
                 Game1.gameState = 0;
             });
         }

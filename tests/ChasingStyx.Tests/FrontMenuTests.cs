@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Reflection;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -8,22 +7,15 @@ namespace Chasing_Styx.Tests
 {
     public class FrontMenuTests
     {
-        //InputManager keeps its keyboard states in private fields
-        static void Keyboard(params Keys[] keys)
-        {
-            typeof(InputManager).GetField("previousKeyboardState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new KeyboardState());
-            typeof(InputManager).GetField("currentKeyboardState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new KeyboardState(keys));
-        }
-
         //Presses the confirm key for one update of the title
         static void Confirm()
         {
-            Keyboard(Keys.Z);
+            GameHost.Press(Keys.Z);
             GameHost.Part<FrontMenu>("frontMenu").UpdateFrontMenu(GameHost.Part<Background>("background"), GameHost.Part<InputManager>("inputManager"),
                 GameHost.Part<EventHandler>("eventHandler"), GameHost.Part<MainAction>("mainAction"), GameHost.Part<Stopwatch>("stopwatch"),
                 GameHost.Part<SaveLoad>("saveLoad"), GameHost.Part<NpcHandler>("npcHandler"), GameHost.Part<SoundManager>("soundManager"),
                 GameHost.Part<Projectiles>("projectiles"), GameHost.Part<Collision>("collision"), GameHost.Part<InGameMenu>("inGameMenu"));
-            Keyboard();
+            GameHost.Press();
         }
 
         //An empty room where the room data has not been written
@@ -42,7 +34,6 @@ namespace Chasing_Styx.Tests
                 EventHandler eventHandler = GameHost.Part<EventHandler>("eventHandler");
                 FrontMenu frontMenu = GameHost.Part<FrontMenu>("frontMenu");
                 Room(7, 0);
-                Game1.gameState = 0;
                 GameHost.Frames(1);
                 eventHandler.currentLevel = 0;
                 eventHandler.currentLocation = 2;
@@ -59,7 +50,6 @@ namespace Chasing_Styx.Tests
                 Assert.Equal(1, eventHandler.gameDifficulty);
                 Assert.False(eventHandler.demonDog);
                 Assert.Equal(0, eventHandler.levelClear[3]);
-                Game1.gameState = 0;
             });
         }
 
@@ -72,7 +62,6 @@ namespace Chasing_Styx.Tests
                 MainAction mainAction = GameHost.Part<MainAction>("mainAction");
                 SaveLoad saveLoad = GameHost.Part<SaveLoad>("saveLoad");
                 FrontMenu frontMenu = GameHost.Part<FrontMenu>("frontMenu");
-                Game1.gameState = 0;
                 GameHost.Frames(2);
 
                 eventHandler.levelClear[2] = 1;
@@ -93,7 +82,6 @@ namespace Chasing_Styx.Tests
                 Assert.Equal(1, eventHandler.levelClear[2]);
                 Assert.Equal(1234.5, mainAction.cerberusSouls[0]);
                 Assert.Equal(1, saveLoad.currentLoad);
-                Game1.gameState = 0;
             });
         }
 
@@ -105,7 +93,6 @@ namespace Chasing_Styx.Tests
                 EventHandler eventHandler = GameHost.Part<EventHandler>("eventHandler");
                 FrontMenu frontMenu = GameHost.Part<FrontMenu>("frontMenu");
                 Room(2, 8);
-                Game1.gameState = 0;
                 GameHost.Frames(1);
                 frontMenu.frontMenuState = 5;
                 frontMenu.survivalSelect = false;
@@ -119,7 +106,6 @@ namespace Chasing_Styx.Tests
                 Assert.Equal(8, eventHandler.currentScreen);
                 Assert.True(eventHandler.bossRush);
                 Assert.Equal(2, eventHandler.bossRushType);
-                Game1.gameState = 0;
             });
         }
     }

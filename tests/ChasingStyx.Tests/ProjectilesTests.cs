@@ -19,7 +19,7 @@ namespace Chasing_Styx.Tests
             typeof(InputManager).GetField("currentKeyboardState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new KeyboardState(keys));
         }
 
-        //One player at (300, 300) facing right on an open floor, no shots, no enemies
+        //One player at (300, 300) facing right on an open floor, no shots, no enemies, enemy 33 at 10 health (a level load sets it from its table)
         void SetUp()
         {
             mainAction = GameHost.Part<MainAction>("mainAction");
@@ -46,6 +46,7 @@ namespace Chasing_Styx.Tests
             mainAction.shotDelayMain[0] = 0;
             projectiles.RemoveAllProjectile();
             enemyHandler.RemoveAllEnemyScreenTransition();
+            enemyHandler.enemyHealthTable[33] = 10;
         }
 
         //One gameplay frame in Game1.Update's order

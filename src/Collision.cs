@@ -39,6 +39,7 @@ namespace Chasing_Styx
         public Collision(Texture2D texture)
         {
             collisionTexture = texture;
+            collisionMapJaggedArray = BaseLayer.BuildMaps(2);
         }
 
         //Tile values: 0 floor opened by an event, 1 floor, 2 wall, 3 ladder, 4 damage floor, 5 pit, 6 lava, 7 water; -1 outside the map

@@ -230,12 +230,40 @@ namespace Chasing_Styx
            objectsTemple = temple;
            objectsStyx = styx;
            objectsMapArray = new Texture2D[] { objectsIntro, objectsForest, objectsCastle, objectsGraveyard, objectsSwamp, objectsCampanile, objectsTemple, objectsStyx };
-           objectsMapJaggedArray = new int[8, 12][,];
            currentObjects = new int[1, 1];
+
+           //each room's objects from the room table; the stored maps are the arrays the fields hold
+           int[,][,] maps = BaseLayer.BuildMaps(1);
+           forest1Objects = maps[1, 0]; forest2Objects = maps[1, 1]; forest3Objects = maps[1, 2]; forest4Objects = maps[1, 3]; forest5Objects = maps[1, 4];
+           forest6Objects = maps[1, 5]; forestBossObjects = maps[1, 6];
+           castleOutside1Objects = maps[2, 0]; castleOutside2Objects = maps[2, 1]; castleBasementObjects = maps[2, 2]; castleInside1Objects = maps[2, 3];
+           castleInside2Objects = maps[2, 4]; castleInside3Objects = maps[2, 5]; castleInside4Objects = maps[2, 6]; castleInside5Objects = maps[2, 7];
+           castleBossObjects = maps[2, 8];
+           graveyardTop1Objects = maps[3, 0]; graveyardTop2Objects = maps[3, 1]; graveyardTop3Objects = maps[3, 2]; graveyardTop4Objects = maps[3, 3];
+           graveyardTop5Objects = maps[3, 4]; graveyardBottom1Objects = maps[3, 5]; graveyardBottom2Objects = maps[3, 6]; graveyardBottom3Objects = maps[3, 7];
+           graveyardBottom4Objects = maps[3, 8]; graveyardBossObjects = maps[3, 9];
+           swampOutside1Objects = maps[4, 0]; swampOutside2Objects = maps[4, 1]; swampOutside3Objects = maps[4, 2]; swampOutside4Objects = maps[4, 3];
+           swampOutside5Objects = maps[4, 4]; swampInside1Objects = maps[4, 5]; swampInside2Objects = maps[4, 6]; swampInside3Objects = maps[4, 7];
+           swampBossObjects = maps[4, 8];
+           campanileOutside1Objects = maps[5, 0]; campanileOutside2Objects = maps[5, 1]; campanileOutside3Objects = maps[5, 2];
+           campanileInside1LeftObjects = maps[5, 3]; campanileInside1RightObjects = maps[5, 4]; campanileInside2Objects = maps[5, 5];
+           campanileInside3Objects = maps[5, 6]; campanileElevatorsObjects = maps[5, 7]; campanileInside4Objects = maps[5, 8];
+           campanileAnnexObjects = maps[5, 9]; campanileBossObjects = maps[5, 10];
+           templeBottom1Objects = maps[6, 0]; templeBottom2Objects = maps[6, 1]; templeTop1Objects = maps[6, 2]; templeTop2Objects = maps[6, 3];
+           templeTop3Objects = maps[6, 4]; templeInside1Objects = maps[6, 5]; templeInside2Objects = maps[6, 6]; templeInside3Objects = maps[6, 7];
+           templeBossObjects = maps[6, 8];
+           styxHubObjects = maps[7, 0]; styx1Objects = maps[7, 1]; styx2Objects = maps[7, 2]; styx3Objects = maps[7, 3]; styxBossObjects = maps[7, 4];
+           introObjects = maps[0, 0];
+           forestSurvivalObjects = maps[1, 7]; castleSurvivalObjects = maps[2, 9]; graveyardSurvivalObjects = maps[3, 10];
+           swampSurvivalObjects = maps[4, 9]; campanileSurvivalObjects = maps[5, 11]; templeSurvivalObjects = maps[6, 9];
+
+           objectsMapJaggedArray = maps;
        }
 
        public void DrawObjectsMap(SpriteBatch spriteBatch, BaseLayer baseLayer, Collision collision, EventHandler eventHandler)
        {
+           BaseLayer.DrawMap(spriteBatch, currentObjects, objectsMapArray[eventHandler.currentLevel], baseLayer.mapTilesScrolledX * collision.tileScale + baseLayer.mapRemainderX,
+               baseLayer.mapTilesScrolledY * collision.tileScale + baseLayer.mapRemainderY, collision.tileScale);
        }
     }
 }

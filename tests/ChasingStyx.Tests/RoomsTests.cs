@@ -7,17 +7,19 @@ namespace Chasing_Styx.Tests
 {
     public class RoomsTests
     {
-        //Loads a screen through EventHandler.UpdateEvent the way a transition does
+        //Loads a screen through EventHandler.UpdateEvent the way a screen transition does (no level transition, so the enemy health table stays)
         static void LoadScreen(int level, int screen, int location)
         {
             EventHandler eventHandler = GameHost.Part<EventHandler>("eventHandler");
+            GameHost.Press();
+            GameHost.Part<MainAction>("mainAction").totalPlayer = 1;
             eventHandler.bossRush = false;
             eventHandler.survivalMode = false;
             eventHandler.currentLevel = eventHandler.nextLevel = level;
             eventHandler.currentScreen = screen;
             eventHandler.currentLocation = location;
             eventHandler.currentZone = 0;
-            eventHandler.levelTransition = true;
+            eventHandler.levelTransition = false;
             eventHandler.screenTransition = true;
             eventHandler.screenTransitionTime = 12;
             eventHandler.UpdateEvent(GameHost.Part<MainAction>("mainAction"), GameHost.Part<EnemyHandler>("enemyHandler"), GameHost.Part<Camera>("camera"),

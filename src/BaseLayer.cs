@@ -125,6 +125,7 @@ namespace Chasing_Styx
             return maps;
         }
 
+        //One layer's value of a table tile; an object (9) leaves the base and collision as they were
         static int Tile(int layer, int tile, int old)
         {
             if (tile == 9)

@@ -30,9 +30,19 @@ namespace Chasing_Styx
         public int[] bossHitDelayDash = new int[2];
 
         //Health by [players - 1, boss], hit box by [boss, offset X / offset Y / width / height], souls by boss
-        public int[,] bossHealthTable = new int[2, 9];
-        public int[,] bossHitBoxTable = new int[9, 4];
-        public double[] bossSoulsTable = new double[9];
+        public int[,] bossHealthTable = { { 0, 300, 480, 540, 600, 660, 360, 720, 840 }, { 0, 390, 620, 700, 780, 860, 470, 940, 1090 } };
+        public int[,] bossHitBoxTable = { { 0, 0, 0, 0 }, { 60, 60, 252, 150 }, { 75, 60, 105, 210 }, { 36, 60, 99, 195 }, { 45, 45, 150, 150 },
+            { 18, 30, 60, 54 }, { 72, 90, 150, 231 }, { 90, 60, 186, 240 }, { 66, 60, 129, 240 } };
+        public double[] bossSoulsTable = { 0, 500, 800, 1100, 1400, 1800, 1000, 1500, 3000 };
+
+        //The arena box (left, top, right, bottom) of each boss in levels 1-6 and in the Styx, and where it starts: sprite width, slots' distance from the middle, height below the top
+        int[,] arenaTable = { { 0, 0, 0, 0 }, { 1040, 576, 2320, 1248 }, { 480, 672, 1920, 1440 }, { 480, 480, 1920, 1152 }, { 480, 288, 1920, 1152 },
+            { 864, 288, 2112, 960 }, { 576, 480, 2400, 1248 }, { 750, 720, 2030, 1440 }, { 750, 720, 2030, 1440 } };
+        int[,] arenaTableStyx = { { 0, 0, 0, 0 }, { 4800, 3840, 6144, 4800 }, { 0, 0, 0, 0 }, { 480, 3840, 1920, 4800 }, { 4800, 4416, 6144, 5280 },
+            { 2208, 3264, 3072, 3744 }, { 384, 4416, 1824, 5280 }, { 750, 720, 2030, 1440 }, { 750, 720, 2030, 1440 } };
+        int[,] bossStartTable = { { 0, 0, 0 }, { 372, 300, 40 }, { 255, 0, 60 }, { 171, 0, 60 }, { 240, 0, 150 }, { 96, 0, 300 }, { 294, 450, 60 }, { 366, 0, 40 }, { 261, 0, 40 } };
+        public int arenaLeft, arenaTop, arenaRight, arenaBottom;
+        Random randomBoss = new Random();
 
         //Muckety Muck's tentacles, the Summoner's true spot, Dark Cerberus's moves, Thanatos's copies
         public int[] tentaclePosX = new int[4];
@@ -50,12 +60,93 @@ namespace Chasing_Styx
             explosions = enemySheet;
         }
 
+        //Starts the fight: the boss of the level (the Styx events choose theirs first), full health by the number of players, its entrance
         public void InitializeBoss(EventHandler eventHandler, MainAction mainAction)
         {
+            if (eventHandler.currentLevel != 7)
+                currentBoss = eventHandler.currentLevel;
+
+            int[,] arena = eventHandler.currentLevel == 7 ? arenaTableStyx : arenaTable;
+            arenaLeft = arena[currentBoss, 0];
+            arenaTop = arena[currentBoss, 1];
+            arenaRight = arena[currentBoss, 2];
+            arenaBottom = arena[currentBoss, 3];
+
+            for (int i = 0; i <= totalBosses; i++)
+            {
+                //The second slot only for the Slime King and the Acheron Idols
+                if (i == 0 || currentBoss == 1 || currentBoss == 6)
+                {
+                    bossHealth[i] = bossHealthTable[mainAction.totalPlayer - 1, currentBoss];
+                    bossDecayTime[i] = 108;
+                }
+                else
+                {
+                    bossHealth[i] = 0;
+                    bossDecayTime[i] = 0;
+                }
+                bossPosX[i] = (arenaLeft + arenaRight - bossStartTable[currentBoss, 0]) / 2 + bossStartTable[currentBoss, 1] * (i * 2 - 1);
+                bossPosY[i] = arenaTop + bossStartTable[currentBoss, 2];
+                bossDirection[i] = 2 + i * 4;
+                bossOrientation[i] = 2 + i * 4;
+                bossActionType[i] = 0;
+                bossActionCounter[i] = 0;
+                bossAnimationCounter[i] = 0;
+                bossHitIndicator[i] = 0;
+                bossHitDelayProj[i] = 0;
+                bossHitDelayDash[i] = 0;
+            }
+
+            //The Slime King jumps in from above
+            if (currentBoss == 1)
+                bossPosY[0] -= 840;
+
+            realSummoner = 0;
+            darkDash = 0;
+            darkWalk = false;
+            darkCerberusAttack = false;
+            thanatosDummies = false;
         }
 
         public void UpdateBoss(MainAction mainAction, EventHandler eventHandler, Projectiles projectiles, BaseLayer baseLayer, Collision collision, EnemyHandler enemyHandler)
         {
+            //Nothing moves while the screen fades
+            if (eventHandler.screenTransition)
+                return;
+
+            for (int i = 0; i <= totalBosses; i++)
+            {
+                //The hit flash lasts one frame, the hit delays run out
+                if (bossHitIndicator[i] == 1)
+                    Game1.enemyHit.Play();
+                bossHitIndicator[i] = 0;
+                if (bossHitDelayProj[i] > 0)
+                    bossHitDelayProj[i]--;
+                if (bossHitDelayDash[i] > 0)
+                    bossHitDelayDash[i]--;
+
+                //A beaten boss stops and bursts until its decay reaches 0
+                if (bossHealth[i] <= 0)
+                {
+                    bossHealth[i] = 0;
+                    if (bossDecayTime[i] == 108)
+                        Game1.largeEnemyDead.Play();
+                    if (bossDecayTime[i] > 0)
+                        bossDecayTime[i]--;
+                }
+                //Touching a boss hurts
+                else if (bossActionType[i] >= 1 && bossActionType[i] < 100 && !eventHandler.cutscene)
+                {
+                    Rectangle bossHitBox = new Rectangle(bossPosX[i] + bossHitBoxTable[currentBoss, 0], bossPosY[i] + bossHitBoxTable[currentBoss, 1], bossHitBoxTable[currentBoss, 2], bossHitBoxTable[currentBoss, 3]);
+                    for (int p = 0; p < mainAction.totalPlayer; p++)
+                    {
+                        Rectangle playerHitBox = new Rectangle(mainAction.cerberusPositionX[p] + mainAction.cerberusHitBoxPosX, mainAction.cerberusPositionY[p] + mainAction.cerberusHitBoxPosY, mainAction.cerberusHitBoxSizeX, mainAction.cerberusHitBoxSizeY);
+                        if (bossHitBox.Intersects(playerHitBox) && mainAction.dashingTime[p] <= 0 && mainAction.hurtCerberusTime[p] == 0 && mainAction.cerberusHealth[p] > 0)
+                            mainAction.LoseHealth(p);
+                    }
+                }
+            }
+
             if (currentBoss == 1)
                 UpdateSlimeKing(mainAction, eventHandler, projectiles, collision, enemyHandler);
             else if (currentBoss == 2)
@@ -74,20 +165,288 @@ namespace Chasing_Styx
                 UpdateThanatos(mainAction, eventHandler, projectiles, collision, enemyHandler);
         }
 
+        //The living player nearest to a point (the first when none lives)
+        int TargetPlayer(MainAction mainAction, int x, int y)
+        {
+            if (mainAction.totalPlayer == 2 && mainAction.cerberusHealth[1] > 0 && (mainAction.cerberusHealth[0] <= 0 ||
+                Math.Abs(mainAction.cerberusHitBoxCenterX[1] - x) + Math.Abs(mainAction.cerberusHitBoxCenterY[1] - y) < Math.Abs(mainAction.cerberusHitBoxCenterX[0] - x) + Math.Abs(mainAction.cerberusHitBoxCenterY[0] - y)))
+                return 1;
+            return 0;
+        }
+
+        //Steps a boss toward a point, keeping its sprite (w by h) inside the arena
+        void MoveBoss(int i, int targetX, int targetY, int speed, int w, int h)
+        {
+            bossPosX[i] += Math.Sign(targetX - bossPosX[i]) * Math.Min(speed, Math.Abs(targetX - bossPosX[i]));
+            bossPosY[i] += Math.Sign(targetY - bossPosY[i]) * Math.Min(speed, Math.Abs(targetY - bossPosY[i]));
+            bossPosX[i] = Math.Clamp(bossPosX[i], arenaLeft, arenaRight - w);
+            bossPosY[i] = Math.Clamp(bossPosY[i], arenaTop, arenaBottom - h);
+        }
+
+        void SetBossAction(int i, int type)
+        {
+            bossActionType[i] = type;
+            bossActionCounter[i] = 0;
+            bossAnimationCounter[i] = 0;
+        }
+
         void UpdateSlimeKing(MainAction mainAction, EventHandler eventHandler, Projectiles projectiles, Collision collision, EnemyHandler enemyHandler)
         {
+            for (int i = 0; i <= totalBosses; i++)
+            {
+                if (bossHealth[i] <= 0)
+                    continue;
+                int c = ++bossActionCounter[i];
+                int p = TargetPlayer(mainAction, bossPosX[i] + 186, bossPosY[i] + 150);
+                int targetX = mainAction.cerberusHitBoxCenterX[p] - 186;
+                int targetY = mainAction.cerberusHitBoxCenterY[p] - 150;
+
+                //Forest cutscene: walks its way, then slams
+                if (bossActionType[i] == 10)
+                {
+                    bossAnimationCounter[i] = (bossAnimationCounter[i] + 1) % 60;
+                    bossPosX[i] += bossDirection[i] == 2 ? 7 : -7;
+                }
+                else if (bossActionType[i] == 11 && bossAnimationCounter[i] < 49)
+                    bossAnimationCounter[i]++;
+                //Entrance: the first drops in from above, the second rises; both land at 120
+                else if (bossActionType[i] == 0)
+                {
+                    bossAnimationCounter[i] = (bossAnimationCounter[i] + 1) % 60;
+                    if (i == 0 && c <= 105)
+                        bossPosY[i] += 8;
+                    if (i == 0 && c == 105)
+                        Game1.bombExplode.Play();
+                    if (c >= 120)
+                        SetBossAction(i, 9);
+                }
+                //Idle, then a hop at the players, a hop that sprays slime, or a charged jump
+                else if (bossActionType[i] == 9)
+                {
+                    bossAnimationCounter[i] = (bossAnimationCounter[i] + 1) % 60;
+                    if (c >= 60 + 30 * i)
+                        SetBossAction(i, randomBoss.Next(1, 4));
+                }
+                else if (bossActionType[i] == 1 || bossActionType[i] == 2)
+                {
+                    bossAnimationCounter[i]++;
+                    MoveBoss(i, targetX, targetY, 4, 372, 216);
+                    if (c == 50 && bossActionType[i] == 2)
+                        for (int d = 0; d < 8; d++)
+                            projectiles.AddProjectile(110, bossPosX[i] + 168, bossPosY[i] + 132, d, 2, 20);
+                    if (c == 50)
+                        SetBossAction(i, 4);
+                }
+                //Charged jump: crouches 20 frames, flies 30 at the player, lands with a ring of slime
+                else if (bossActionType[i] == 3)
+                {
+                    if (c >= 20 && c < 50)
+                        MoveBoss(i, targetX, targetY, 12, 372, 216);
+                    if (c > 50 && bossAnimationCounter[i] < 49)
+                        bossAnimationCounter[i]++;
+                    if (c == 50)
+                    {
+                        Game1.bombExplode.Play();
+                        for (int d = 0; d < 8; d++)
+                            projectiles.AddProjectile(110, bossPosX[i] + 168, bossPosY[i] + 132, d, 2, 20);
+                    }
+                    if (c == 100)
+                        SetBossAction(i, 4);
+                }
+                //Landed
+                else if (bossActionType[i] == 4 && c >= 30)
+                    SetBossAction(i, 9);
+            }
         }
 
         void UpdateSummoner(MainAction mainAction, EventHandler eventHandler, Projectiles projectiles, Collision collision, EnemyHandler enemyHandler)
         {
+            if (bossHealth[0] <= 0)
+                return;
+            int c = ++bossActionCounter[0];
+            bossAnimationCounter[0] = (bossAnimationCounter[0] + 1) % 40;
+            int p = TargetPlayer(mainAction, bossPosX[0] + 127, bossPosY[0] + 141);
+            int targetX = mainAction.cerberusHitBoxCenterX[p];
+            int targetY = mainAction.cerberusHitBoxCenterY[p];
+            if (bossActionType[0] % 100 != 2)
+                bossOrientation[0] = targetX > bossPosX[0] + 127 ? 2 : 6;
+
+            //Flickering entrance
+            if (bossActionType[0] == 0 && c >= 120)
+                SetBossAction(0, 1);
+            //Hovers over the players and casts, then summons, vanishes or splits
+            else if (bossActionType[0] == 1)
+            {
+                MoveBoss(0, targetX - 127, targetY - 330, 2, 255, 282);
+                if (c % 40 == 20)
+                    projectiles.AddProjectileTracking(100, bossPosX[0] + 106, bossPosY[0] + 100, targetX, targetY, 5, 2, 20);
+                if (c >= 160)
+                {
+                    SetBossAction(0, new int[] { 3, 101, 102 }[randomBoss.Next(3)]);
+                    //The true one takes one of the four spots, the decoys the others
+                    if (bossActionType[0] == 102)
+                    {
+                        realSummoner = randomBoss.Next(4);
+                        bossPosX[0] = realSummoner < 2 ? 596 : 1556;
+                        bossPosY[0] = realSummoner % 2 == 0 ? 672 : 1152;
+                        bossOrientation[0] = realSummoner < 2 ? 2 : 6;
+                    }
+                }
+            }
+            //Raises the dead at its sides
+            else if (bossActionType[0] == 3)
+            {
+                if (c == 30 && enemyHandler.enemyTypeList.Count < 4)
+                {
+                    enemyHandler.SpawnEnemyPrecise(5 + eventHandler.gameDifficulty, bossPosX[0] - 72, bossPosY[0] + 180, 6, 1);
+                    enemyHandler.SpawnEnemyPrecise(5 + eventHandler.gameDifficulty, bossPosX[0] + 255, bossPosY[0] + 180, 2, 1);
+                }
+                if (c >= 60)
+                    SetBossAction(0, 1);
+            }
+            //Vanishes and comes back elsewhere
+            else if (bossActionType[0] == 101)
+            {
+                if (c == 30)
+                {
+                    bossPosX[0] = randomBoss.Next(arenaLeft, arenaRight - 255);
+                    bossPosY[0] = randomBoss.Next(arenaTop, arenaBottom - 282);
+                }
+                if (c >= 60)
+                    SetBossAction(0, 1);
+            }
+            else if (bossActionType[0] == 102 && c >= 60)
+                SetBossAction(0, 2);
+            //All four cast; only the true one can be hurt
+            else if (bossActionType[0] == 2)
+            {
+                if (c % 50 == 25)
+                    for (int s = 0; s < 4; s++)
+                        projectiles.AddProjectileTracking(100, (s < 2 ? 596 : 1556) + 106, (s % 2 == 0 ? 672 : 1152) + 100, targetX, targetY, 4, 2, 20);
+                if (c >= 300)
+                    SetBossAction(0, 101);
+            }
         }
 
         void UpdatePlaguebringer(MainAction mainAction, EventHandler eventHandler, Projectiles projectiles, Collision collision, EnemyHandler enemyHandler)
         {
+            if (bossHealth[0] <= 0)
+                return;
+            int c = ++bossActionCounter[0];
+            bossAnimationCounter[0] = (bossAnimationCounter[0] + 1) % 40;
+            int p = TargetPlayer(mainAction, bossPosX[0] + 85, bossPosY[0] + 160);
+            int targetX = mainAction.cerberusHitBoxCenterX[p];
+            int targetY = mainAction.cerberusHitBoxCenterY[p];
+
+            if (bossActionType[0] == 0 && c >= 90)
+                SetBossAction(0, 9);
+            //Walks at the players, then charges, spits or sprays
+            else if (bossActionType[0] == 9)
+            {
+                bossOrientation[0] = targetX > bossPosX[0] + 85 ? 2 : 6;
+                MoveBoss(0, targetX - 85, targetY - 200, 2, 171, 264);
+                bossPosX[0] = Math.Clamp(bossPosX[0], 570, 1630);
+                if (c >= 120)
+                    SetBossAction(0, randomBoss.Next(1, 4));
+            }
+            else if (bossActionType[0] == 2)
+            {
+                if (c == 30)
+                {
+                    projectiles.AddProjectileTracking(21, bossPosX[0] + 55, bossPosY[0] + 90, targetX, targetY, 5, 2, 20);
+                    projectiles.AddProjectileTrackingOffset(21, bossPosX[0] + 55, bossPosY[0] + 90, targetX, targetY, 5, 2, 20, 20);
+                    projectiles.AddProjectileTrackingOffset(21, bossPosX[0] + 55, bossPosY[0] + 90, targetX, targetY, 5, 2, 20, -20);
+                }
+                if (c >= 60)
+                    SetBossAction(0, 9);
+            }
+            else if (bossActionType[0] == 3)
+            {
+                if (c % 20 == 0 && c <= 60)
+                    for (int d = 0; d < 8; d++)
+                        projectiles.AddProjectile(111, bossPosX[0] + 67, bossPosY[0] + 110, d, 2, 20);
+                if (c >= 80)
+                    SetBossAction(0, 9);
+            }
+            //Charges at the wall it faces, slowing into the crash; crashes, charges back once, crashes again
+            else if (bossActionType[0] == 1 || bossActionType[0] == 4)
+            {
+                int wall = bossOrientation[0] == 2 ? 1630 : 570;
+                if (bossPosX[0] != wall)
+                {
+                    bool crashing = bossOrientation[0] == 2 ? bossPosX[0] > 1592 : bossPosX[0] < 617;
+                    bossPosX[0] += Math.Sign(wall - bossPosX[0]) * Math.Min(crashing ? 1 : 12, Math.Abs(wall - bossPosX[0]));
+                    bossActionCounter[0] = 0;
+                }
+                else if (c == 1)
+                    Game1.bombExplode.Play();
+                else if (c >= 40 && bossActionType[0] == 1)
+                {
+                    SetBossAction(0, 4);
+                    bossOrientation[0] = 8 - bossOrientation[0];
+                }
+                else if (c >= 40)
+                    SetBossAction(0, 9);
+            }
         }
 
         void UpdateOncus(MainAction mainAction, EventHandler eventHandler, Projectiles projectiles, Collision collision, EnemyHandler enemyHandler)
         {
+            //Beaten, its tentacles leave the ground
+            if (bossHealth[0] <= 0)
+            {
+                MuckRemoveTentacleHitBox(eventHandler, collision);
+                return;
+            }
+            int c = ++bossActionCounter[0];
+            int p = TargetPlayer(mainAction, bossPosX[0] + 120, bossPosY[0] + 105);
+            int targetX = mainAction.cerberusHitBoxCenterX[p];
+            int targetY = mainAction.cerberusHitBoxCenterY[p];
+
+            //Hidden, it picks new places for its body and tentacles (one under the nearest player), then they emerge
+            if ((bossActionType[0] == 0 && c >= 60) || (bossActionType[0] == 200 && c >= 40))
+            {
+                bossPosX[0] = randomBoss.Next(arenaLeft, arenaRight - 240);
+                bossPosY[0] = randomBoss.Next(arenaTop, arenaBottom - 210);
+                for (int k = 0; k < 4; k++)
+                {
+                    tentaclePosX[k] = k == 0 ? targetX - 37 : randomBoss.Next(arenaLeft, arenaRight - 75);
+                    tentaclePosY[k] = k == 0 ? targetY - 240 : randomBoss.Next(arenaTop, arenaBottom - 270);
+                }
+                SetBossAction(0, 101);
+            }
+            //Emerged, the tentacles burn the ground under them
+            else if (bossActionType[0] == 101)
+            {
+                bossAnimationCounter[0]++;
+                if (c >= 36)
+                {
+                    SetBossAction(0, randomBoss.Next(1, 3));
+                    for (int k = 0; k < 4; k++)
+                        collision.currentMapCollision[(tentaclePosY[k] + 240) / collision.tileScale, (tentaclePosX[k] + 37) / collision.tileScale] = 4;
+                }
+            }
+            //Exposed, the body shoots at the players or all around, then all sink
+            else if (bossActionType[0] == 1 || bossActionType[0] == 2)
+            {
+                bossAnimationCounter[0] = (bossAnimationCounter[0] + 1) % 30;
+                if (bossActionType[0] == 1 && c % 40 == 20)
+                    projectiles.AddProjectileTracking(101, bossPosX[0] + 99, bossPosY[0] + 80, targetX, targetY, 5, 2, 20);
+                if (bossActionType[0] == 2 && c % 60 == 40)
+                    for (int d = 0; d < 8; d++)
+                        projectiles.AddProjectile(102, bossPosX[0] + 99, bossPosY[0] + 80, d, 2, 20);
+                if (c >= 160)
+                {
+                    MuckRemoveTentacleHitBox(eventHandler, collision);
+                    SetBossAction(0, 201);
+                }
+            }
+            else if (bossActionType[0] == 201)
+            {
+                bossAnimationCounter[0]++;
+                if (c >= 36)
+                    SetBossAction(0, 200);
+            }
         }
 
         void UpdateDarkCerberus(MainAction mainAction, EventHandler eventHandler, Projectiles projectiles, Collision collision, EnemyHandler enemyHandler)
@@ -106,8 +465,15 @@ namespace Chasing_Styx
         {
         }
 
+        //Gives the ground under the tentacles back its stored value
         public void MuckRemoveTentacleHitBox(EventHandler eventHandler, Collision collision)
         {
+            for (int k = 0; k < 4; k++)
+            {
+                int row = (tentaclePosY[k] + 240) / collision.tileScale;
+                int column = (tentaclePosX[k] + 37) / collision.tileScale;
+                collision.currentMapCollision[row, column] = collision.collisionMapJaggedArray[eventHandler.currentLevel, eventHandler.currentScreen][row, column];
+            }
         }
 
         ///////////

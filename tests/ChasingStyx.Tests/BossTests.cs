@@ -127,6 +127,7 @@ namespace Chasing_Styx.Tests
                     }
                 }
                 P<EnemyHandler>("enemyHandler").RemoveAllEnemy();
+                P<Projectiles>("projectiles").RemoveAllProjectile();
                 Assert.Equal(200, decoyFrames);
             });
         }

@@ -198,7 +198,7 @@ namespace Chasing_Styx
                     continue;
                 int c = ++bossActionCounter[i];
                 int p = TargetPlayer(mainAction, bossPosX[i] + 186, bossPosY[i] + 150);
-                int targetX = mainAction.cerberusHitBoxCenterX[p] - 186;
+                int targetX = mainAction.cerberusHitBoxCenterX[p] - 186 + (i * 2 - 1) * 100;
                 int targetY = mainAction.cerberusHitBoxCenterY[p] - 150;
 
                 //Forest cutscene: walks its way, then slams
@@ -277,8 +277,8 @@ namespace Chasing_Styx
             //Hovers over the players and casts, then summons, vanishes or splits
             else if (bossActionType[0] == 1)
             {
-                MoveBoss(0, targetX - 127, targetY - 330, 2, 255, 282);
-                if (c % 40 == 20)
+                MoveBoss(0, targetX - 127, targetY - 420, 2, 255, 282);
+                if (c % 60 == 30)
                     projectiles.AddProjectileTracking(100, bossPosX[0] + 106, bossPosY[0] + 100, targetX, targetY, 5, 2, 20);
                 if (c >= 160)
                 {
@@ -296,7 +296,7 @@ namespace Chasing_Styx
             //Raises the dead at its sides
             else if (bossActionType[0] == 3)
             {
-                if (c == 30 && enemyHandler.enemyTypeList.Count < 4)
+                if (c == 30 && enemyHandler.enemyTypeList.Count < 3)
                 {
                     enemyHandler.SpawnEnemyPrecise(5 + eventHandler.gameDifficulty, bossPosX[0] - 72, bossPosY[0] + 180, 6, 1);
                     enemyHandler.SpawnEnemyPrecise(5 + eventHandler.gameDifficulty, bossPosX[0] + 255, bossPosY[0] + 180, 2, 1);

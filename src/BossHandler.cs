@@ -410,8 +410,8 @@ namespace Chasing_Styx
                 bossPosY[0] = randomBoss.Next(arenaTop, arenaBottom - 210);
                 for (int k = 0; k < 4; k++)
                 {
-                    tentaclePosX[k] = k == 0 ? targetX - 37 : randomBoss.Next(arenaLeft, arenaRight - 75);
-                    tentaclePosY[k] = k == 0 ? targetY - 240 : randomBoss.Next(arenaTop, arenaBottom - 270);
+                    tentaclePosX[k] = Math.Clamp(k == 0 ? targetX - 37 : randomBoss.Next(arenaLeft, arenaRight - 75), arenaLeft, arenaRight - 75);
+                    tentaclePosY[k] = Math.Clamp(k == 0 ? targetY - 240 : randomBoss.Next(arenaTop, arenaBottom - 270), arenaTop - 240, arenaBottom - 270);
                 }
                 SetBossAction(0, 101);
             }

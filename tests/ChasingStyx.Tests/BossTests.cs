@@ -131,5 +131,45 @@ namespace Chasing_Styx.Tests
                 Assert.Equal(200, decoyFrames);
             });
         }
+
+        [Fact]
+        public void MucketyMucksTentaclesBurnTheGroundUntilTheSwampsEndGivesItBack()
+        {
+            GameHost.Run(game =>
+            {
+                BossHandler bossHandler = P<BossHandler>("bossHandler");
+                EventHandler eventHandler = P<EventHandler>("eventHandler");
+                MainAction mainAction = P<MainAction>("mainAction");
+                Collision collision = P<Collision>("collision");
+                int[,] stored = collision.collisionMapJaggedArray[4, 8];
+                int[,] floor = new int[14, 22];
+                for (int r = 0; r < 14; r++)
+                    for (int c = 0; c < 22; c++)
+                        floor[r, c] = 1;
+                collision.collisionMapJaggedArray[4, 8] = floor;
+                collision.currentMapCollision = (int[,])floor.Clone();
+                eventHandler.currentLevel = 4;
+                eventHandler.currentScreen = 8;
+                eventHandler.screenTransition = false;
+                eventHandler.cutscene = false;
+                eventHandler.levelTriggers = new int[10];
+                eventHandler.levelTriggers[0] = 1;
+                eventHandler.levelTriggers[1] = 2;
+                mainAction.totalPlayer = 1;
+                mainAction.cerberusHealth[0] = 5;
+                mainAction.cerberusHitBoxCenterX[0] = 1100;
+                mainAction.cerberusHitBoxCenterY[0] = 800;
+                bossHandler.InitializeBoss(eventHandler, mainAction);
+                for (int i = 0; i < 200 && (bossHandler.bossActionType[0] == 0 || bossHandler.bossActionType[0] > 100); i++)
+                    UpdateBoss();
+                Assert.Equal(4, collision.currentMapCollision[800 / 96, 1100 / 96]);
+
+                bossHandler.bossHealth[0] = 0;
+                UpdateEvent();
+                collision.collisionMapJaggedArray[4, 8] = stored;
+                P<Projectiles>("projectiles").RemoveAllProjectile();
+                Assert.Equal(floor, collision.currentMapCollision);
+            });
+        }
     }
 }

@@ -13,8 +13,8 @@ namespace Chasing_Styx
         //One map cell in pixels
         public int tileScale = 96;
 
-        //The map of the current screen [row, column] and the stored maps [level, screen]
-        public int[,] currentMapCollision = new int[1, 1];
+        //The map of the current screen [row, column] (a screen of floor until the first one loads) and the stored maps [level, screen]
+        public int[,] currentMapCollision = new int[8, 14];
         public int[,][,] collisionMapJaggedArray = new int[8, 12][,];
 
         //Boxes offset from a player's position: hurt box, head box, and the feet box that meets the ground
@@ -333,7 +333,7 @@ namespace Chasing_Styx
                     {
                         for (int n = 0; n < 3; n++)
                         {
-                            if (!done && currentMapCollision[(camera.distanceScrolledY - camera.distanceScrolledY % tileScale) / tileScale + 3 + n, (camera.distanceScrolledX - camera.distanceScrolledX % tileScale) / tileScale + 5 + m] != 0)
+                            if (!done && currentMapCollision[(camera.distanceScrolledY - camera.distanceScrolledY % tileScale) / tileScale + 3 + n, (camera.distanceScrolledX - camera.distanceScrolledX % tileScale) / tileScale + 5 + m] == 1)
                             {
                                 done = true;
                                 mainAction.cerberusPositionX[i] = camera.distanceScrolledX - camera.distanceScrolledX % tileScale + 15 * 32 + m * tileScale;
@@ -347,7 +347,7 @@ namespace Chasing_Styx
                         {
                             for (int n = 0; n < 5; n++)
                             {
-                                if (!done && currentMapCollision[(camera.distanceScrolledY - camera.distanceScrolledY % tileScale) / tileScale + 2 + n, (camera.distanceScrolledX - camera.distanceScrolledX % tileScale) / tileScale + 2 + m] != 0)
+                                if (!done && currentMapCollision[(camera.distanceScrolledY - camera.distanceScrolledY % tileScale) / tileScale + 2 + n, (camera.distanceScrolledX - camera.distanceScrolledX % tileScale) / tileScale + 2 + m] == 1)
                                 {
                                     done = true;
                                     mainAction.cerberusPositionX[i] = camera.distanceScrolledX - camera.distanceScrolledX % tileScale + 6 * 32 + m * tileScale;
@@ -357,7 +357,7 @@ namespace Chasing_Styx
                         }
                     }
                 }
-                if (scrolledOffScreen[i] && mainAction.hurtCerberusTime[i] != 100 && mainAction.cerberusDeathAnimation[i] != 300)
+                if (scrolledOffScreen[i] && mainAction.hurtCerberusTime[i] < 100 && mainAction.cerberusDeathAnimation[i] != 300)
                 {
                     scrolledOffScreen[i] = false;
                 }

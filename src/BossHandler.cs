@@ -92,18 +92,323 @@ namespace Chasing_Styx
 
         void UpdateDarkCerberus(MainAction mainAction, EventHandler eventHandler, Projectiles projectiles, Collision collision, EnemyHandler enemyHandler)
         {
+            //Carried by the raft in the Styx, like the Gatekeeper Core
+            if (collision.raftMovement && eventHandler.currentLevel == 7)
+            {
+                if (collision.raftDirection == 0) bossPosY[0] -= collision.raftSpeed;
+                else if (collision.raftDirection == 4) bossPosY[0] += collision.raftSpeed;
+                else if (collision.raftDirection == 6) bossPosX[0] -= collision.raftSpeed;
+                else if (collision.raftDirection == 2) bossPosX[0] += collision.raftSpeed;
+            }
+            darkWalk = bossHealth[0] > 0 && bossActionType[0] == 1;
+            darkCerberusAttack = bossHealth[0] > 0 && bossActionType[0] == 2;
+            if (bossHealth[0] <= 0)
+            {
+                darkDash = 0;
+                return;
+            }
+            bossActionCounter[0]++;
+            if (darkDash > 0)
+                darkDash--;
+            int p = TargetPlayer(mainAction, bossPosX[0] + 48, bossPosY[0] + 48);
+            int dx = mainAction.cerberusHitBoxCenterX[p] - bossPosX[0] - 48, dy = mainAction.cerberusHitBoxCenterY[p] - bossPosY[0] - 48;
+
+            //Entrance: flickers in the campanile; in the Styx it wades to the raft and lands on it
+            if (bossActionType[0] == 0)
+            {
+                if (eventHandler.currentLevel == 7)
+                {
+                    int goalX = collision.raftPosX + collision.raftSizeX / 2 - 48 - bossPosX[0], goalY = collision.raftPosY + 96 - bossPosY[0];
+                    bossPosX[0] += Math.Sign(goalX) * Math.Min(6, Math.Abs(goalX));
+                    bossPosY[0] += Math.Sign(goalY) * Math.Min(6, Math.Abs(goalY));
+                }
+                if (bossActionCounter[0] >= (eventHandler.currentLevel == 7 ? 300 : 180))
+                {
+                    if (eventHandler.currentLevel == 7)
+                    {
+                        bossPosX[0] = Math.Clamp(bossPosX[0], collision.raftPosX, collision.raftPosX + collision.raftSizeX - 96);
+                        bossPosY[0] = Math.Clamp(bossPosY[0], collision.raftPosY, collision.raftPosY + collision.raftSizeY - 96);
+                    }
+                    BossAction(0, 1);
+                }
+            }
+            //Walks toward the nearest player, then bites up close or dashes from afar
+            else if (bossActionType[0] == 1)
+            {
+                bossOrientation[0] = Octant(dx, dy);
+                bossAnimationCounter[0] = (bossAnimationCounter[0] + 1) % 20;
+                if (DarkCerberusFree(eventHandler, collision, bossPosX[0] + 3 * dirX[bossOrientation[0]], bossPosY[0] + 3 * dirY[bossOrientation[0]]))
+                {
+                    bossPosX[0] += 3 * dirX[bossOrientation[0]];
+                    bossPosY[0] += 3 * dirY[bossOrientation[0]];
+                }
+                if (bossActionCounter[0] >= 60)
+                    BossAction(0, Math.Abs(dx) + Math.Abs(dy) < 240 ? 2 : 3);
+            }
+            //Attacks: three shots from its heads
+            else if (bossActionType[0] == 2)
+            {
+                if (bossActionCounter[0] == 10)
+                    for (int k = -1; k <= 1; k++)
+                        projectiles.AddProjectilePrecise(21, bossPosX[0] + 18, bossPosY[0] + 18, bossOrientation[0] * 45 + 20 * k, 2, 20, 6);
+                if (bossActionCounter[0] >= 30)
+                    BossAction(0, 1);
+            }
+            //Dashes 384 px at once, hurting whoever is in the way; the trail burns while darkDash counts down
+            else if (bossActionType[0] == 3)
+            {
+                if (bossActionCounter[0] == 1)
+                {
+                    bossOrientation[0] = Octant(dx, dy);
+                    darkDash = 30;
+                    Game1.dashFire.Play();
+                    for (int s = 0; s < 48 && DarkCerberusFree(eventHandler, collision, bossPosX[0] + 8 * dirX[bossOrientation[0]], bossPosY[0] + 8 * dirY[bossOrientation[0]]); s++)
+                    {
+                        bossPosX[0] += 8 * dirX[bossOrientation[0]];
+                        bossPosY[0] += 8 * dirY[bossOrientation[0]];
+                        for (int q = 0; q < mainAction.totalPlayer; q++)
+                            if (new Rectangle(bossPosX[0], bossPosY[0], 96, 96).Contains(mainAction.cerberusHitBoxCenterX[q], mainAction.cerberusHitBoxCenterY[q]) &&
+                                mainAction.dashingTime[q] <= 0 && mainAction.hurtCerberusTime[q] == 0 && mainAction.cerberusHealth[q] > 0)
+                                mainAction.LoseHealth(q);
+                    }
+                }
+                else if (darkDash == 0)
+                    BossAction(0, 4);
+            }
+            //A ring of fire where the dash ended
+            else if (bossActionType[0] == 4)
+            {
+                if (bossActionCounter[0] == 10)
+                    for (int k = 0; k < 8; k++)
+                        projectiles.AddProjectilePrecise(21, bossPosX[0] + 18, bossPosY[0] + 18, k * 45, 2, 20, 4);
+                if (bossActionCounter[0] >= 40)
+                    BossAction(0, 1);
+            }
         }
 
         void UpdateAcheronIdols(MainAction mainAction, EventHandler eventHandler, Projectiles projectiles, Collision collision, EnemyHandler enemyHandler)
         {
+            for (int i = 0; i <= totalBosses; i++)
+            {
+                if (bossHealth[i] <= 0)
+                    continue;
+                bossActionCounter[i]++;
+
+                //Entrance: the animation counter is the fade-in timeline
+                if (bossActionType[i] == 0)
+                {
+                    if (++bossAnimationCounter[i] >= 240)
+                        BossAction(i, 1);
+                    continue;
+                }
+
+                //Phase 1 glides (1) and aims (2); under half health phase 2 does the same faster (11, 12) with rings of shots
+                if (bossActionType[i] < 10 && bossHealth[i] < bossHealthTable[mainAction.totalPlayer - 1, 6] / 2)
+                    BossAction(i, bossActionType[i] + 10);
+                int fast = bossActionType[i] >= 10 ? 2 : 1;
+                bossAnimationCounter[i] = (bossAnimationCounter[i] + 1) % (40 / fast);
+                int p = TargetPlayer(mainAction, bossPosX[i] + 147, bossPosY[i] + 175);
+
+                if (bossActionType[i] % 10 == 1)
+                {
+                    //Each idol flanks the players on its own side
+                    int goal = mainAction.cerberusHitBoxCenterX[p] - 147 + (i == 0 ? -360 : 360) - bossPosX[i];
+                    int step = Math.Sign(goal) * Math.Min(2 * fast, Math.Abs(goal));
+                    if (!collision.EnemyGroundCollisionTop(bossPosX[i] + 97 + step, bossPosY[i] + 291, 100, 60) && !collision.EnemyGroundCollisionBottom(bossPosX[i] + 97 + step, bossPosY[i] + 291, 100, 60))
+                        bossPosX[i] += step;
+                    if (bossActionCounter[i] >= 120 / fast)
+                        BossAction(i, bossActionType[i] + 1);
+                }
+                else
+                {
+                    if (bossActionCounter[i] % 30 == 15)
+                    {
+                        if (fast == 1)
+                            for (int k = -1; k <= 1; k++)
+                                projectiles.AddProjectileTrackingOffset(110, bossPosX[i] + 111, bossPosY[i] + 139, mainAction.cerberusHitBoxCenterX[p], mainAction.cerberusHitBoxCenterY[p], 4, 2, 20, 20 * k);
+                        else
+                            for (int k = 0; k < 8; k++)
+                                projectiles.AddProjectilePrecise(111, bossPosX[i] + 111, bossPosY[i] + 139, k * 45 + bossActionCounter[i], 2, 20, 5);
+                    }
+                    if (bossActionCounter[i] >= 90)
+                        BossAction(i, bossActionType[i] - 1);
+                }
+            }
         }
 
         void UpdateNeoHades(MainAction mainAction, EventHandler eventHandler, Projectiles projectiles, BaseLayer baseLayer, Collision collision, EnemyHandler enemyHandler)
         {
+            //Its end is Thanatos's entrance: the final fight waits for boss 8
+            if (bossHealth[0] <= 0)
+            {
+                if (bossDecayTime[0] <= 1)
+                {
+                    currentBoss = 8;
+                    bossHealth[0] = bossHealthTable[mainAction.totalPlayer - 1, 8];
+                    bossDecayTime[0] = 108;
+                    bossPosX[0] = 1248;
+                    bossPosY[0] = 960;
+                    BossAction(0, 201);
+                }
+                return;
+            }
+            bossActionCounter[0]++;
+            bossAnimationCounter[0] = (bossAnimationCounter[0] + 1) % 40;
+            int type = bossActionType[0];
+            int p = TargetPlayer(mainAction, bossPosX[0] + 183, bossPosY[0] + 165);
+            int tx = mainAction.cerberusHitBoxCenterX[p], ty = mainAction.cerberusHitBoxCenterY[p];
+
+            //Entrance: Hades flickers, then stands as Neo Hades
+            if (type == 0)
+            {
+                if (bossActionCounter[0] >= 300)
+                    BossAction(0, 1);
+                return;
+            }
+            //Flickers untouchable to the other side of the arena, facing the players
+            if (type >= 100)
+            {
+                if (bossActionCounter[0] == 30)
+                {
+                    bossPosX[0] = 2391 - bossPosX[0];
+                    bossOrientation[0] = tx > bossPosX[0] + 183 ? 2 : 6;
+                }
+                if (bossActionCounter[0] >= 60)
+                    BossAction(0, 1);
+                return;
+            }
+
+            //Drifts to the players' height while the attack glows, strikes at the glow's end; units: 1 attack, 2 vertical tentacle, 3 small tentacle, 4-6 two of them, 9x ink
+            bossPosY[0] += Math.Sign(ty - bossPosY[0] - 165);
+            if (bossActionCounter[0] == 60)
+            {
+                //Offsets of the glows when facing right, mirrored when facing left
+                int side = bossOrientation[0] == 2 ? 0 : 366, unit = type % 10;
+                if (type > 90)
+                    for (int k = -2; k <= 2; k++)
+                        projectiles.AddProjectileTrackingOffset(22, bossPosX[0] + Math.Abs(side - 91) - 30, bossPosY[0] + 49, tx, ty, 4, 2, 20, 18 * k);
+                if ((type < 90 && (unit == 1 || unit == 4 || unit == 5)) || type == 94)
+                    for (int k = -2; k <= 2; k++)
+                        projectiles.AddProjectilePrecise(24, bossPosX[0] + Math.Abs(side - 339) - 30, bossPosY[0] + 9, bossOrientation[0] * 45 + 15 * k, 2, 20, 5);
+                if ((type < 90 && (unit == 2 || unit == 4 || unit == 6)) || type == 95)
+                {
+                    projectiles.AddProjectilePrecise(120, bossPosX[0] + Math.Abs(side - 45) - 54, bossPosY[0] + 86, 0, 2, 20, 6);
+                    projectiles.AddProjectilePrecise(120, bossPosX[0] + Math.Abs(side - 45) - 54, bossPosY[0] + 86, 180, 2, 20, 6);
+                }
+                if ((type < 90 && (unit == 3 || unit == 5 || unit == 6)) || type == 96)
+                    for (int k = -1; k <= 1; k++)
+                        projectiles.AddProjectileTrackingOffset(100, bossPosX[0] + Math.Abs(side - 315) - 30, bossPosY[0] + 157, tx, ty, 5, 2, 20, 15 * k);
+            }
+            if (bossActionCounter[0] >= 100)
+                BossAction(0, neoHadesOrder[(Array.IndexOf(neoHadesOrder, type) + 1) % neoHadesOrder.Length]);
         }
 
         void UpdateThanatos(MainAction mainAction, EventHandler eventHandler, Projectiles projectiles, Collision collision, EnemyHandler enemyHandler)
         {
+            if (bossHealth[0] <= 0)
+            {
+                thanatosDummies = false;
+                return;
+            }
+            //The world darkens while Thanatos lives
+            eventHandler.baseLayerFade = true;
+            bossActionCounter[0]++;
+            bossAnimationCounter[0] = (bossAnimationCounter[0] + 1) % 40;
+            int type = bossActionType[0];
+            int p = TargetPlayer(mainAction, bossPosX[0] + 130, bossPosY[0] + 165);
+            int tx = mainAction.cerberusHitBoxCenterX[p], ty = mainAction.cerberusHitBoxCenterY[p];
+
+            //Fades out (1xx) and in (2xx) within 50 frames, untouchable
+            if (type > 100)
+            {
+                if (bossActionCounter[0] < 50)
+                    return;
+                if (type > 200)
+                    BossAction(0, type - 200);
+                else if (type > 120)
+                {
+                    thanatosDummies = false;
+                    bossPosX[0] = 1248;
+                    bossPosY[0] = 960;
+                    BossAction(0, 201);
+                }
+                else
+                {
+                    //Hides at a corner among three copies
+                    int corner = (tx / 96 + ty / 96) % 4;
+                    thanatosDummies = true;
+                    bossPosX[0] = thanatosCornerX[corner];
+                    bossPosY[0] = thanatosCornerY[corner];
+                    bossOrientation[0] = corner == 0 || corner == 3 ? 2 : 6;
+                    BossAction(0, 221 + corner);
+                }
+            }
+            //Dummy phase: every copy throws, only the real one can be hurt
+            else if (type > 20)
+            {
+                if (bossActionCounter[0] % 40 == 20)
+                    for (int k = 0; k < 4; k++)
+                        projectiles.AddProjectileTracking(117, thanatosCornerX[k] + 94, thanatosCornerY[k] + 129, tx, ty, 4, 2, 20);
+                if (bossActionCounter[0] >= 160)
+                    BossAction(0, type + 100);
+            }
+            else
+            {
+                bossOrientation[0] = tx > bossPosX[0] + 130 ? 2 : 6;
+                //Glides toward the nearest player
+                if (type == 1)
+                {
+                    bossPosX[0] = Math.Clamp(bossPosX[0] + Math.Sign(tx - bossPosX[0] - 130) * 3, 768, 1728);
+                    bossPosY[0] = Math.Clamp(bossPosY[0] + Math.Sign(ty - bossPosY[0] - 165) * 3, 768, 1152);
+                    if (bossActionCounter[0] >= 90)
+                        BossAction(0, 2);
+                }
+                //Swings its scythe three times, then fades out
+                else
+                {
+                    if (bossActionCounter[0] % 20 == 10)
+                        for (int k = -1; k <= 1; k++)
+                            projectiles.AddProjectileTrackingOffset(117, bossPosX[0] + 94, bossPosY[0] + 129, tx, ty, 5, 2, 20, 25 * k);
+                    if (bossActionCounter[0] >= 70)
+                        BossAction(0, 101);
+                }
+            }
+        }
+
+        //Eight directions as steps (0 up, clockwise), Neo Hades's attack order, Thanatos's corners (types 21-24)
+        static readonly int[] dirX = { 0, 1, 1, 1, 0, -1, -1, -1 }, dirY = { -1, -1, 0, 1, 1, 1, 0, -1 };
+        static readonly int[] neoHadesOrder = { 1, 2, 3, 91, 4, 5, 6, 94, 95, 96, 100 };
+        static readonly int[] thanatosCornerX = { 768, 1728, 1728, 768 }, thanatosCornerY = { 768, 768, 1152, 1152 };
+
+        //Starts another action of a slot with its counters cleared
+        void BossAction(int i, int type)
+        {
+            bossActionType[i] = type;
+            bossActionCounter[i] = 0;
+            bossAnimationCounter[i] = 0;
+        }
+
+        //The nearest living player to a point
+        int TargetPlayer(MainAction mainAction, int x, int y)
+        {
+            if (mainAction.totalPlayer == 2 && mainAction.cerberusHealth[1] > 0 && (mainAction.cerberusHealth[0] <= 0 ||
+                Math.Abs(mainAction.cerberusHitBoxCenterX[1] - x) + Math.Abs(mainAction.cerberusHitBoxCenterY[1] - y) < Math.Abs(mainAction.cerberusHitBoxCenterX[0] - x) + Math.Abs(mainAction.cerberusHitBoxCenterY[0] - y)))
+                return 1;
+            return 0;
+        }
+
+        //The direction (0-7) nearest to a vector
+        static int Octant(int dx, int dy)
+        {
+            return ((int)Math.Round(Math.Atan2(dx, -dy) / (Math.PI / 4)) + 8) % 8;
+        }
+
+        //Dark Cerberus stays on the raft in the Styx, elsewhere on the floor
+        static bool DarkCerberusFree(EventHandler eventHandler, Collision collision, int x, int y)
+        {
+            if (eventHandler.currentLevel == 7)
+                return x >= collision.raftPosX && y >= collision.raftPosY && x + 96 <= collision.raftPosX + collision.raftSizeX && y + 96 <= collision.raftPosY + collision.raftSizeY;
+            return !collision.EnemyGroundCollisionTop(x + 24, y + 48, 48, 44) && !collision.EnemyGroundCollisionBottom(x + 24, y + 48, 48, 44);
         }
 
         public void MuckRemoveTentacleHitBox(EventHandler eventHandler, Collision collision)

@@ -1,0 +1,123 @@
+using Xunit;
+
+namespace Chasing_Styx.Tests
+{
+    public class BossTwoTests
+    {
+        static void UpdateBoss()
+        {
+            GameHost.Part<BossHandler>("bossHandler").UpdateBoss(GameHost.Part<MainAction>("mainAction"), GameHost.Part<EventHandler>("eventHandler"),
+                GameHost.Part<Projectiles>("projectiles"), GameHost.Part<BaseLayer>("baseLayer"), GameHost.Part<Collision>("collision"), GameHost.Part<EnemyHandler>("enemyHandler"));
+        }
+
+        static void SetBoss(BossHandler bossHandler, int boss, int health0, int health1, int type)
+        {
+            bossHandler.currentBoss = boss;
+            for (int i = 0; i < 2; i++)
+            {
+                bossHandler.bossHealth[i] = i == 0 ? health0 : health1;
+                bossHandler.bossDecayTime[i] = bossHandler.bossHealth[i] > 0 ? 108 : 0;
+                bossHandler.bossActionType[i] = type;
+                bossHandler.bossActionCounter[i] = 0;
+                bossHandler.bossAnimationCounter[i] = 0;
+                bossHandler.bossHitIndicator[i] = 0;
+            }
+        }
+
+        [Fact]
+        public void NeoHadesAtZeroHealthBecomesThanatosBeforeItsDecayEnds()
+        {
+            GameHost.Run(game =>
+            {
+                BossHandler bossHandler = GameHost.Part<BossHandler>("bossHandler");
+                EventHandler eventHandler = GameHost.Part<EventHandler>("eventHandler");
+                MainAction mainAction = GameHost.Part<MainAction>("mainAction");
+                mainAction.totalPlayer = 1;
+                mainAction.cerberusHealth[0] = 3;
+                eventHandler.screenTransition = false;
+                eventHandler.bossRush = false;
+                eventHandler.currentLevel = 7;
+                eventHandler.currentScreen = 4;
+                eventHandler.levelTriggers[0] = 3;
+                eventHandler.levelTriggers[5] = 0;
+                eventHandler.bossBattle = true;
+                SetBoss(bossHandler, 7, 0, 0, 5);
+                bossHandler.bossDecayTime[0] = 1;
+
+                //The final fight's events run right after the boss, as in Game1
+                UpdateBoss();
+                eventHandler.UpdateStyx(mainAction, GameHost.Part<EnemyHandler>("enemyHandler"), GameHost.Part<Camera>("camera"), eventHandler, GameHost.Part<Collision>("collision"),
+                    GameHost.Part<BaseLayer>("baseLayer"), GameHost.Part<ObjectsLayer>("objectsLayer"), GameHost.Part<Background>("background"), GameHost.Part<TextBox>("textBox"),
+                    GameHost.Part<InputManager>("inputManager"), GameHost.Part<Projectiles>("projectiles"), GameHost.Part<NpcHandler>("npcHandler"), bossHandler,
+                    GameHost.Part<UserInterface>("userInterface"), GameHost.Part<InGameMenu>("inGameMenu"), GameHost.Part<SaveLoad>("saveLoad"), GameHost.Part<SoundManager>("soundManager"),
+                    GameHost.Part<System.Diagnostics.Stopwatch>("stopwatch"));
+
+                Assert.Equal(8, bossHandler.currentBoss);
+                Assert.Equal(bossHandler.bossHealthTable[0, 8], bossHandler.bossHealth[0]);
+                Assert.True(bossHandler.bossDecayTime[0] > 0);
+                Assert.True(eventHandler.bossBattle);
+                Assert.Equal(3, eventHandler.levelTriggers[0]);
+            });
+        }
+
+        [Fact]
+        public void AnAcheronIdolUnderHalfHealthMovesToItsFastPhase()
+        {
+            GameHost.Run(game =>
+            {
+                BossHandler bossHandler = GameHost.Part<BossHandler>("bossHandler");
+                GameHost.Part<MainAction>("mainAction").totalPlayer = 1;
+                GameHost.Part<EventHandler>("eventHandler").screenTransition = false;
+                if (bossHandler.bossHealthTable[0, 6] == 0)
+                    bossHandler.bossHealthTable[0, 6] = 600;
+                int full = bossHandler.bossHealthTable[0, 6];
+                SetBoss(bossHandler, 6, full / 2 - 1, full, 1);
+
+                UpdateBoss();
+
+                Assert.True(bossHandler.bossActionType[0] >= 10);
+                Assert.True(bossHandler.bossActionType[1] < 10);
+            });
+        }
+
+        [Fact]
+        public void DarkCerberusOnTheMovingRaftKeepsItsPlaceOnIt()
+        {
+            GameHost.Run(game =>
+            {
+                BossHandler bossHandler = GameHost.Part<BossHandler>("bossHandler");
+                EventHandler eventHandler = GameHost.Part<EventHandler>("eventHandler");
+                Collision collision = GameHost.Part<Collision>("collision");
+                MainAction mainAction = GameHost.Part<MainAction>("mainAction");
+                eventHandler.screenTransition = false;
+                eventHandler.currentLevel = 7;
+                eventHandler.currentScreen = 3;
+                collision.raftMovement = true;
+                collision.raftDirection = 6;
+                collision.raftSpeed = 2;
+                collision.raftPosX = 2208;
+                collision.raftPosY = 3264;
+                collision.raftSizeX = 864;
+                collision.raftSizeY = 480;
+                SetBoss(bossHandler, 5, 100, 0, 1);
+                bossHandler.bossPosX[0] = 2208 + 864 - 96;
+                bossHandler.bossPosY[0] = 3264 + 200;
+
+                //A player beyond the raft's right edge: Dark Cerberus walks toward it while the raft goes left
+                mainAction.totalPlayer = 1;
+                mainAction.cerberusHealth[0] = 3;
+                mainAction.cerberusHitBoxCenterX[0] = 3400;
+                mainAction.cerberusHitBoxCenterY[0] = 3264 + 248;
+                for (int f = 0; f < 40; f++)
+                {
+                    collision.raftPosX -= collision.raftSpeed;
+                    UpdateBoss();
+                }
+
+                Assert.Equal(864 - 96, bossHandler.bossPosX[0] - collision.raftPosX);
+                Assert.Equal(200, bossHandler.bossPosY[0] - collision.raftPosY);
+                Assert.Equal(1, bossHandler.bossActionType[0]);
+            });
+        }
+    }
+}

@@ -132,18 +132,21 @@ namespace Chasing_Styx
                     BossAction(0, 1);
                 }
             }
-            //Walks toward the nearest player, then bites up close or dashes from afar
+            //Walks toward the nearest player, then attacks up close or dashes
             else if (bossActionType[0] == 1)
             {
+                bool near = Math.Abs(dx) + Math.Abs(dy) < 200;
                 bossOrientation[0] = Octant(dx, dy);
                 bossAnimationCounter[0] = (bossAnimationCounter[0] + 1) % 20;
-                if (DarkCerberusFree(eventHandler, collision, bossPosX[0] + 3 * dirX[bossOrientation[0]], bossPosY[0] + 3 * dirY[bossOrientation[0]]))
+                if (!near && DarkCerberusFree(eventHandler, collision, bossPosX[0] + 3 * dirX[bossOrientation[0]], bossPosY[0] + 3 * dirY[bossOrientation[0]]))
                 {
                     bossPosX[0] += 3 * dirX[bossOrientation[0]];
                     bossPosY[0] += 3 * dirY[bossOrientation[0]];
                 }
-                if (bossActionCounter[0] >= 60)
-                    BossAction(0, Math.Abs(dx) + Math.Abs(dy) < 240 ? 2 : 3);
+                if (near && bossActionCounter[0] >= 20)
+                    BossAction(0, 2);
+                else if (bossActionCounter[0] >= 60)
+                    BossAction(0, 3);
             }
             //Attacks: three shots from its heads
             else if (bossActionType[0] == 2)
@@ -151,7 +154,7 @@ namespace Chasing_Styx
                 if (bossActionCounter[0] == 10)
                     for (int k = -1; k <= 1; k++)
                         projectiles.AddProjectilePrecise(21, bossPosX[0] + 18, bossPosY[0] + 18, bossOrientation[0] * 45 + 20 * k, 2, 20, 6);
-                if (bossActionCounter[0] >= 30)
+                if (bossActionCounter[0] >= 40)
                     BossAction(0, 1);
             }
             //Dashes 384 px at once, hurting whoever is in the way; the trail burns while darkDash counts down

@@ -132,7 +132,7 @@ namespace Chasing_Styx
                     BossAction(0, 1);
                 }
             }
-            //Walks toward the nearest player, then attacks up close or dashes
+            //Walks toward the nearest player, attacks up close, dashes from afar
             else if (bossActionType[0] == 1)
             {
                 bool near = Math.Abs(dx) + Math.Abs(dy) < 200;
@@ -148,14 +148,14 @@ namespace Chasing_Styx
                 else if (bossActionCounter[0] >= 60)
                     BossAction(0, 3);
             }
-            //Attacks: three shots from its heads
+            //Attacks: three shots from its heads, then dashes
             else if (bossActionType[0] == 2)
             {
                 if (bossActionCounter[0] == 10)
                     for (int k = -1; k <= 1; k++)
                         projectiles.AddProjectilePrecise(21, bossPosX[0] + 18, bossPosY[0] + 18, bossOrientation[0] * 45 + 20 * k, 2, 20, 6);
                 if (bossActionCounter[0] >= 40)
-                    BossAction(0, 1);
+                    BossAction(0, 3);
             }
             //Dashes 384 px at once, hurting whoever is in the way; the trail burns while darkDash counts down
             else if (bossActionType[0] == 3)

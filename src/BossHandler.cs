@@ -249,8 +249,7 @@ namespace Chasing_Styx
                     currentBoss = 8;
                     bossHealth[0] = bossHealthTable[mainAction.totalPlayer - 1, 8];
                     bossDecayTime[0] = 108;
-                    bossPosX[0] = 1248;
-                    bossPosY[0] = 960;
+                    bossPosX[0] += 52;
                     BossAction(0, 201);
                 }
                 return;
@@ -330,8 +329,9 @@ namespace Chasing_Styx
                     BossAction(0, type - 200);
                 else if (type > 120)
                 {
+                    //Comes back on the players' far side
                     thanatosDummies = false;
-                    bossPosX[0] = 1248;
+                    bossPosX[0] = tx < 1378 ? 1600 : 900;
                     bossPosY[0] = 960;
                     BossAction(0, 201);
                 }

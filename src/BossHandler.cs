@@ -338,7 +338,7 @@ namespace Chasing_Styx
                 else
                 {
                     //Hides at a corner among three copies
-                    int corner = (tx / 96 + ty / 96) % 4;
+                    int corner = (tx / 96 + ty / 96 + bossHealth[0]) % 4;
                     thanatosDummies = true;
                     bossPosX[0] = thanatosCornerX[corner];
                     bossPosY[0] = thanatosCornerY[corner];

@@ -10,18 +10,22 @@ namespace Chasing_Styx.Tests
                 GameHost.Part<Projectiles>("projectiles"), GameHost.Part<BaseLayer>("baseLayer"), GameHost.Part<Collision>("collision"), GameHost.Part<EnemyHandler>("enemyHandler"));
         }
 
-        static void SetBoss(BossHandler bossHandler, int boss, int health0, int health1, int type)
+        //Starts the fight as the events do, then puts a slot into the state under test
+        static BossHandler StartBoss(int level, int boss, int health, int type)
         {
+            BossHandler bossHandler = GameHost.Part<BossHandler>("bossHandler");
+            EventHandler eventHandler = GameHost.Part<EventHandler>("eventHandler");
+            MainAction mainAction = GameHost.Part<MainAction>("mainAction");
+            mainAction.totalPlayer = 1;
+            mainAction.cerberusHealth[0] = 3;
+            eventHandler.screenTransition = false;
+            eventHandler.currentLevel = level;
             bossHandler.currentBoss = boss;
-            for (int i = 0; i < 2; i++)
-            {
-                bossHandler.bossHealth[i] = i == 0 ? health0 : health1;
-                bossHandler.bossDecayTime[i] = bossHandler.bossHealth[i] > 0 ? 108 : 0;
-                bossHandler.bossActionType[i] = type;
-                bossHandler.bossActionCounter[i] = 0;
-                bossHandler.bossAnimationCounter[i] = 0;
-                bossHandler.bossHitIndicator[i] = 0;
-            }
+            bossHandler.InitializeBoss(eventHandler, mainAction);
+            bossHandler.bossHealth[0] = health;
+            bossHandler.bossActionType[0] = type;
+            bossHandler.bossActionType[1] = type;
+            return bossHandler;
         }
 
         [Fact]
@@ -29,20 +33,15 @@ namespace Chasing_Styx.Tests
         {
             GameHost.Run(game =>
             {
-                BossHandler bossHandler = GameHost.Part<BossHandler>("bossHandler");
+                BossHandler bossHandler = StartBoss(7, 7, 0, 5);
+                bossHandler.bossDecayTime[0] = 1;
                 EventHandler eventHandler = GameHost.Part<EventHandler>("eventHandler");
                 MainAction mainAction = GameHost.Part<MainAction>("mainAction");
-                mainAction.totalPlayer = 1;
-                mainAction.cerberusHealth[0] = 3;
-                eventHandler.screenTransition = false;
                 eventHandler.bossRush = false;
-                eventHandler.currentLevel = 7;
                 eventHandler.currentScreen = 4;
                 eventHandler.levelTriggers[0] = 3;
                 eventHandler.levelTriggers[5] = 0;
                 eventHandler.bossBattle = true;
-                SetBoss(bossHandler, 7, 0, 0, 5);
-                bossHandler.bossDecayTime[0] = 1;
 
                 //The final fight's events run right after the boss, as in Game1
                 UpdateBoss();
@@ -66,12 +65,7 @@ namespace Chasing_Styx.Tests
             GameHost.Run(game =>
             {
                 BossHandler bossHandler = GameHost.Part<BossHandler>("bossHandler");
-                GameHost.Part<MainAction>("mainAction").totalPlayer = 1;
-                GameHost.Part<EventHandler>("eventHandler").screenTransition = false;
-                if (bossHandler.bossHealthTable[0, 6] == 0)
-                    bossHandler.bossHealthTable[0, 6] = 600;
-                int full = bossHandler.bossHealthTable[0, 6];
-                SetBoss(bossHandler, 6, full / 2 - 1, full, 1);
+                StartBoss(6, 6, bossHandler.bossHealthTable[0, 6] / 2 - 1, 1);
 
                 UpdateBoss();
 
@@ -85,13 +79,9 @@ namespace Chasing_Styx.Tests
         {
             GameHost.Run(game =>
             {
-                BossHandler bossHandler = GameHost.Part<BossHandler>("bossHandler");
-                EventHandler eventHandler = GameHost.Part<EventHandler>("eventHandler");
+                BossHandler bossHandler = StartBoss(7, 5, 100, 1);
                 Collision collision = GameHost.Part<Collision>("collision");
                 MainAction mainAction = GameHost.Part<MainAction>("mainAction");
-                eventHandler.screenTransition = false;
-                eventHandler.currentLevel = 7;
-                eventHandler.currentScreen = 3;
                 collision.raftMovement = true;
                 collision.raftDirection = 6;
                 collision.raftSpeed = 2;
@@ -99,13 +89,10 @@ namespace Chasing_Styx.Tests
                 collision.raftPosY = 3264;
                 collision.raftSizeX = 864;
                 collision.raftSizeY = 480;
-                SetBoss(bossHandler, 5, 100, 0, 1);
                 bossHandler.bossPosX[0] = 2208 + 864 - 96;
                 bossHandler.bossPosY[0] = 3264 + 200;
 
                 //A player beyond the raft's right edge: Dark Cerberus walks toward it while the raft goes left
-                mainAction.totalPlayer = 1;
-                mainAction.cerberusHealth[0] = 3;
                 mainAction.cerberusHitBoxCenterX[0] = 3400;
                 mainAction.cerberusHitBoxCenterY[0] = 3264 + 248;
                 for (int f = 0; f < 40; f++)

@@ -616,19 +616,19 @@ namespace Chasing_Styx
             int p = TargetPlayer(mainAction, bossPosX[0] + 183, bossPosY[0] + 165);
             int tx = mainAction.cerberusHitBoxCenterX[p], ty = mainAction.cerberusHitBoxCenterY[p];
 
-            //Entrance: Hades flickers, then stands as Neo Hades
+            //Entrance: Hades flickers, then stands as Neo Hades and takes its side
             if (type == 0)
             {
                 if (bossActionCounter[0] >= 300)
-                    SetBossAction(0, 1);
+                    SetBossAction(0, 100);
                 return;
             }
-            //Flickers untouchable to the other side of the arena, facing the players
+            //Flickers untouchable to the arena's side away from the players, facing them
             if (type >= 100)
             {
                 if (bossActionCounter[0] == 30)
                 {
-                    bossPosX[0] = arenaLeft + arenaRight - 366 - bossPosX[0];
+                    bossPosX[0] = tx < (arenaLeft + arenaRight) / 2 ? arenaRight - 366 : arenaLeft;
                     bossOrientation[0] = tx > bossPosX[0] + 183 ? 2 : 6;
                 }
                 if (bossActionCounter[0] >= 60)
@@ -714,10 +714,11 @@ namespace Chasing_Styx
             else
             {
                 bossOrientation[0] = tx > bossPosX[0] + 130 ? 2 : 6;
-                //Glides toward the nearest player
+                //Glides up to the nearest player
                 if (type == 1)
                 {
-                    MoveBoss(0, tx - 130, ty - 165, 3, 261, 330);
+                    if (Math.Abs(tx - bossPosX[0] - 130) + Math.Abs(ty - bossPosY[0] - 165) > 200)
+                        MoveBoss(0, tx - 130, ty - 165, 3, 261, 330);
                     if (bossActionCounter[0] >= 90)
                         SetBossAction(0, 2);
                 }

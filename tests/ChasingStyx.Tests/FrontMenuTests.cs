@@ -18,14 +18,6 @@ namespace Chasing_Styx.Tests
             GameHost.Press();
         }
 
-        //An empty room where the room data has not been written
-        static void Room(int level, int screen)
-        {
-            GameHost.Part<BaseLayer>("baseLayer").baseMapJaggedArray[level, screen] ??= new int[60, 80];
-            GameHost.Part<ObjectsLayer>("objectsLayer").objectsMapJaggedArray[level, screen] ??= new int[60, 80];
-            GameHost.Part<Collision>("collision").collisionMapJaggedArray[level, screen] ??= new int[60, 80];
-        }
-
         [Fact]
         public void NewGameOnHellHoundArrivesAtTheStyxHub()
         {
@@ -33,7 +25,6 @@ namespace Chasing_Styx.Tests
             {
                 EventHandler eventHandler = GameHost.Part<EventHandler>("eventHandler");
                 FrontMenu frontMenu = GameHost.Part<FrontMenu>("frontMenu");
-                Room(7, 0);
                 GameHost.Frames(1);
                 eventHandler.currentLevel = 0;
                 eventHandler.currentLocation = 2;
@@ -92,7 +83,6 @@ namespace Chasing_Styx.Tests
             {
                 EventHandler eventHandler = GameHost.Part<EventHandler>("eventHandler");
                 FrontMenu frontMenu = GameHost.Part<FrontMenu>("frontMenu");
-                Room(2, 8);
                 GameHost.Frames(1);
                 frontMenu.frontMenuState = 5;
                 frontMenu.survivalSelect = false;

@@ -43,6 +43,8 @@ namespace Chasing_Styx
         int[,] bossStartTable = { { 0, 0, 0 }, { 372, 300, 40 }, { 255, 0, 60 }, { 171, 0, 60 }, { 240, 0, 150 }, { 96, 0, 300 }, { 294, 450, 60 }, { 366, 0, 40 }, { 261, 0, 40 } };
         public int arenaLeft, arenaTop, arenaRight, arenaBottom;
         Random randomBoss = new Random();
+        //Where the Slime Kings' jumps land: the players' spot at take-off
+        int[] jumpTargetX = new int[2], jumpTargetY = new int[2];
 
         //Muckety Muck's tentacles, the Summoner's true spot, Dark Cerberus's moves, Thanatos's copies
         public int[] tentaclePosX = new int[4];
@@ -225,12 +227,16 @@ namespace Chasing_Styx
                 {
                     bossAnimationCounter[i] = (bossAnimationCounter[i] + 1) % 60;
                     if (c >= 60 + 30 * i)
+                    {
                         SetBossAction(i, randomBoss.Next(1, 4));
+                        jumpTargetX[i] = targetX;
+                        jumpTargetY[i] = targetY;
+                    }
                 }
                 else if (bossActionType[i] == 1 || bossActionType[i] == 2)
                 {
                     bossAnimationCounter[i]++;
-                    MoveBoss(i, targetX, targetY, 4, 372, 216);
+                    MoveBoss(i, jumpTargetX[i], jumpTargetY[i], 4, 372, 216);
                     if (c == 50 && bossActionType[i] == 2)
                         for (int d = 0; d < 8; d++)
                             projectiles.AddProjectile(110, bossPosX[i] + 168, bossPosY[i] + 132, d, 2, 20);
@@ -240,8 +246,13 @@ namespace Chasing_Styx
                 //Charged jump: crouches 20 frames, flies 30 at the player, lands with a ring of slime
                 else if (bossActionType[i] == 3)
                 {
+                    if (c == 20)
+                    {
+                        jumpTargetX[i] = targetX;
+                        jumpTargetY[i] = targetY;
+                    }
                     if (c >= 20 && c < 50)
-                        MoveBoss(i, targetX, targetY, 12, 372, 216);
+                        MoveBoss(i, jumpTargetX[i], jumpTargetY[i], 12, 372, 216);
                     if (c > 50 && bossAnimationCounter[i] < 49)
                         bossAnimationCounter[i]++;
                     if (c == 50)

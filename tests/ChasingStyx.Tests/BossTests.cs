@@ -21,6 +21,16 @@ namespace Chasing_Styx.Tests
                 P<Collision>("collision"), P<EnemyHandler>("enemyHandler"));
         }
 
+        //Starts the boss of a level's fight for one player, as its events do
+        static BossHandler StartFight(int level)
+        {
+            P<EventHandler>("eventHandler").currentLevel = level;
+            P<EventHandler>("eventHandler").screenTransition = false;
+            P<MainAction>("mainAction").totalPlayer = 1;
+            P<BossHandler>("bossHandler").InitializeBoss(P<EventHandler>("eventHandler"), P<MainAction>("mainAction"));
+            return P<BossHandler>("bossHandler");
+        }
+
         //The forest boss room, its fight 1 frame from starting, one player alive far from the boss
         static void ForestBossRoom()
         {
@@ -108,12 +118,7 @@ namespace Chasing_Styx.Tests
         {
             GameHost.Run(game =>
             {
-                BossHandler bossHandler = P<BossHandler>("bossHandler");
-                EventHandler eventHandler = P<EventHandler>("eventHandler");
-                eventHandler.currentLevel = 2;
-                eventHandler.screenTransition = false;
-                P<MainAction>("mainAction").totalPlayer = 1;
-                bossHandler.InitializeBoss(eventHandler, P<MainAction>("mainAction"));
+                BossHandler bossHandler = StartFight(2);
                 int decoyFrames = 0;
                 for (int i = 0; i < 20000 && decoyFrames < 200; i++)
                 {
@@ -129,6 +134,33 @@ namespace Chasing_Styx.Tests
                 P<EnemyHandler>("enemyHandler").RemoveAllEnemy();
                 P<Projectiles>("projectiles").RemoveAllProjectile();
                 Assert.Equal(200, decoyFrames);
+            });
+        }
+
+        [Fact]
+        public void JeffsChargeSlowsIntoTheWallItFacesThenCrashesOnceIntoTheOther()
+        {
+            GameHost.Run(game =>
+            {
+                BossHandler bossHandler = StartFight(3);
+                bossHandler.bossActionType[0] = 1;
+                bossHandler.bossOrientation[0] = 2;
+                int crashFrames = 0;
+                for (int i = 0; i < 500 && bossHandler.bossActionType[0] == 1; i++)
+                {
+                    UpdateBoss();
+                    if (bossHandler.bossPosX[0] > 1592 && bossHandler.bossPosX[0] < 1630)
+                        crashFrames++;
+                }
+                Assert.Equal(1630, bossHandler.bossPosX[0]);
+                Assert.True(crashFrames >= 20);
+                Assert.Equal(4, bossHandler.bossActionType[0]);
+                Assert.Equal(6, bossHandler.bossOrientation[0]);
+
+                for (int i = 0; i < 500 && bossHandler.bossActionType[0] == 4; i++)
+                    UpdateBoss();
+                Assert.Equal(570, bossHandler.bossPosX[0]);
+                Assert.Equal(9, bossHandler.bossActionType[0]);
             });
         }
 

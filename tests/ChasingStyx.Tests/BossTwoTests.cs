@@ -75,6 +75,28 @@ namespace Chasing_Styx.Tests
         }
 
         [Fact]
+        public void ThanatosHidesAtACornerAmongItsCopiesThenComesBackAlone()
+        {
+            GameHost.Run(game =>
+            {
+                BossHandler bossHandler = StartBoss(7, 8, 500, 2);
+                int frames = 0;
+                while ((bossHandler.bossActionType[0] < 21 || bossHandler.bossActionType[0] > 24) && frames++ < 500)
+                    UpdateBoss();
+                Assert.InRange(bossHandler.bossActionType[0], 21, 24);
+                Assert.True(bossHandler.thanatosDummies);
+                Assert.Contains(bossHandler.bossPosX[0], new[] { 768, 1728 });
+                Assert.Contains(bossHandler.bossPosY[0], new[] { 768, 1152 });
+
+                while (bossHandler.bossActionType[0] != 1 && frames++ < 1000)
+                    UpdateBoss();
+                GameHost.Part<Projectiles>("projectiles").RemoveAllProjectile();
+                Assert.Equal(1, bossHandler.bossActionType[0]);
+                Assert.False(bossHandler.thanatosDummies);
+            });
+        }
+
+        [Fact]
         public void DarkCerberusOnTheMovingRaftKeepsItsPlaceOnIt()
         {
             GameHost.Run(game =>

@@ -21,8 +21,8 @@ namespace Chasing_Styx.Tests
                 P<Collision>("collision"), P<EnemyHandler>("enemyHandler"));
         }
 
-        //Starts the boss of a level's fight for one player, as its events do
-        static BossHandler StartFight(int level)
+        //Starts the boss of a level's fight for one player, as its events do (in the Styx they choose currentBoss first)
+        internal static BossHandler StartFight(int level)
         {
             P<EventHandler>("eventHandler").currentLevel = level;
             P<EventHandler>("eventHandler").screenTransition = false;

@@ -13,15 +13,9 @@ namespace Chasing_Styx.Tests
         //Starts the fight as the events do, then puts a slot into the state under test
         static BossHandler StartBoss(int level, int boss, int health, int type)
         {
-            BossHandler bossHandler = GameHost.Part<BossHandler>("bossHandler");
-            EventHandler eventHandler = GameHost.Part<EventHandler>("eventHandler");
-            MainAction mainAction = GameHost.Part<MainAction>("mainAction");
-            mainAction.totalPlayer = 1;
-            mainAction.cerberusHealth[0] = 3;
-            eventHandler.screenTransition = false;
-            eventHandler.currentLevel = level;
-            bossHandler.currentBoss = boss;
-            bossHandler.InitializeBoss(eventHandler, mainAction);
+            GameHost.Part<MainAction>("mainAction").cerberusHealth[0] = 3;
+            GameHost.Part<BossHandler>("bossHandler").currentBoss = boss;
+            BossHandler bossHandler = BossTests.StartFight(level);
             bossHandler.bossHealth[0] = health;
             bossHandler.bossActionType[0] = type;
             bossHandler.bossActionType[1] = type;

@@ -798,8 +798,8 @@ namespace Chasing_Styx
                             }
                             else
                             {
-                                spriteBatch.DrawString(menuFont, "C", new Vector2(167 + controlsXCoords[i], 252), Color.Black);
-                                spriteBatch.DrawString(menuFont, "C", new Vector2(165 + controlsXCoords[i], 250), Color.White);
+                                spriteBatch.DrawString(menuFont, "A", new Vector2(167 + controlsXCoords[i], 252), Color.Black);
+                                spriteBatch.DrawString(menuFont, "A", new Vector2(165 + controlsXCoords[i], 250), Color.White);
                             }
 
                             if (inputManager.strafeKey != Keys.LeftShift)

@@ -234,7 +234,7 @@ namespace Chasing_Styx
                    if (eventHandler.screenScrollRight > 0)
                        this.distanceScrolledX += eventHandler.screenScrollRight;
 
-                   if (!eventHandler.screenLockRight && 
+                   else if (!eventHandler.screenLockRight && 
                        ((mainAction.cerberusHealth[0] <= 0 || 
                        mainAction.cerberusPositionX[0] > this.distanceScrolledX + 
                        this.scrollLimitLeft + 10) &&
@@ -289,7 +289,7 @@ namespace Chasing_Styx
                    if (eventHandler.screenScrollLeft > 0)
                        this.distanceScrolledX -= eventHandler.screenScrollLeft;
 
-                   if (!eventHandler.screenLockLeft && ((mainAction.cerberusHealth[0] <= 0 
+                   else if (!eventHandler.screenLockLeft && ((mainAction.cerberusHealth[0] <= 0 
                    || mainAction.cerberusPositionX[0] < this.distanceScrolledX + 
                    this.scrollLimitRight - 10) && (mainAction.cerberusHealth[1] <= 0
                    || mainAction.cerberusPositionX[1] < this.distanceScrolledX +

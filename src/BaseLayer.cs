@@ -15,8 +15,8 @@ namespace Chasing_Styx
         //Written by the camera, read by the background and the objects layer
         public int mapTilesScrolledX, mapTilesScrolledY, mapRemainderX, mapRemainderY;
 
-        //The rooms: level, screen, rows and columns of the room (its first and last row and column are walls, and the
-        //loader drops one more of each), then areas of five: tile, first row, first column, last row, last column.
+        //The rooms: level, screen, rows and columns of the room (its first and last row and column are walls),
+        //then areas of five: tile, first row, first column, last row, last column.
         //Tiles 0-7 are collision values (2 wall or closed gate, 5 pit, 7 water), 8 a chest on the floor, 9 an object over the floor
         static int[][] rooms =
         {
@@ -112,9 +112,9 @@ namespace Chasing_Styx
             int[,][,] maps = new int[8, 12][,];
             foreach (int[] room in rooms)
             {
-                int[,] map = new int[room[2] + 2, room[3] + 2];
-                for (int r = 0; r < room[2] + 2; r++)
-                    for (int c = 0; c < room[3] + 2; c++)
+                int[,] map = new int[room[2] + 1, room[3] + 1];
+                for (int r = 0; r < room[2] + 1; r++)
+                    for (int c = 0; c < room[3] + 1; c++)
                         map[r, c] = Tile(layer, r > 0 && c > 0 && r < room[2] && c < room[3] ? 1 : 2, 0);
                 for (int i = 4; i < room.Length; i += 5)
                     for (int r = room[i + 1]; r <= room[i + 3]; r++)

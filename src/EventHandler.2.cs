@@ -270,8 +270,8 @@ namespace Chasing_Styx
                     ///load in level and aim camera on center of the map
                     
                     //size of the screen
-                    mapSizeX = baseLayer.baseMapJaggedArray[currentLevel, currentScreen].GetUpperBound(1);
-                    mapSizeY = baseLayer.baseMapJaggedArray[currentLevel, currentScreen].GetUpperBound(0);
+                    mapSizeX = baseLayer.baseMapJaggedArray[currentLevel, currentScreen].GetLength(1);
+                    mapSizeY = baseLayer.baseMapJaggedArray[currentLevel, currentScreen].GetLength(0);
                     baseLayer.currentMap = new int[mapSizeY, mapSizeX];
                     objectsLayer.currentObjects = new int[mapSizeY, mapSizeX];
                     collision.currentMapCollision = new int[mapSizeY, mapSizeX];

@@ -52,8 +52,8 @@ namespace Chasing_Styx.Tests
                                 continue;
                             LoadScreen(level, screen, location);
                             string where = "level " + level + " screen " + screen + " location " + location;
-                            Assert.Equal(stored.GetLength(0) - 1, collision.currentMapCollision.GetLength(0));
-                            Assert.Equal(stored.GetLength(1) - 1, baseLayer.currentMap.GetLength(1));
+                            Assert.Equal(stored.GetLength(0), collision.currentMapCollision.GetLength(0));
+                            Assert.Equal(stored.GetLength(1), baseLayer.currentMap.GetLength(1));
                             int row = (mainAction.cerberusPositionY[0] + collision.playerTileHitBoxPosY + collision.playerTileHitBoxSizeY / 2) / collision.tileScale;
                             int column = (mainAction.cerberusPositionX[0] + collision.playerTileHitBoxPosX + collision.playerTileHitBoxSizeX / 2) / collision.tileScale;
                             Assert.True(row >= 0 && column >= 0 && row <= collision.currentMapCollision.GetUpperBound(0) && column <= collision.currentMapCollision.GetUpperBound(1), where + " outside the map");

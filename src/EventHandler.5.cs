@@ -1209,7 +1209,7 @@ namespace Chasing_Styx
                         MovementArea(0, 1, 0, 1, camera, collision);
 
                         // Spawn first enemies
-                        if (enemyHandler.enemyTypeList.Count == gameDifficulty && enemyTriggers[0] == 0)
+                        if (enemyHandler.enemyTypeList.Count <= gameDifficulty && enemyTriggers[0] == 0)
                         {
                             enemyTriggers[0] = 1;
 
@@ -1222,7 +1222,7 @@ namespace Chasing_Styx
                         }
 
                         // Spawn second enemies
-                        if (enemyHandler.enemyTypeList.Count == gameDifficulty && enemyTriggers[0] == 1)
+                        if (enemyHandler.enemyTypeList.Count <= gameDifficulty && enemyTriggers[0] == 1)
                         {
                             enemyTriggers[0] = 2;
 

@@ -893,7 +893,7 @@ namespace Chasing_Styx
                             enemyHandler.SpawnEnemy(13, 31, 41, 4, -1);
                         }
                         //Death
-                        if (enemyHandler.enemyTypeList.Count == gameDifficulty && levelTriggers[2] == 1)
+                        if (enemyHandler.enemyTypeList.Count <= gameDifficulty && levelTriggers[2] == 1)
                         {
                             enemyHandler.SpawnEnemy(7, 36, 44, 6, 1);
                             enemyHandler.SpawnEnemy(7, 27, 51, 0, 1);
@@ -961,7 +961,7 @@ namespace Chasing_Styx
                             enemyHandler.SpawnEnemy(27, 19, 35, 2, 1);
                             levelTriggers[4] = 3;
                         }
-                        if (enemyHandler.enemyTypeList.Count == gameDifficulty && levelTriggers[4] == 3)
+                        if (enemyHandler.enemyTypeList.Count <= gameDifficulty && levelTriggers[4] == 3)
                         {
                             enemyHandler.SpawnEnemy(13, 25, 34, 4, -1);
                             enemyHandler.SpawnEnemy(13, 30, 36, 0, -1);

@@ -7,7 +7,7 @@ namespace Chasing_Styx.Tests
     {
         static T P<T>(string name) { return GameHost.Part<T>(name); }
 
-        static void UpdateEvent()
+        internal static void UpdateEvent()
         {
             P<EventHandler>("eventHandler").UpdateEvent(P<MainAction>("mainAction"), P<EnemyHandler>("enemyHandler"), P<Camera>("camera"), P<EventHandler>("eventHandler"),
                 P<Collision>("collision"), P<BaseLayer>("baseLayer"), P<ObjectsLayer>("objectsLayer"), P<Background>("background"), P<TextBox>("textBox"),

@@ -97,5 +97,30 @@ namespace Chasing_Styx.Tests
                 Assert.Equal(Color.Transparent, pixels[100 * 1280 + 100]);
             });
         }
+
+        [Fact]
+        public void OnHardTheGraveyardsNextWaveComesWhenItsTwoEnemiesDieInOneFrame()
+        {
+            GameHost.Run(game =>
+            {
+                EventHandler eventHandler = GameHost.Part<EventHandler>("eventHandler");
+                EnemyHandler enemyHandler = GameHost.Part<EnemyHandler>("enemyHandler");
+                LoadScreen(3, 6, 0);
+                eventHandler.gameDifficulty = 1;
+                eventHandler.screenTransition = false;
+                eventHandler.currentZone = 1;
+                eventHandler.levelTriggers[0] = 1;
+                enemyHandler.RemoveAllEnemyScreenTransition();
+                BossTests.UpdateEvent();
+                Assert.Equal(2, enemyHandler.enemyTypeList.Count);
+
+                enemyHandler.RemoveEnemy(1);
+                enemyHandler.RemoveEnemy(0);
+                BossTests.UpdateEvent();
+
+                Assert.Equal(2, eventHandler.levelTriggers[2]);
+                Assert.Equal(4, enemyHandler.enemyTypeList.Count);
+            });
+        }
     }
 }

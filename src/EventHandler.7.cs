@@ -1350,7 +1350,7 @@ namespace Chasing_Styx
                             enemyHandler.SpawnEnemy(8, 24, 52, 6, 1);
                             enemyHandler.SpawnEnemy(36, 18, 55, 4, 102);
                         }
-                        if (enemyTriggers[0] == 1 && enemyHandler.enemyTypeList.Count == gameDifficulty)
+                        if (enemyTriggers[0] == 1 && enemyHandler.enemyTypeList.Count <= gameDifficulty)
                         {
                             enemyTriggers[0] = 2;
                             enemyHandler.SpawnEnemy(21 + gameDifficulty, 12, 51, 4, -1);

@@ -899,14 +899,14 @@ namespace Chasing_Styx
                         enemyHandler.SpawnEnemy(29 + gameDifficulty, 11, 54, 2, -1);
                         enemyHandler.SpawnEnemy(30, 14, 54, 6, -1);
                     }
-                    if (enemyHandler.enemyTypeList.Count == gameDifficulty && enemyTriggers[0] == 1)
+                    if (enemyHandler.enemyTypeList.Count <= gameDifficulty && enemyTriggers[0] == 1)
                     {
                         enemyTriggers[0] = 2;
                         enemyHandler.SpawnEnemy(37 + gameDifficulty, 5, 55, 4, 1);
                         enemyHandler.SpawnEnemy(38, 21, 53, 4, 1);
                         enemyHandler.SpawnEnemy(37 + gameDifficulty, 13, 47, 4, 1);
                     }
-                    if (enemyHandler.enemyTypeList.Count == gameDifficulty && enemyTriggers[0] == 2)
+                    if (enemyHandler.enemyTypeList.Count <= gameDifficulty && enemyTriggers[0] == 2)
                     {
                         enemyTriggers[0] = 3;
                         enemyHandler.SpawnEnemy(14, 12, 54, 4, -1);
@@ -940,7 +940,7 @@ namespace Chasing_Styx
                         enemyHandler.SpawnEnemy(4, 8, 38, 3, 1);
                         enemyHandler.SpawnEnemy(4, 16, 38, 5, 1);
                     }
-                    if (enemyHandler.enemyTypeList.Count == gameDifficulty && enemyTriggers[1] == 1)
+                    if (enemyHandler.enemyTypeList.Count <= gameDifficulty && enemyTriggers[1] == 1)
                     {
                         enemyTriggers[1] = 2;
                         enemyHandler.SpawnEnemy(14, 12, 37, 4, 1);
@@ -949,7 +949,7 @@ namespace Chasing_Styx
                         enemyHandler.SpawnEnemy(5 + gameDifficulty, 9, 44, 4, -1);
                         enemyHandler.SpawnEnemy(5 + gameDifficulty, 15, 44, 4, -1);
                     }
-                    if (enemyHandler.enemyTypeList.Count == gameDifficulty && enemyTriggers[1] == 2)
+                    if (enemyHandler.enemyTypeList.Count <= gameDifficulty && enemyTriggers[1] == 2)
                     {
                         enemyTriggers[1] = 3;
                         enemyHandler.SpawnEnemyHealth(29 + gameDifficulty, 9, 42, 2, -1);

@@ -206,7 +206,7 @@ namespace Chasing_Styx
             }
 
             //title music
-            if (frontMenuState > 0 && soundManager.newSong != 10)
+            if (frontMenuState > 0 && !(inGame && frontMenuState > 1) && soundManager.newSong != 10)
                 soundManager.SongTransition(24, 0, 10);
         }
 

@@ -41,6 +41,7 @@ namespace Chasing_Styx.Tests
                 Assert.Equal(1, eventHandler.gameDifficulty);
                 Assert.False(eventHandler.demonDog);
                 Assert.Equal(0, eventHandler.levelClear[3]);
+                Assert.Equal(7, GameHost.Part<SoundManager>("soundManager").newSong);
             });
         }
 

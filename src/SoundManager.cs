@@ -229,7 +229,8 @@ namespace Chasing_Styx
         // Method to stop all music
         public void StopSong()
         {
-            this.musicArray[newSong].Stop();
+            if (this.newSong != 0)
+                this.musicArray[newSong].Stop();
         }
     }
 }

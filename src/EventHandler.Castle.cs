@@ -1698,7 +1698,7 @@ namespace Chasing_Styx
                         levelTransition = true;
                         screenTransition = true;
                         screenTransitionMoveDirection = 4;
-                        screenTransitionTime = 24;
+                        screenTransitionTime = screenTransitionTimeTotal;
                         eventTimer = 0;
 
                         if (!bossRush)

@@ -1404,7 +1404,7 @@ namespace Chasing_Styx
                         levelTransition = true;
                         screenTransition = true;
                         screenTransitionMoveDirection = 4;
-                        screenTransitionTime = 24;
+                        screenTransitionTime = screenTransitionTimeTotal;
         
                         eventTimer = 0;
 

@@ -1623,7 +1623,7 @@ namespace Chasing_Styx
                         levelTransition = true;
                         screenTransition = true;
                         screenTransitionMoveDirection = 4;
-                        screenTransitionTime = 24;
+                        screenTransitionTime = screenTransitionTimeTotal;
                         eventTimer = 0;
 
                         //Story Mode Transition Part 1

@@ -73,7 +73,7 @@ namespace Chasing_Styx
                 if (levelTriggers[0] == 1)
                 {
                     // checks char player 1 position and interacts with object or npc
-                    if (textBox.textBoxState == 0 && eventInputDelay == 0 && 
+                    if (textBox.textBoxState == TextBoxState.Off && eventInputDelay == 0 && 
                         ((inputManager.IsInputJustPressed(0, inputManager.attackKey, inputManager.attackButton[inputManager.playerInputDevice[0]]) && 
                         PositionTrigger0(31, 31, 14, 14, mainAction, collision) && (mainAction.cerberusDirection[0] == 7 || mainAction.cerberusDirection[0] == 0 || mainAction.cerberusDirection[0] == 1)) || 
                         (inputManager.IsInputJustPressed(1, inputManager.attackKey, inputManager.attackButton[inputManager.playerInputDevice[1]]) &&
@@ -83,7 +83,7 @@ namespace Chasing_Styx
                         else NpcConversation(3, 1, eventHandler, textBox);
                     }
 
-                    if (textBox.textBoxState == 0 && nextLevel != currentLevel)
+                    if (textBox.textBoxState == TextBoxState.Off && nextLevel != currentLevel)
                     {
                         screenTransition = true;
                         levelTransition = true;
@@ -97,7 +97,7 @@ namespace Chasing_Styx
                         eventTimer = 0;
                     }
 
-                    if(levelTriggers[1] == 1 && textBox.textBoxState == 0)
+                    if(levelTriggers[1] == 1 && textBox.textBoxState == TextBoxState.Off)
                     {
                         if (danceParty == false)
                         {
@@ -144,7 +144,7 @@ namespace Chasing_Styx
 
                     if (levelTriggers[1] == 3)
                     {
-                        if (textBox.textBoxState == 0)
+                        if (textBox.textBoxState == TextBoxState.Off)
                         {
                             eventTimer = 0;
                             levelTriggers[1] = 4;
@@ -391,7 +391,7 @@ namespace Chasing_Styx
                     //////////////////////////////////////////////////////////////////////NPC
 
                     // checks char player 1 position and interacts with object or npc
-                    if (textBox.textBoxState == 0 && eventInputDelay == 0 &&
+                    if (textBox.textBoxState == TextBoxState.Off && eventInputDelay == 0 &&
                         ((inputManager.IsInputJustPressed(0, inputManager.attackKey, inputManager.attackButton[inputManager.playerInputDevice[0]]) &&
                         PositionTrigger0(7, 7, 15, 15, mainAction, collision) && (mainAction.cerberusDirection[0] == 7 || mainAction.cerberusDirection[0] == 0 || mainAction.cerberusDirection[0] == 1)) ||
                         (inputManager.IsInputJustPressed(1, inputManager.attackKey, inputManager.attackButton[inputManager.playerInputDevice[1]]) &&
@@ -402,7 +402,7 @@ namespace Chasing_Styx
                     }
 
                     // checks char player 1 position and interacts with object or npc
-                    if (textBox.textBoxState == 0 && eventInputDelay == 0 &&
+                    if (textBox.textBoxState == TextBoxState.Off && eventInputDelay == 0 &&
                         ((inputManager.IsInputJustPressed(0, inputManager.attackKey, inputManager.attackButton[inputManager.playerInputDevice[0]]) &&
                         PositionTrigger0(12, 12, 15, 15, mainAction, collision) && (mainAction.cerberusDirection[0] == 7 || mainAction.cerberusDirection[0] == 0 || mainAction.cerberusDirection[0] == 1)) ||
                         (inputManager.IsInputJustPressed(1, inputManager.attackKey, inputManager.attackButton[inputManager.playerInputDevice[1]]) &&

@@ -139,7 +139,7 @@ namespace Chasing_Styx
                     else
                         raftDisplay = false;
 
-                    textBox.textBoxState = 0;
+                    textBox.textBoxState = TextBoxState.Off;
                     textBox.delayTextBox = 0;
                     bossHandler.currentBoss = 0;
                     bossHandler.bossActionType[0] = 0;

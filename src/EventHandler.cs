@@ -272,7 +272,7 @@ namespace Chasing_Styx
         public void TreasureGet(int currentTreasure, EventHandler eventHandler, MainAction mainAction, TextBox textBox)
         {
             if (currentTreasure < 19) mainAction.partAcquired[currentTreasure] = 1;
-            textBox.textBoxState = 1;
+            textBox.textBoxState = TextBoxState.Treasure;
             textBox.delayTextBox = 240;
             textBox.numberTextBox = currentTreasure;
            
@@ -285,8 +285,8 @@ namespace Chasing_Styx
             textBox.currentNPCTalker = currentNPC;
             textBox.delayTextBox = 2;
 
-            if (currentNPC == 1 || currentNPC == 2) textBox.textBoxState = 2;
-            else textBox.textBoxState = 3;
+            if (currentNPC == 1 || currentNPC == 2) textBox.textBoxState = TextBoxState.Vendor;
+            else textBox.textBoxState = TextBoxState.Charon;
 
             if (currentNPC == 1 && boneheadConversation == 0) { textBox.numberTextBox = 9; textBox.currentText = 3; boneheadConversation = 1; }
             else if (currentNPC == 1 && boneheadConversation == 1) { textBox.numberTextBox = 1; if (recentTrade[1]) textBox.currentText = 21; else textBox.currentText = 1; }

@@ -396,7 +396,7 @@ namespace Chasing_Styx
                     shopFrontEnd = 0;
                     textBox.delayTextBox = 2;
                     textBox.numberTextBox = 1;
-                    textBox.textBoxState = 4;
+                    textBox.textBoxState = TextBoxState.AfterMenu;
                 }
                 else if (inputManager.IsInputJustPressed(textBox.playerInitiateText, inputManager.attackKey, inputManager.attackButton[inputManager.playerInputDevice[textBox.playerInitiateText]]))
                 {
@@ -797,7 +797,7 @@ namespace Chasing_Styx
                     Game1.gameState = 1;
                     textBox.delayTextBox = 2;
                     textBox.numberTextBox = 1;
-                    textBox.textBoxState = 4;
+                    textBox.textBoxState = TextBoxState.AfterMenu;
                 }
 
                 else if (inputManager.IsInputJustPressed(textBox.playerInitiateText, inputManager.attackKey, inputManager.attackButton[inputManager.playerInputDevice[textBox.playerInitiateText]]))
@@ -812,7 +812,7 @@ namespace Chasing_Styx
                             Game1.gameState = 1;
                             textBox.delayTextBox = 2;
                             textBox.numberTextBox = 1;
-                            textBox.textBoxState = 4;
+                            textBox.textBoxState = TextBoxState.AfterMenu;
                             textBox.currentText = 1;
                         }
                         else if (levelSelect == 7 && eventHandler.danceParty)
@@ -820,7 +820,7 @@ namespace Chasing_Styx
                             Game1.gameState = 1;
                             textBox.delayTextBox = 2;
                             textBox.numberTextBox = 1;
-                            textBox.textBoxState = 4;
+                            textBox.textBoxState = TextBoxState.AfterMenu;
                             textBox.currentText = 1;
                             eventHandler.levelTriggers[1] = 1;
                         }

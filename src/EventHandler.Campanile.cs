@@ -2225,8 +2225,7 @@ namespace Chasing_Styx
             {
                 MovementArea(0, 28, 0, 3, camera, collision);
 
-                tempSpan = stopwatch.Elapsed;
-                if (tempSpan.TotalMinutes >= 4 && levelTriggers[0] == 0 && (mainAction.cerberusHealth[0] > 0 || (mainAction.cerberusHealth[1] > 0 && mainAction.totalPlayer == 2)))
+                if (stopwatch.Elapsed.TotalMinutes >= 4 && levelTriggers[0] == 0 && (mainAction.cerberusHealth[0] > 0 || (mainAction.cerberusHealth[1] > 0 && mainAction.totalPlayer == 2)))
                 {
                     levelTriggers[0] = 1;
                     soundManager.SongTransition(200, 50, 10);

@@ -1740,10 +1740,9 @@ namespace Chasing_Styx
             {
                 MovementArea(6, 35, 14, 5, camera, collision);
 
-                tempSpan = stopwatch.Elapsed;
                 // If survived for four minutes, end level
                 // Only if not dead already
-                if (tempSpan.TotalMinutes >= 4 && levelTriggers[0] == 0 &&
+                if (stopwatch.Elapsed.TotalMinutes >= 4 && levelTriggers[0] == 0 &&
                     (mainAction.cerberusHealth[0] > 0 || 
                      (mainAction.cerberusHealth[1] > 0 && mainAction.totalPlayer == 2)))
                 {

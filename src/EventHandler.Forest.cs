@@ -1488,8 +1488,7 @@ namespace Chasing_Styx {
 
         MovementArea(3,33,27,5,camera,collision);
 
-        tempSpan = stopwatch.Elapsed;
-        if (tempSpan.TotalMinutes >= 4 && levelTriggers[0] == 0 && (mainAction.cerberusHealth[0] > 0 || (mainAction.cerberusHealth[1] > 0 && mainAction.totalPlayer == 2))) {
+        if (stopwatch.Elapsed.TotalMinutes >= 4 && levelTriggers[0] == 0 && (mainAction.cerberusHealth[0] > 0 || (mainAction.cerberusHealth[1] > 0 && mainAction.totalPlayer == 2))) {
           levelTriggers[0] = 1;
           soundManager.SongTransition(200.0f,50.0f,10);
           eventTimer = 0;

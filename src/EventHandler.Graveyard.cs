@@ -1441,8 +1441,7 @@ namespace Chasing_Styx
             {
                 MovementArea(4, 30, 21, 4, camera, collision);//Movement Area
 
-                tempSpan = stopwatch.Elapsed;
-                if (tempSpan.TotalMinutes >= 4 && levelTriggers[0] == 0
+                if (stopwatch.Elapsed.TotalMinutes >= 4 && levelTriggers[0] == 0
                     && (mainAction.cerberusHealth[0] > 0 || (mainAction.totalPlayer == 2 && mainAction.cerberusHealth[1] > 0)))
                 {
                     levelTriggers[0] = 1;

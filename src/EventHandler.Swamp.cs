@@ -1662,9 +1662,8 @@ namespace Chasing_Styx
             {
                 MovementArea(4, 30, 22, 4, camera, collision);
 
-                tempSpan = stopwatch.Elapsed;
 
-                if (tempSpan.TotalMinutes >= 4 && levelTriggers[0] == 0 &&
+                if (stopwatch.Elapsed.TotalMinutes >= 4 && levelTriggers[0] == 0 &&
                     (mainAction.cerberusHealth[0] > 0 || ((mainAction.cerberusHealth[0] > 0 || mainAction.cerberusHealth[1] > 0) && mainAction.totalPlayer == 2)))
                 {
                     levelTriggers[0] = 1;

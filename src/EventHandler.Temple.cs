@@ -1531,9 +1531,8 @@ namespace Chasing_Styx
             else if (currentScreen == 9)
             {
                 MovementArea(3, 26, 23, 4, camera, collision);
-                tempSpan = stopwatch.Elapsed;
 
-                if (tempSpan.TotalMinutes >= 4 && levelTriggers[0] == 0 && (mainAction.cerberusHealth[0] > 0 || (mainAction.cerberusHealth[1] > 0 && mainAction.totalPlayer == 2)))
+                if (stopwatch.Elapsed.TotalMinutes >= 4 && levelTriggers[0] == 0 && (mainAction.cerberusHealth[0] > 0 || (mainAction.cerberusHealth[1] > 0 && mainAction.totalPlayer == 2)))
                 {
                     levelTriggers[0] = 1;
                     soundManager.SongTransition(200f, 50f, 10);

@@ -128,7 +128,6 @@ namespace Chasing_Styx
         }
         public bool bigRaft;
         public bool baseLayerFade;
-        private TimeSpan tempSpan;
         public bool[] recentTrade = new bool[2];
         public bool gameStart;
         public bool gameCredits;

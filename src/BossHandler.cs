@@ -1142,35 +1142,35 @@ namespace Chasing_Styx
                                 if (bossDecayTime[i] <= 27)
                                 {
                                     bossSheetPos1 = new Rectangle(890 + (57 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3)), 1846, 57, 57);
-                                    bossSheetPos2 = new Rectangle(tentaclePosX[j] - camera.distanceScrolledX + 20, (int)tentaclePosY[j] - camera.distanceScrolledY + 40, 171, 171);
+                                    bossSheetPos2 = new Rectangle(tentaclePosX[j] - camera.distanceScrolledX + 20, tentaclePosY[j] - camera.distanceScrolledY + 40, 171, 171);
                                     spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
                                 }
 
                                 if (bossDecayTime[i] <= 47 && bossDecayTime[i] >= 20)
                                 {
                                     bossSheetPos1 = new Rectangle(890 + (57 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3)), 1846, 57, 57);
-                                    bossSheetPos2 = new Rectangle(tentaclePosX[j] - camera.distanceScrolledX - 30, (int)tentaclePosY[j] - camera.distanceScrolledY + 80, 171, 171);
+                                    bossSheetPos2 = new Rectangle(tentaclePosX[j] - camera.distanceScrolledX - 30, tentaclePosY[j] - camera.distanceScrolledY + 80, 171, 171);
                                     spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
                                 }
 
                                 if (bossDecayTime[i] <= 67 && bossDecayTime[i] >= 40)
                                 {
                                     bossSheetPos1 = new Rectangle(890 + (57 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3)), 1846, 57, 57);
-                                    bossSheetPos2 = new Rectangle(tentaclePosX[j] - camera.distanceScrolledX + 5, (int)tentaclePosY[j] - camera.distanceScrolledY + 150, 171, 171);
+                                    bossSheetPos2 = new Rectangle(tentaclePosX[j] - camera.distanceScrolledX + 5, tentaclePosY[j] - camera.distanceScrolledY + 150, 171, 171);
                                     spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
                                 }
 
                                 if (bossDecayTime[i] <= 87 && bossDecayTime[i] >= 60)
                                 {
                                     bossSheetPos1 = new Rectangle(890 + (57 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3)), 1846, 57, 57);
-                                    bossSheetPos2 = new Rectangle(tentaclePosX[j] - camera.distanceScrolledX - 50, (int)tentaclePosY[j] - camera.distanceScrolledY + 100, 171, 171);
+                                    bossSheetPos2 = new Rectangle(tentaclePosX[j] - camera.distanceScrolledX - 50, tentaclePosY[j] - camera.distanceScrolledY + 100, 171, 171);
                                     spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
                                 }
 
                                 if (bossDecayTime[i] <= 107 && bossDecayTime[i] >= 80)
                                 {
                                     bossSheetPos1 = new Rectangle(890 + (57 * ((bossDecayTime[i] % 27 - bossDecayTime[i] % 27 % 3) / 3)), 1846, 57, 57);
-                                    bossSheetPos2 = new Rectangle(tentaclePosX[j] - camera.distanceScrolledX + 20, (int)tentaclePosY[j] - camera.distanceScrolledY + 60, 171, 171);
+                                    bossSheetPos2 = new Rectangle(tentaclePosX[j] - camera.distanceScrolledX + 20, tentaclePosY[j] - camera.distanceScrolledY + 60, 171, 171);
                                     spriteBatch.Draw(explosions, bossSheetPos2, bossSheetPos1, Color.White);
                                 }
                             }
@@ -1220,21 +1220,21 @@ namespace Chasing_Styx
                                     else
                                         bossSheetPos1 = new Rectangle(680, 8 * 35, 20, 32);
                                     if (bossOrientation[i] == 0)
-                                        bossSheetPos2 = new Rectangle((int)(bossPosX[i] + 18 - camera.distanceScrolledX), bossPosY[i] + 384 - camera.distanceScrolledY, 60, 96);
+                                        bossSheetPos2 = new Rectangle(bossPosX[i] + 18 - camera.distanceScrolledX, bossPosY[i] + 384 - camera.distanceScrolledY, 60, 96);
                                     else if (bossOrientation[i] == 1)
-                                        bossSheetPos2 = new Rectangle((int)(bossPosX[i] + 18 - 384 - camera.distanceScrolledX), bossPosY[i] + 384 - camera.distanceScrolledY, 60, 96);
+                                        bossSheetPos2 = new Rectangle(bossPosX[i] + 18 - 384 - camera.distanceScrolledX, bossPosY[i] + 384 - camera.distanceScrolledY, 60, 96);
                                     else if (bossOrientation[i] == 2)
-                                        bossSheetPos2 = new Rectangle((int)(bossPosX[i] + 18 - 384 - camera.distanceScrolledX), bossPosY[i] - camera.distanceScrolledY, 60, 96);
+                                        bossSheetPos2 = new Rectangle(bossPosX[i] + 18 - 384 - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 60, 96);
                                     else if (bossOrientation[i] == 3)
-                                        bossSheetPos2 = new Rectangle((int)(bossPosX[i] + 18 - 384 - camera.distanceScrolledX), bossPosY[i] - 384 - camera.distanceScrolledY, 60, 96);
+                                        bossSheetPos2 = new Rectangle(bossPosX[i] + 18 - 384 - camera.distanceScrolledX, bossPosY[i] - 384 - camera.distanceScrolledY, 60, 96);
                                     else if (bossOrientation[i] == 4)
-                                        bossSheetPos2 = new Rectangle((int)(bossPosX[i] + 18 - camera.distanceScrolledX), bossPosY[i] - 384 - camera.distanceScrolledY, 60, 96);
+                                        bossSheetPos2 = new Rectangle(bossPosX[i] + 18 - camera.distanceScrolledX, bossPosY[i] - 384 - camera.distanceScrolledY, 60, 96);
                                     else if (bossOrientation[i] == 5)
-                                        bossSheetPos2 = new Rectangle((int)(bossPosX[i] + 18 + 384 - camera.distanceScrolledX), bossPosY[i] - 384 - camera.distanceScrolledY, 60, 96);
+                                        bossSheetPos2 = new Rectangle(bossPosX[i] + 18 + 384 - camera.distanceScrolledX, bossPosY[i] - 384 - camera.distanceScrolledY, 60, 96);
                                     else if (bossOrientation[i] == 6)
-                                        bossSheetPos2 = new Rectangle((int)(bossPosX[i] + 18 + 384 - camera.distanceScrolledX), bossPosY[i] - camera.distanceScrolledY, 60, 96);
+                                        bossSheetPos2 = new Rectangle(bossPosX[i] + 18 + 384 - camera.distanceScrolledX, bossPosY[i] - camera.distanceScrolledY, 60, 96);
                                     else if (bossOrientation[i] == 7)
-                                        bossSheetPos2 = new Rectangle((int)(bossPosX[i] + 18 + 384 - camera.distanceScrolledX), bossPosY[i] + 384 - camera.distanceScrolledY, 60, 96);
+                                        bossSheetPos2 = new Rectangle(bossPosX[i] + 18 + 384 - camera.distanceScrolledX, bossPosY[i] + 384 - camera.distanceScrolledY, 60, 96);
                                     spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White);
                                 }
                             }

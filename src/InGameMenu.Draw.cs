@@ -525,8 +525,7 @@ namespace Chasing_Styx
                 {
                     for (int i = 0; i < 15; i++)
                     {
-                        int iconX = 0;
-                        iconX = menuTextBox[i, y];
+                        int iconX = menuTextBox[i, y];
 
                         Rectangle iconRectangle = new Rectangle(iconX * 16, 64, 16, 16);
                         Rectangle iconDestination = new Rectangle(y * 48, i * 48, 48, 48);
@@ -542,7 +541,7 @@ namespace Chasing_Styx
                     levelSelect >= 4 && levelSelect == 7 && eventHandler.levelClear[1] == 1 && eventHandler.levelClear[2] == 1 && eventHandler.levelClear[3] == 1 &&
                     eventHandler.levelClear[4] == 1 && eventHandler.levelClear[5] == 1 && eventHandler.levelClear[6] == 1)
                 {
-                    string levelString = levelNames[Convert.ToInt32(levelSelect)];
+                    string levelString = levelNames[levelSelect];
                     Vector2 levelStringSize = menuFont.MeasureString(levelString);
                     if (levelStringSize.X % 2 != 0)
                         levelStringSize.X = levelStringSize.X - 1;
@@ -684,8 +683,7 @@ namespace Chasing_Styx
                 {
                     for (int i = 0; i < 15; i++)
                     {
-                        int iconX = 0;
-                        iconX = menuControlsBox[i, y];
+                        int iconX = menuControlsBox[i, y];
 
                         Rectangle iconRectangle = new Rectangle(iconX * 16, 64, 16, 16);
                         Rectangle iconDestination = new Rectangle(y * 48 - 10, i * 48, 48, 48);

@@ -28,8 +28,7 @@ namespace Chasing_Styx
                         if (eventHandler.nextLevel == 0 && eventHandler.currentLocation < 2) tile = new Rectangle(16, 266, 16, 16);
                         else tile = new Rectangle(0, 266, 16, 16);
 
-                        deathFade = eventHandler.screenTransitionTime;
-                        deathFade = 1.12f - deathFade * .01f;
+                        deathFade = 1.12f - eventHandler.screenTransitionTime * .01f;
 
                         spriteBatch.Draw(textureGameMenu, model, tile, Color.White * deathFade);
                     }

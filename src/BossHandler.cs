@@ -1641,28 +1641,28 @@ namespace Chasing_Styx
                                     if (bossActionType[i] != 21)
                                     {
                                         bossSheetPos1 = new Rectangle(87 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10), 816, 87, 110);
-                                        bossSheetPos2 = new Rectangle(768 - camera.distanceScrolledX, 768 - camera.distanceScrolledY, 261, 330);
+                                        bossSheetPos2 = new Rectangle(thanatosCornerX[0] - camera.distanceScrolledX, thanatosCornerY[0] - camera.distanceScrolledY, 261, 330);
                                         spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White*thanatosOpacity);
                                     }
 
                                     if (bossActionType[i] != 22)
                                     {
                                         bossSheetPos1 = new Rectangle(87 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10), 926, 87, 110);
-                                        bossSheetPos2 = new Rectangle(1728 - camera.distanceScrolledX, 768 - camera.distanceScrolledY, 261, 330);
+                                        bossSheetPos2 = new Rectangle(thanatosCornerX[1] - camera.distanceScrolledX, thanatosCornerY[1] - camera.distanceScrolledY, 261, 330);
                                         spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White * thanatosOpacity);
                                     }
 
                                     if (bossActionType[i] != 23)
                                     {
                                         bossSheetPos1 = new Rectangle(87 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10), 926, 87, 110);
-                                        bossSheetPos2 = new Rectangle(1728 - camera.distanceScrolledX, 1152 - camera.distanceScrolledY, 261, 330);
+                                        bossSheetPos2 = new Rectangle(thanatosCornerX[2] - camera.distanceScrolledX, thanatosCornerY[2] - camera.distanceScrolledY, 261, 330);
                                         spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White * thanatosOpacity);
                                     }
 
                                     if (bossActionType[i] != 24)
                                     {
                                         bossSheetPos1 = new Rectangle(87 * ((bossAnimationCounter[i] - bossAnimationCounter[i] % 10) / 10), 816, 87, 110);
-                                        bossSheetPos2 = new Rectangle(768 - camera.distanceScrolledX, 1152 - camera.distanceScrolledY, 261, 330);
+                                        bossSheetPos2 = new Rectangle(thanatosCornerX[3] - camera.distanceScrolledX, thanatosCornerY[3] - camera.distanceScrolledY, 261, 330);
                                         spriteBatch.Draw(bossSheet2, bossSheetPos2, bossSheetPos1, Color.White * thanatosOpacity);
                                     }
                                 }

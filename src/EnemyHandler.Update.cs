@@ -602,8 +602,8 @@ namespace Chasing_Styx
 								{
 									randomAction1 = randomEnemyAction.Next(11);
 									randomAction2 = randomEnemyAction.Next(7);
-									enemyPositionXList[i] = camera.distanceScrolledX - camera.distanceScrolledX%96 - enemyHitBoxPos[enemyTypeList[i], 0] + 96 + (randomAction1 + 1)*96;
-									enemyPositionYList[i] = camera.distanceScrolledY - camera.distanceScrolledY%96 - enemyHitBoxPos[enemyTypeList[i], 1] + (randomAction2 + 1)*96;
+									enemyPositionXList[i] = camera.distanceScrolledX - camera.distanceScrolledX%collision.tileScale - enemyHitBoxPos[enemyTypeList[i], 0] + collision.tileScale + (randomAction1 + 1)*collision.tileScale;
+									enemyPositionYList[i] = camera.distanceScrolledY - camera.distanceScrolledY%collision.tileScale - enemyHitBoxPos[enemyTypeList[i], 1] + (randomAction2 + 1)*collision.tileScale;
 									if (collision.DiscipleGroundCollision(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false)
 									{
 										break;

@@ -1005,7 +1005,7 @@ namespace Chasing_Styx
                     }
                     else
                     {
-                        labelXPosition = 528;
+                        labelXPosition = controlsXCoords[1];
                         labelString = "Player 2";
                     }
 

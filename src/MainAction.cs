@@ -1481,13 +1481,13 @@ namespace Chasing_Styx
 
                 if (cerberusDirection[i] == 1 || cerberusDirection[i] == 3 || cerberusDirection[i] == 5 || cerberusDirection[i] == 7)
                 {
-                    head1PosX[i] = cerberusPositionX[i] + 48 + headDirection * 5 - (20 / 2 * 3);
-                    head2PosX[i] = cerberusPositionX[i] + 48 - headDirection * 5 - (20 / 2 * 3);
+                    head1PosX[i] = cerberusPositionX[i] + 48 + headDirection * 5 - (20 / 2 * scale);
+                    head2PosX[i] = cerberusPositionX[i] + 48 - headDirection * 5 - (20 / 2 * scale);
                 }
                 else
                 {
-                    head1PosX[i] = cerberusPositionX[i] + 48 + headDirection * 4 - (20 / 2 * 3);
-                    head2PosX[i] = cerberusPositionX[i] + 48 - headDirection * 4 - (20 / 2 * 3);
+                    head1PosX[i] = cerberusPositionX[i] + 48 + headDirection * 4 - (20 / 2 * scale);
+                    head2PosX[i] = cerberusPositionX[i] + 48 - headDirection * 4 - (20 / 2 * scale);
                 }
 
                 if (headOrientation[i] < 20)
@@ -1496,13 +1496,13 @@ namespace Chasing_Styx
 
                 if (cerberusDirection[i] == 1 || cerberusDirection[i] == 3 || cerberusDirection[i] == 5 || cerberusDirection[i] == 7)
                 {
-                    head1PosY[i] = cerberusPositionY[i] + 48 + headDirection * 5 - (20 / 2 * 3);
-                    head2PosY[i] = cerberusPositionY[i] + 48 - headDirection * 5 - (20 / 2 * 3);
+                    head1PosY[i] = cerberusPositionY[i] + 48 + headDirection * 5 - (20 / 2 * scale);
+                    head2PosY[i] = cerberusPositionY[i] + 48 - headDirection * 5 - (20 / 2 * scale);
                 }
                 else
                 {
-                    head1PosY[i] = cerberusPositionY[i] + 48 + headDirection * 4 - (20 / 2 * 3);
-                    head2PosY[i] = cerberusPositionY[i] + 48 - headDirection * 4 - (20 / 2 * 3);
+                    head1PosY[i] = cerberusPositionY[i] + 48 + headDirection * 4 - (20 / 2 * scale);
+                    head2PosY[i] = cerberusPositionY[i] + 48 - headDirection * 4 - (20 / 2 * scale);
                 }
 
                 if (cerberusHealth[i] <= 0 && !cerberusDeath[i] && !collision.pitFall[i])

@@ -579,9 +579,6 @@ namespace Chasing_Styx
 							}
 							if (enemyActionCounter[i] % 60 == 0)
 							{
-								int projectileDirection = 0;
-								if (enemyActionList[i] == 3) projectileDirection = projectiles.ProjectileTracking(enemyHitBoxMidX, enemyHitBoxMidY, mainAction.cerberusHitBoxCenterX[1], mainAction.cerberusHitBoxCenterY[1]);
-								else projectileDirection = projectiles.ProjectileTracking(enemyHitBoxMidX, enemyHitBoxMidY, mainAction.cerberusHitBoxCenterX[0], mainAction.cerberusHitBoxCenterY[0]);
 								if (enemyActionCounter[i] == 60 || (enemyTypeList[i] == 14 && enemyActionCounter[i] == 180)) projectiles.AddProjectileTracking(90, enemyPositionXList[i], enemyPositionYList[i] + 10, mainAction.cerberusHitBoxCenterX[enemyActionList[i] - 2], mainAction.cerberusHitBoxCenterY[enemyActionList[i] - 2], 4, 2, 20);
 								if (enemyActionCounter[i] == 120 || (enemyTypeList[i] == 14 && enemyActionCounter[i] == 240)) projectiles.AddProjectileTracking(90, enemyPositionXList[i] + 80, enemyPositionYList[i] + 10, mainAction.cerberusHitBoxCenterX[enemyActionList[i] - 2], mainAction.cerberusHitBoxCenterY[enemyActionList[i] - 2], 4, 2, 20);
 								if (enemyActionCounter[i] == 240 || (enemyTypeList[i] == 14 && enemyActionCounter[i] == 120)) projectiles.AddProjectileTracking(90, enemyPositionXList[i], enemyPositionYList[i] + 60, mainAction.cerberusHitBoxCenterX[enemyActionList[i] - 2], mainAction.cerberusHitBoxCenterY[enemyActionList[i] - 2], 4, 2, 20);
@@ -625,9 +622,6 @@ namespace Chasing_Styx
 						{
 							if ((enemyActionList[i] == 1 && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[0]) || (enemyActionList[i] == 2 && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[1])) enemyOrientationList[i] = 6;
 							else enemyOrientationList[i] = 2;
-							int projectileDirection = 0;
-							if (enemyActionList[i] == 2) projectileDirection = projectiles.ProjectileTracking(enemyHitBoxMidX, enemyHitBoxMidY, mainAction.cerberusHitBoxCenterX[1], mainAction.cerberusHitBoxCenterY[1]);
-							else projectileDirection = projectiles.ProjectileTracking(enemyHitBoxMidX, enemyHitBoxMidY, mainAction.cerberusHitBoxCenterX[0], mainAction.cerberusHitBoxCenterY[0]);
 							if (enemyActionCounter[i] >= 50 && enemyActionCounter[i]%20 == 0) //fire projectile & bomb1
 							{
 								if (enemyTypeList[i] == 29)

@@ -16,8 +16,8 @@ namespace Chasing_Styx
 		//--------------------------------------------------enemy handler and update--------------------------------------------------
 		public void UpdateEnemyHandler(MainAction mainAction, Collision collision, Projectiles projectiles, EnemyHandler enemyHandler, Camera camera, EventHandler eventHandler, SoundManager soundManager)
 		{
-			Rectangle player1DashHitBox = new Rectangle(mainAction.cerberusPositionX[0] + mainAction.cerberusHitBoxPosX, mainAction.cerberusPositionY[0] + mainAction.cerberusHitBoxPosY, mainAction.cerberusHitBoxSizeX, mainAction.cerberusHitBoxSizeY);
-			Rectangle player2DashHitBox = new Rectangle(mainAction.cerberusPositionX[1] + mainAction.cerberusHitBoxPosX, mainAction.cerberusPositionY[1] + mainAction.cerberusHitBoxPosY, mainAction.cerberusHitBoxSizeX, mainAction.cerberusHitBoxSizeY);
+			Rectangle player1HitBox = new Rectangle(mainAction.cerberusPositionX[0] + mainAction.cerberusHitBoxPosX, mainAction.cerberusPositionY[0] + mainAction.cerberusHitBoxPosY, mainAction.cerberusHitBoxSizeX, mainAction.cerberusHitBoxSizeY);
+			Rectangle player2HitBox = new Rectangle(mainAction.cerberusPositionX[1] + mainAction.cerberusHitBoxPosX, mainAction.cerberusPositionY[1] + mainAction.cerberusHitBoxPosY, mainAction.cerberusHitBoxSizeX, mainAction.cerberusHitBoxSizeY);
 			if (redFlashDirection == false)
 			{	
 				redFlash ++;
@@ -50,13 +50,13 @@ namespace Chasing_Styx
 					Rectangle enemyHitBox = new Rectangle(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]);
 					int enemyHitBoxMidX = enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + enemyHitBoxPos[enemyTypeList[i], 2]/2;
 					int enemyHitBoxMidY = enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + enemyHitBoxPos[enemyTypeList[i], 3]/2;
-					int[] distributeX = new int[2]; int[] distributeY = new int[2];
-					distributeX[0] = Math.Abs(mainAction.cerberusHitBoxCenterX[0] - enemyHitBoxMidX); distributeY[0] = Math.Abs(mainAction.cerberusHitBoxCenterY[0] - enemyHitBoxMidY);
-					if (mainAction.totalPlayer == 2) {distributeX[1] = Math.Abs(mainAction.cerberusHitBoxCenterX[1] - enemyHitBoxMidX); distributeY[1] = Math.Abs(mainAction.cerberusHitBoxCenterY[1] - enemyHitBoxMidY);}
-					if (mainAction.cerberusHealth[0] <= 0) {distributeX[0] = distributeX[1]; distributeY[0] = distributeY[1];}
-					if (mainAction.cerberusHealth[1] <= 0 || mainAction.totalPlayer == 1) {distributeX[1] = distributeX[0]; distributeY[1] = distributeY[0];}
+					int[] playerDistanceX = new int[2]; int[] playerDistanceY = new int[2];
+					playerDistanceX[0] = Math.Abs(mainAction.cerberusHitBoxCenterX[0] - enemyHitBoxMidX); playerDistanceY[0] = Math.Abs(mainAction.cerberusHitBoxCenterY[0] - enemyHitBoxMidY);
+					if (mainAction.totalPlayer == 2) {playerDistanceX[1] = Math.Abs(mainAction.cerberusHitBoxCenterX[1] - enemyHitBoxMidX); playerDistanceY[1] = Math.Abs(mainAction.cerberusHitBoxCenterY[1] - enemyHitBoxMidY);}
+					if (mainAction.cerberusHealth[0] <= 0) {playerDistanceX[0] = playerDistanceX[1]; playerDistanceY[0] = playerDistanceY[1];}
+					if (mainAction.cerberusHealth[1] <= 0 || mainAction.totalPlayer == 1) {playerDistanceX[1] = playerDistanceX[0]; playerDistanceY[1] = playerDistanceY[0];}
 					int player = 0;
-					if (((distributeX[1] + distributeY[1] < distributeX[0] + distributeY[0]) || mainAction.cerberusHealth[0] <= 0) && mainAction.totalPlayer == 2) player = 1;
+					if (((playerDistanceX[1] + playerDistanceY[1] < playerDistanceX[0] + playerDistanceY[0]) || mainAction.cerberusHealth[0] <= 0) && mainAction.totalPlayer == 2) player = 1;
 					//ORBS & NECRO ORBS ACTIONS
 					if (enemyTypeList[i] == 33 || enemyTypeList[i] == 34 || enemyTypeList[i] == 37 || enemyTypeList[i] == 38)
 					{
@@ -100,7 +100,7 @@ namespace Chasing_Styx
 								else if (enemyOrientationList[i] == 7) {enemyPositionXList[i] -= 5; enemyPositionYList[i] -= 5;}
 								if (enemyActionCounter[i] == 30) {enemyActionList[i] = 3; enemyActionCounter[i] = 0;}
 							}
-							if (((enemyTypeList[i] == 33) && (enemyActionCounter[i] > 40) && ((distributeX[0] < 320 && distributeY[0] < 320 && mainAction.cerberusHealth[0] > 0) || (mainAction.totalPlayer == 2 && mainAction.cerberusHealth[1] > 0 && distributeX[1] < 320 && distributeY[1] < 320))) || ((enemyTypeList[i] == 34) && (enemyActionCounter[i] > 30) && ((distributeX[0] < 360 && distributeY[0] < 360 && mainAction.cerberusHealth[0] > 0) || (mainAction.totalPlayer == 2 && mainAction.cerberusHealth[1] > 0 && distributeX[1] < 360 && distributeY[1] < 360)))) {enemyActionList[i] = 3; enemyActionCounter[i] = 0;}
+							if (((enemyTypeList[i] == 33) && (enemyActionCounter[i] > 40) && ((playerDistanceX[0] < 320 && playerDistanceY[0] < 320 && mainAction.cerberusHealth[0] > 0) || (mainAction.totalPlayer == 2 && mainAction.cerberusHealth[1] > 0 && playerDistanceX[1] < 320 && playerDistanceY[1] < 320))) || ((enemyTypeList[i] == 34) && (enemyActionCounter[i] > 30) && ((playerDistanceX[0] < 360 && playerDistanceY[0] < 360 && mainAction.cerberusHealth[0] > 0) || (mainAction.totalPlayer == 2 && mainAction.cerberusHealth[1] > 0 && playerDistanceX[1] < 360 && playerDistanceY[1] < 360)))) {enemyActionList[i] = 3; enemyActionCounter[i] = 0;}
 						}
 						else if (enemyActionList[i] == 3) //fire shots
 						{
@@ -129,16 +129,16 @@ namespace Chasing_Styx
 							else if (enemyTypeList[i] == 33 || enemyTypeList[i] == 34)
 							{
 								if ((enemyTypeList[i] == 33 && enemyActionCounter[i] == 60) || (enemyTypeList[i] == 34 && enemyActionCounter[i] == 40)) {enemyActionList[i] = 1; enemyActionCounter[i] = 0;}
-								if (((enemyTypeList[i] == 33) && (enemyActionCounter[i] > 40) && ((distributeX[0] < 320 && distributeY[0] < 320 && mainAction.cerberusHealth[0] > 0) || (mainAction.totalPlayer == 2 && mainAction.cerberusHealth[1] > 0 && distributeX[1] < 320 && distributeY[1] < 320))) || ((enemyTypeList[i] == 34) && (enemyActionCounter[i] > 30) && ((distributeX[0] < 360 && distributeY[0] < 360 && mainAction.cerberusHealth[0] > 0) || (mainAction.totalPlayer == 2 && mainAction.cerberusHealth[1] > 0 && distributeX[1] < 360 && distributeY[1] < 360))))
+								if (((enemyTypeList[i] == 33) && (enemyActionCounter[i] > 40) && ((playerDistanceX[0] < 320 && playerDistanceY[0] < 320 && mainAction.cerberusHealth[0] > 0) || (mainAction.totalPlayer == 2 && mainAction.cerberusHealth[1] > 0 && playerDistanceX[1] < 320 && playerDistanceY[1] < 320))) || ((enemyTypeList[i] == 34) && (enemyActionCounter[i] > 30) && ((playerDistanceX[0] < 360 && playerDistanceY[0] < 360 && mainAction.cerberusHealth[0] > 0) || (mainAction.totalPlayer == 2 && mainAction.cerberusHealth[1] > 0 && playerDistanceX[1] < 360 && playerDistanceY[1] < 360))))
 								{
-									if ((enemyTypeList[i] == 33 && distributeX[0] < 320 && distributeY[0] < 320 && distributeX[1] < 320 && distributeY[1] < 320) || (enemyTypeList[i] == 34 && distributeX[0] < 360 && distributeY[0] < 360 && distributeX[1] < 360 && distributeY[1] < 360))
+									if ((enemyTypeList[i] == 33 && playerDistanceX[0] < 320 && playerDistanceY[0] < 320 && playerDistanceX[1] < 320 && playerDistanceY[1] < 320) || (enemyTypeList[i] == 34 && playerDistanceX[0] < 360 && playerDistanceY[0] < 360 && playerDistanceX[1] < 360 && playerDistanceY[1] < 360))
 									{
 										randomAction1 = randomEnemyAction.Next(2);
 										if (((randomAction1 == 1 && mainAction.cerberusHealth[1] > 0) || mainAction.cerberusHealth[0] <= 0) && mainAction.totalPlayer == 2) enemyActionList[i] = 5;
 										else enemyActionList[i] = 4;
 									}
-									else if ((enemyTypeList[i] == 33 && distributeX[0] < 320 && distributeY[0] < 320) || (enemyTypeList[i] == 34 && distributeX[0] < 360 && distributeY[0] < 360)) enemyActionList[i] = 4;
-									else if (mainAction.totalPlayer == 2 && mainAction.cerberusHealth[1] > 0 && ((enemyTypeList[i] == 33 && distributeX[1] < 320 && distributeY[1] < 320) || (enemyTypeList[i] == 34 && distributeX[1] < 360 && distributeY[1] < 360))) enemyActionList[i] = 5;
+									else if ((enemyTypeList[i] == 33 && playerDistanceX[0] < 320 && playerDistanceY[0] < 320) || (enemyTypeList[i] == 34 && playerDistanceX[0] < 360 && playerDistanceY[0] < 360)) enemyActionList[i] = 4;
+									else if (mainAction.totalPlayer == 2 && mainAction.cerberusHealth[1] > 0 && ((enemyTypeList[i] == 33 && playerDistanceX[1] < 320 && playerDistanceY[1] < 320) || (enemyTypeList[i] == 34 && playerDistanceX[1] < 360 && playerDistanceY[1] < 360))) enemyActionList[i] = 5;
 									enemyActionCounter[i] = 0;
 								}
 								if (enemyActionCounter[i] % 4 == 0) enemyPositionYList[i] -= 1;
@@ -554,24 +554,24 @@ namespace Chasing_Styx
 						{
 							if (enemyActionList[i] == 2 && mainAction.cerberusHealth[0] <= 0) enemyActionList[i] = 3;
 							else if (enemyActionList[i] == 3 && mainAction.cerberusHealth[1] <= 0) enemyActionList[i] = 2;
-							if ((((enemyTypeList[i] == 14) && ((enemyActionList[i] == 2 && !player1DashHitBox.Intersects(enemyHitBox)) || (enemyActionList[i] == 3 && !player2DashHitBox.Intersects(enemyHitBox)))) || enemyTypeList[i] == 13))
+							if ((((enemyTypeList[i] == 14) && ((enemyActionList[i] == 2 && !player1HitBox.Intersects(enemyHitBox)) || (enemyActionList[i] == 3 && !player2HitBox.Intersects(enemyHitBox)))) || enemyTypeList[i] == 13))
 							{
-								if ((enemyTypeList[i] == 14) || (enemyActionList[i] == 2 && distributeY[0] > 120) || (enemyActionList[i] == 3 && distributeY[1] > 120))
+								if ((enemyTypeList[i] == 14) || (enemyActionList[i] == 2 && playerDistanceY[0] > 120) || (enemyActionList[i] == 3 && playerDistanceY[1] > 120))
 								{
 									if ((enemyActionList[i] == 2 && mainAction.cerberusHitBoxCenterY[0] <= enemyHitBoxMidY) || (enemyActionList[i] == 3 && mainAction.cerberusHitBoxCenterY[1] <= enemyHitBoxMidY)) enemyPositionYList[i] -= 1;
 									else if ((enemyActionList[i] == 2 && mainAction.cerberusHitBoxCenterY[0] >= enemyHitBoxMidY) || (enemyActionList[i] == 3 && mainAction.cerberusHitBoxCenterY[1] >= enemyHitBoxMidY)) enemyPositionYList[i] += 1;
 								}
-								if ((enemyTypeList[i] == 14) || (enemyActionList[i] == 2 && distributeX[0] > 120) || (enemyActionList[i] == 3 && distributeX[1] > 120))
+								if ((enemyTypeList[i] == 14) || (enemyActionList[i] == 2 && playerDistanceX[0] > 120) || (enemyActionList[i] == 3 && playerDistanceX[1] > 120))
 								{
 									if ((enemyActionList[i] == 2 && mainAction.cerberusHitBoxCenterX[0] <= enemyHitBoxMidX) || (enemyActionList[i] == 3 && mainAction.cerberusHitBoxCenterX[1] <= enemyHitBoxMidX)) enemyPositionXList[i] -= 1;
 									else if ((enemyActionList[i] == 2 && mainAction.cerberusHitBoxCenterX[0] >= enemyHitBoxMidX) || (enemyActionList[i] == 3 && mainAction.cerberusHitBoxCenterX[1] >= enemyHitBoxMidX)) enemyPositionXList[i] += 1;
 								}
-								if ((enemyActionList[i] == 2 && distributeX[0] >= distributeY[0] + 15) || (enemyActionList[i] == 3 && distributeX[1] >= distributeY[1] + 10))
+								if ((enemyActionList[i] == 2 && playerDistanceX[0] >= playerDistanceY[0] + 15) || (enemyActionList[i] == 3 && playerDistanceX[1] >= playerDistanceY[1] + 10))
 								{
 									if ((enemyActionList[i] == 2 && mainAction.cerberusHitBoxCenterX[0] >= enemyHitBoxMidX) || (enemyActionList[i] == 3 && mainAction.cerberusHitBoxCenterX[1] >= enemyHitBoxMidX)) enemyOrientationList[i] = 2;
 									else if ((enemyActionList[i] == 2 && mainAction.cerberusHitBoxCenterX[0] <= enemyHitBoxMidX) || (enemyActionList[i] == 3 && mainAction.cerberusHitBoxCenterX[1] <= enemyHitBoxMidX)) enemyOrientationList[i] = 6;
 								}
-								else if ((enemyActionList[i] == 2 && distributeY[0] >= distributeX[0] + 15) || (enemyActionList[i] == 3 && distributeY[1] >= distributeX[1] + 10))
+								else if ((enemyActionList[i] == 2 && playerDistanceY[0] >= playerDistanceX[0] + 15) || (enemyActionList[i] == 3 && playerDistanceY[1] >= playerDistanceX[1] + 10))
 								{
 									if ((enemyActionList[i] == 2 && mainAction.cerberusHitBoxCenterY[0] >= enemyHitBoxMidY) || (enemyActionList[i] == 3 && mainAction.cerberusHitBoxCenterY[1] >= enemyHitBoxMidY)) enemyOrientationList[i] = 4;
 									else if ((enemyActionList[i] == 2 && mainAction.cerberusHitBoxCenterY[0] <= enemyHitBoxMidY) || (enemyActionList[i] == 3 && mainAction.cerberusHitBoxCenterY[1] <= enemyHitBoxMidY)) enemyOrientationList[i] = 0;
@@ -660,15 +660,15 @@ namespace Chasing_Styx
 						if ((enemyActionList[i] == -1 || enemyActionList[i] == 0) && enemyActionCounter[i] == 90) {enemyActionList[i] = 1; enemyActionCounter[i] = 0;}
 						if (enemyActionList[i] == 1 || enemyActionList[i] == 3) //wander
 						{
-							if (!player1DashHitBox.Intersects(enemyHitBox) && !player2DashHitBox.Intersects(enemyHitBox))
+							if (!player1HitBox.Intersects(enemyHitBox) && !player2HitBox.Intersects(enemyHitBox))
 							{
 								int fastSpeed = 1;
 								if (enemyActionList[i] == 1) //vertical first
 								{
-									if ((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player]) || (enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player]))
+									if ((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player]) || (enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player]))
 									{
-										if (((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player])) && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - 1, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= 1; enemyOrientationList[i] = 0;}
-										else if (((enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player])) && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 1, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] += 1; enemyOrientationList[i] = 4;}
+										if (((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player])) && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - 1, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= 1; enemyOrientationList[i] = 0;}
+										else if (((enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player])) && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 1, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] += 1; enemyOrientationList[i] = 4;}
 										else
 										{
 											if (enemyOrientationList[i] == 6 && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - 1, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= 1; enemyOrientationList[i] = 6;}
@@ -679,8 +679,8 @@ namespace Chasing_Styx
 									}
 									else
 									{
-										if (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player] && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + 1, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] += 1; enemyOrientationList[i] = 2;}
-										else if (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player] && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - 1, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= 1; enemyOrientationList[i] = 6;}
+										if (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player] && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + 1, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] += 1; enemyOrientationList[i] = 2;}
+										else if (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player] && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - 1, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= 1; enemyOrientationList[i] = 6;}
 										else
 										{
 											if (enemyOrientationList[i] == 0 && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - 1, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= 1; enemyOrientationList[i] = 0;}
@@ -692,10 +692,10 @@ namespace Chasing_Styx
 								}
 								else //horizontal first
 								{
-									if ((enemyOrientationList[i] == 6 && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player]) || (enemyOrientationList[i] == 2 && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player]))
+									if ((enemyOrientationList[i] == 6 && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player]) || (enemyOrientationList[i] == 2 && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player]))
 									{
-										if (((enemyOrientationList[i] == 6 && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player])) && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - fastSpeed, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= fastSpeed; enemyOrientationList[i] = 6;}
-										else if (((enemyOrientationList[i] == 2 && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player])) && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + fastSpeed, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] += fastSpeed; enemyOrientationList[i] = 2;}
+										if (((enemyOrientationList[i] == 6 && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player])) && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - fastSpeed, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= fastSpeed; enemyOrientationList[i] = 6;}
+										else if (((enemyOrientationList[i] == 2 && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player])) && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + fastSpeed, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] += fastSpeed; enemyOrientationList[i] = 2;}
 										else
 										{
 											if (enemyOrientationList[i] == 0 && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - fastSpeed, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= fastSpeed; enemyOrientationList[i] = 0;}
@@ -706,8 +706,8 @@ namespace Chasing_Styx
 									}
 									else
 									{
-										if (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player] && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + fastSpeed, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] += fastSpeed; enemyOrientationList[i] = 4;}
-										else if (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player] && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - fastSpeed, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= fastSpeed; enemyOrientationList[i] = 0;}
+										if (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player] && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + fastSpeed, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] += fastSpeed; enemyOrientationList[i] = 4;}
+										else if (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player] && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - fastSpeed, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= fastSpeed; enemyOrientationList[i] = 0;}
 										else
 										{
 											if (enemyOrientationList[i] == 6 && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - fastSpeed, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= fastSpeed; enemyOrientationList[i] = 6;}
@@ -760,14 +760,14 @@ namespace Chasing_Styx
 							}
 							if (((enemyTypeList[i] == 19) || (enemyTypeList[i] == 20 && enemyHealthList[i] < enemyHealthTable[20])) && (enemyActionCounter[i] % 20 == 0)) //align towards a player
 							{
-								if (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] <= distributeY[player] + 40 && distributeY[player] <= distributeX[player] + 40 && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - 4, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - 4, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - 4, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - 4, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) enemyOrientationList[i] = 7;
-								else if (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] <= distributeY[player] + 40 && distributeY[player] <= distributeX[player] + 40 && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + 4, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - 4, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + 4, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - 4, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) enemyOrientationList[i] = 1;
-								else if (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] <= distributeY[player] + 40 && distributeY[player] <= distributeX[player] + 40 && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - 4, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 4, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - 4, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 4, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) enemyOrientationList[i] = 5;
-								else if (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] <= distributeY[player] + 40 && distributeY[player] <= distributeX[player] + 40 && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + 4, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 4, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + 4, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 4, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) enemyOrientationList[i] = 3;
-								else if ((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player]) || (enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player]))
+								if (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] <= playerDistanceY[player] + 40 && playerDistanceY[player] <= playerDistanceX[player] + 40 && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - 4, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - 4, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - 4, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - 4, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) enemyOrientationList[i] = 7;
+								else if (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] <= playerDistanceY[player] + 40 && playerDistanceY[player] <= playerDistanceX[player] + 40 && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + 4, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - 4, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + 4, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - 4, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) enemyOrientationList[i] = 1;
+								else if (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] <= playerDistanceY[player] + 40 && playerDistanceY[player] <= playerDistanceX[player] + 40 && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - 4, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 4, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - 4, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 4, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) enemyOrientationList[i] = 5;
+								else if (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] <= playerDistanceY[player] + 40 && playerDistanceY[player] <= playerDistanceX[player] + 40 && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + 4, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 4, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + 4, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 4, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) enemyOrientationList[i] = 3;
+								else if ((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player]) || (enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player]))
 								{
-									if (((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player])) && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - 5, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) enemyOrientationList[i] = 0;
-									else if (((enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player])) && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 5, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) enemyOrientationList[i] = 4;
+									if (((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player])) && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - 5, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) enemyOrientationList[i] = 0;
+									else if (((enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player])) && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 5, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) enemyOrientationList[i] = 4;
 									else
 									{
 										if (enemyOrientationList[i] == 6 && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - 5, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) enemyOrientationList[i] = 6;
@@ -778,8 +778,8 @@ namespace Chasing_Styx
 								}
 								else
 								{
-									if (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player] && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + 5, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) enemyOrientationList[i] = 2;
-									else if (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player] && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - 5, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) enemyOrientationList[i] = 6;
+									if (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player] && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + 5, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) enemyOrientationList[i] = 2;
+									else if (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player] && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - 5, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) enemyOrientationList[i] = 6;
 									else
 									{
 										if (enemyOrientationList[i] == 0 && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - 5, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) enemyOrientationList[i] = 0;
@@ -840,8 +840,8 @@ namespace Chasing_Styx
 						   }
 						if (enemyActionList[i] == 100)
 						   {
-						   if (distributeX [0] + distributeY [0] < 600 || 
-							   distributeX [1] + distributeY [1] < 600 ||
+						   if (playerDistanceX [0] + playerDistanceY [0] < 600 || 
+							   playerDistanceX [1] + playerDistanceY [1] < 600 ||
 							   enemyActionCounter[i] == 360)
 						      {
 						      enemyActionList [i] = 101; 
@@ -858,15 +858,15 @@ namespace Chasing_Styx
 						   }
 						if (enemyActionList[i] == 1 || enemyActionList[i] == 3) //wander
 						{
-							if (!player1DashHitBox.Intersects(enemyHitBox) && !player2DashHitBox.Intersects(enemyHitBox))
+							if (!player1HitBox.Intersects(enemyHitBox) && !player2HitBox.Intersects(enemyHitBox))
 							{
 								int fastSpeed = 1;
 								if (enemyActionList[i] == 1) //vertical first
 								{
-									if ((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player]) || (enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player]))
+									if ((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player]) || (enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player]))
 									{
-										if (((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player])) && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 44-1, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= 1; enemyOrientationList[i] = 0;}
-										else if (((enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player])) && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 44 + 1, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] += 1; enemyOrientationList[i] = 4;}
+										if (((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player])) && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 44-1, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= 1; enemyOrientationList[i] = 0;}
+										else if (((enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player])) && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 44 + 1, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] += 1; enemyOrientationList[i] = 4;}
 										else
 										{
 											if (enemyOrientationList[i] == 6 && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - 1, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 44, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= 1; enemyOrientationList[i] = 6;}
@@ -877,8 +877,8 @@ namespace Chasing_Styx
 									}
 									else
 									{
-										if (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player] && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + 1, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 44, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] += 1; enemyOrientationList[i] = 2;}
-										else if (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player] && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - 1, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 44, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= 1; enemyOrientationList[i] = 6;}
+										if (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player] && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + 1, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 44, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] += 1; enemyOrientationList[i] = 2;}
+										else if (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player] && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - 1, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 44, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= 1; enemyOrientationList[i] = 6;}
 										else
 										{
 											if (enemyOrientationList[i] == 0 && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 44-1, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= 1; enemyOrientationList[i] = 0;}
@@ -890,10 +890,10 @@ namespace Chasing_Styx
 								}
 								else //horizontal first
 								{
-									if ((enemyOrientationList[i] == 6 && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player]) || (enemyOrientationList[i] == 2 && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player]))
+									if ((enemyOrientationList[i] == 6 && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player]) || (enemyOrientationList[i] == 2 && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player]))
 									{
-										if (((enemyOrientationList[i] == 6 && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player])) && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - fastSpeed, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 44, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= fastSpeed; enemyOrientationList[i] = 6;}
-										else if (((enemyOrientationList[i] == 2 && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player])) && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + fastSpeed, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 44, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] += fastSpeed; enemyOrientationList[i] = 2;}
+										if (((enemyOrientationList[i] == 6 && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player])) && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - fastSpeed, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 44, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= fastSpeed; enemyOrientationList[i] = 6;}
+										else if (((enemyOrientationList[i] == 2 && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player])) && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + fastSpeed, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 44, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] += fastSpeed; enemyOrientationList[i] = 2;}
 										else
 										{
 											if (enemyOrientationList[i] == 0 && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 44 - fastSpeed, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= fastSpeed; enemyOrientationList[i] = 0;}
@@ -904,8 +904,8 @@ namespace Chasing_Styx
 									}
 									else
 									{
-										if (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player] && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 44 + fastSpeed, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] += fastSpeed; enemyOrientationList[i] = 4;}
-										else if (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player] && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 44 - fastSpeed, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= fastSpeed; enemyOrientationList[i] = 0;}
+										if (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player] && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 44 + fastSpeed, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] += fastSpeed; enemyOrientationList[i] = 4;}
+										else if (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player] && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 44 - fastSpeed, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= fastSpeed; enemyOrientationList[i] = 0;}
 										else
 										{
 											if (enemyOrientationList[i] == 6 && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - fastSpeed, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 44, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= fastSpeed; enemyOrientationList[i] = 6;}
@@ -957,21 +957,21 @@ namespace Chasing_Styx
 							if ((enemyActionList[i] == -1 || enemyActionList[i] == 0) && enemyActionCounter[i] == 90) {randomAction1 = randomEnemyAction.Next(2); if (randomAction1 == 0) enemyActionList[i] = 1; else enemyActionList[i] = 3; enemyActionCounter[i] = 0;}
 							if (enemyActionList[i] == 1 || enemyActionList[i] == 3) //wander
 							{
-								if (distributeX[0] < 25 || distributeY[0] < 25 || (mainAction.totalPlayer == 2 && (distributeX[1] < 25 || distributeY[1] < 25)))
+								if (playerDistanceX[0] < 25 || playerDistanceY[0] < 25 || (mainAction.totalPlayer == 2 && (playerDistanceX[1] < 25 || playerDistanceY[1] < 25)))
 								{
 									enemyActionList[i] = 2; enemyActionCounter[i] = 0;
 								}
-								else if (!player1DashHitBox.Intersects(enemyHitBox) && !player2DashHitBox.Intersects(enemyHitBox))
+								else if (!player1HitBox.Intersects(enemyHitBox) && !player2HitBox.Intersects(enemyHitBox))
 								{
 									int fastSpeed2 = 0;
 									if (enemyTypeList[i] == 31) fastSpeed2 = 2;
 									else fastSpeed2 = 3;
 									if (enemyActionList[i] == 1) //vertical first
 									{
-										if ((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player]) || (enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player]))
+										if ((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player]) || (enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player]))
 										{
-											if (((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player])) && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 34-fastSpeed2, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= fastSpeed2; enemyOrientationList[i] = 0;}
-											else if (((enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player])) && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 34 + fastSpeed2, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] += fastSpeed2; enemyOrientationList[i] = 4;}
+											if (((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player])) && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 34-fastSpeed2, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= fastSpeed2; enemyOrientationList[i] = 0;}
+											else if (((enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player])) && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 34 + fastSpeed2, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] += fastSpeed2; enemyOrientationList[i] = 4;}
 											else
 											{
 												if (enemyOrientationList[i] == 6 && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - fastSpeed2, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 34, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= fastSpeed2; enemyOrientationList[i] = 6;}
@@ -982,8 +982,8 @@ namespace Chasing_Styx
 										}
 										else
 										{
-											if (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player] && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + fastSpeed2, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 34, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] += fastSpeed2; enemyOrientationList[i] = 2;}
-											else if (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player] && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - fastSpeed2, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 34, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= fastSpeed2; enemyOrientationList[i] = 6;}
+											if (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player] && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + fastSpeed2, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 34, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] += fastSpeed2; enemyOrientationList[i] = 2;}
+											else if (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player] && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - fastSpeed2, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 34, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= fastSpeed2; enemyOrientationList[i] = 6;}
 											else
 											{
 												if (enemyOrientationList[i] == 0 && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 34 - fastSpeed2, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= fastSpeed2; enemyOrientationList[i] = 0;}
@@ -995,10 +995,10 @@ namespace Chasing_Styx
 									}
 									else //horizontal first
 									{
-										if ((enemyOrientationList[i] == 6 && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player]) || (enemyOrientationList[i] == 2 && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player]))
+										if ((enemyOrientationList[i] == 6 && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player]) || (enemyOrientationList[i] == 2 && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player]))
 										{
-											if (((enemyOrientationList[i] == 6 && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player])) && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - fastSpeed2, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 34, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= fastSpeed2; enemyOrientationList[i] = 6;}
-											else if (((enemyOrientationList[i] == 2 && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player])) && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + fastSpeed2, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 34, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] += fastSpeed2; enemyOrientationList[i] = 2;}
+											if (((enemyOrientationList[i] == 6 && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player])) && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - fastSpeed2, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 34, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= fastSpeed2; enemyOrientationList[i] = 6;}
+											else if (((enemyOrientationList[i] == 2 && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player])) && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + fastSpeed2, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 34, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] += fastSpeed2; enemyOrientationList[i] = 2;}
 											else
 											{
 												if (enemyOrientationList[i] == 0 && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 34 - fastSpeed2, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= fastSpeed2; enemyOrientationList[i] = 0;}
@@ -1009,8 +1009,8 @@ namespace Chasing_Styx
 										}
 										else
 										{
-											if (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player] && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 34 + fastSpeed2, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] += fastSpeed2; enemyOrientationList[i] = 4;}
-											else if (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player] && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 34 - fastSpeed2, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= fastSpeed2; enemyOrientationList[i] = 0;}
+											if (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player] && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 34 + fastSpeed2, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] += fastSpeed2; enemyOrientationList[i] = 4;}
+											else if (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player] && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 34 - fastSpeed2, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= fastSpeed2; enemyOrientationList[i] = 0;}
 											else
 											{
 												if (enemyOrientationList[i] == 6 && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - fastSpeed2, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + 34, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= fastSpeed2; enemyOrientationList[i] = 6;}
@@ -1030,16 +1030,16 @@ namespace Chasing_Styx
 							}
 							if (enemyActionList[i] == 2) //wandering scythe and turn towards targetted player
 							{
-								if ((mainAction.totalPlayer == 2 && distributeX[1] < 25 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[1]) || (distributeX[0] < 25 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[0])) enemyOrientationList[i] = 0;
-								else if ((mainAction.totalPlayer == 2 && distributeX[1] < 25 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[1]) || (distributeX[0] < 25 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[0])) enemyOrientationList[i] = 4;
-								else if ((mainAction.totalPlayer == 2 && distributeY[1] < 25 && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[1]) || (distributeY[0] < 25 && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[0])) enemyOrientationList[i] = 6;
-								else if ((mainAction.totalPlayer == 2 && distributeY[1] < 25 && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[1]) || (distributeY[0] < 25 && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[0])) enemyOrientationList[i] = 2;
+								if ((mainAction.totalPlayer == 2 && playerDistanceX[1] < 25 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[1]) || (playerDistanceX[0] < 25 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[0])) enemyOrientationList[i] = 0;
+								else if ((mainAction.totalPlayer == 2 && playerDistanceX[1] < 25 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[1]) || (playerDistanceX[0] < 25 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[0])) enemyOrientationList[i] = 4;
+								else if ((mainAction.totalPlayer == 2 && playerDistanceY[1] < 25 && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[1]) || (playerDistanceY[0] < 25 && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[0])) enemyOrientationList[i] = 6;
+								else if ((mainAction.totalPlayer == 2 && playerDistanceY[1] < 25 && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[1]) || (playerDistanceY[0] < 25 && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[0])) enemyOrientationList[i] = 2;
 								if (enemyActionCounter[i] == 15)
 								{
 									if (enemyOrientationList[i] == 2 || enemyOrientationList[i] == 6) projectiles.AddProjectile(118, enemyPositionXList[i] + 60, enemyPositionYList[i] + 60, enemyOrientationList[i], 2, 20);
 									else projectiles.AddProjectile(118, enemyPositionXList[i] + 60, enemyPositionYList[i] + 60, enemyOrientationList[i], 2, 20);
 								}
-								if (enemyActionCounter[i] == 30) {if (distributeX[0] < 25 || distributeY[0] < 25 || (mainAction.totalPlayer == 2 && (distributeX[1] < 25 || distributeY[1] < 25))) enemyActionCounter[i] = 0; else {enemyActionCounter[i] = 0; randomAction1 = randomEnemyAction.Next(2); if (randomAction1 == 0) enemyActionList[i] = 1; else enemyActionList[i] = 3;}}
+								if (enemyActionCounter[i] == 30) {if (playerDistanceX[0] < 25 || playerDistanceY[0] < 25 || (mainAction.totalPlayer == 2 && (playerDistanceX[1] < 25 || playerDistanceY[1] < 25))) enemyActionCounter[i] = 0; else {enemyActionCounter[i] = 0; randomAction1 = randomEnemyAction.Next(2); if (randomAction1 == 0) enemyActionList[i] = 1; else enemyActionList[i] = 3;}}
 							}
 						}
 					}
@@ -1060,14 +1060,14 @@ namespace Chasing_Styx
 							int fastSpeed2 = 0;
 							if (enemyTypeList[i] == 35) fastSpeed2 = 2;
 							else fastSpeed2 = 3;
-							if (!player1DashHitBox.Intersects(enemyHitBox) && !player2DashHitBox.Intersects(enemyHitBox))
+							if (!player1HitBox.Intersects(enemyHitBox) && !player2HitBox.Intersects(enemyHitBox))
 							{
 								if (enemyActionList[i] == 1 || enemyActionList[i] == 100) //vertical first
 								{
-									if ((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player]) || (enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player]))
+									if ((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player]) || (enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player]))
 									{
-										if (((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player])) && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - fastSpeed2, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= fastSpeed2; enemyOrientationList[i] = 0;}
-										else if (((enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player])) && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + fastSpeed2, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] += fastSpeed2; enemyOrientationList[i] = 4;}
+										if (((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player])) && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - fastSpeed2, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= fastSpeed2; enemyOrientationList[i] = 0;}
+										else if (((enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player])) && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + fastSpeed2, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] += fastSpeed2; enemyOrientationList[i] = 4;}
 										else
 										{
 											if (enemyOrientationList[i] == 6 && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - fastSpeed2, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= fastSpeed2; enemyOrientationList[i] = 6;}
@@ -1078,8 +1078,8 @@ namespace Chasing_Styx
 									}
 									else
 									{
-										if (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player] && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + fastSpeed2, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] += fastSpeed2; enemyOrientationList[i] = 2;}
-										else if (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player] && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - fastSpeed2, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= fastSpeed2; enemyOrientationList[i] = 6;}
+										if (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player] && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + fastSpeed2, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] += fastSpeed2; enemyOrientationList[i] = 2;}
+										else if (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player] && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - fastSpeed2, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= fastSpeed2; enemyOrientationList[i] = 6;}
 										else
 										{
 											if (enemyOrientationList[i] == 0 && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - fastSpeed2, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= fastSpeed2; enemyOrientationList[i] = 0;}
@@ -1091,10 +1091,10 @@ namespace Chasing_Styx
 								}
 								else //horizontal first
 								{
-									if ((enemyOrientationList[i] == 6 && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player]) || (enemyOrientationList[i] == 2 && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player]))
+									if ((enemyOrientationList[i] == 6 && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player]) || (enemyOrientationList[i] == 2 && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player]))
 									{
-										if (((enemyOrientationList[i] == 6 && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player])) && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - fastSpeed2, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= fastSpeed2; enemyOrientationList[i] = 6;}
-										else if (((enemyOrientationList[i] == 2 && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player])) && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + fastSpeed2, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] += fastSpeed2; enemyOrientationList[i] = 2;}
+										if (((enemyOrientationList[i] == 6 && enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player])) && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - fastSpeed2, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= fastSpeed2; enemyOrientationList[i] = 6;}
+										else if (((enemyOrientationList[i] == 2 && enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player]) || (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player])) && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + fastSpeed2, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] += fastSpeed2; enemyOrientationList[i] = 2;}
 										else
 										{
 											if (enemyOrientationList[i] == 0 && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - fastSpeed2, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= fastSpeed2; enemyOrientationList[i] = 0;}
@@ -1105,8 +1105,8 @@ namespace Chasing_Styx
 									}
 									else
 									{
-										if (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player] && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + fastSpeed2, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] += fastSpeed2; enemyOrientationList[i] = 4;}
-										else if (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player] && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - fastSpeed2, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= fastSpeed2; enemyOrientationList[i] = 0;}
+										if (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player] && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + fastSpeed2, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] += fastSpeed2; enemyOrientationList[i] = 4;}
+										else if (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player] && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - fastSpeed2, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= fastSpeed2; enemyOrientationList[i] = 0;}
 										else
 										{
 											if (enemyOrientationList[i] == 6 && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - fastSpeed2, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= fastSpeed2; enemyOrientationList[i] = 6;}
@@ -1165,16 +1165,16 @@ namespace Chasing_Styx
 								int projectileDirection = 0;
 								if (player == 1) projectileDirection = projectiles.ProjectileTracking(enemyHitBoxMidX, enemyHitBoxMidY, mainAction.cerberusHitBoxCenterX[1], mainAction.cerberusHitBoxCenterY[1]);
 								else projectileDirection = projectiles.ProjectileTracking(enemyHitBoxMidX, enemyHitBoxMidY, mainAction.cerberusHitBoxCenterX[0], mainAction.cerberusHitBoxCenterY[0]);
-								int outK = 0; 
-								if (enemyOrientationList[i] == 2) outK = 192;
-								projectiles.AddProjectile(108, enemyPositionXList[i] + outK, enemyPositionYList[i] + 42, (projectileDirection - projectileDirection%6)/6, 2, 20);
+								int shotOffsetX = 0; 
+								if (enemyOrientationList[i] == 2) shotOffsetX = 192;
+								projectiles.AddProjectile(108, enemyPositionXList[i] + shotOffsetX, enemyPositionYList[i] + 42, (projectileDirection - projectileDirection%6)/6, 2, 20);
 								if (enemyTypeList[i] == 26)
 								{
-									projectiles.AddProjectile(108, enemyPositionXList[i] + outK, enemyPositionYList[i] + 42, (projectileDirection - projectileDirection%6)/6 + 1, 2, 20);
-									projectiles.AddProjectile(108, enemyPositionXList[i] + outK, enemyPositionYList[i] + 42, (projectileDirection - projectileDirection%6)/6 - 1, 2, 20);
+									projectiles.AddProjectile(108, enemyPositionXList[i] + shotOffsetX, enemyPositionYList[i] + 42, (projectileDirection - projectileDirection%6)/6 + 1, 2, 20);
+									projectiles.AddProjectile(108, enemyPositionXList[i] + shotOffsetX, enemyPositionYList[i] + 42, (projectileDirection - projectileDirection%6)/6 - 1, 2, 20);
 								}
-								projectiles.AddProjectile(109, enemyPositionXList[i] + outK, enemyPositionYList[i] + 42, (projectileDirection - projectileDirection%6)/6, 2, 20);
-								projectiles.AddProjectile(109, enemyPositionXList[i] + outK, enemyPositionYList[i] + 42, (projectileDirection - projectileDirection%6)/6 - 1, 2, 20);
+								projectiles.AddProjectile(109, enemyPositionXList[i] + shotOffsetX, enemyPositionYList[i] + 42, (projectileDirection - projectileDirection%6)/6, 2, 20);
+								projectiles.AddProjectile(109, enemyPositionXList[i] + shotOffsetX, enemyPositionYList[i] + 42, (projectileDirection - projectileDirection%6)/6 - 1, 2, 20);
 								
 							}
 							if (enemyActionCounter[i] == 70) {enemyActionList[i] = 1; enemyActionCounter[i] = 0;}
@@ -1184,7 +1184,7 @@ namespace Chasing_Styx
 					else if (enemyTypeList[i] == 1 || enemyTypeList[i] == 2)
 					{
 						if (enemyActionList[i] == -1 && enemyActionCounter[i] == 90) {enemyActionList[i] = 0; enemyActionCounter[i] = 0;}
-						if ((enemyActionList[i] == 1 && enemyActionCounter[i] == 210) || (enemyActionList[i] == 0 && (enemyActionCounter[i] == 210 || (distributeX[0] + distributeY[0]) < 400 || (distributeX[1] + distributeY[1]) < 400 || enemyHealthList[i] < enemyHealthTable[enemyTypeList[i]]))) {enemyActionList[i] = 100; enemyActionCounter[i] = 0;}
+						if ((enemyActionList[i] == 1 && enemyActionCounter[i] == 210) || (enemyActionList[i] == 0 && (enemyActionCounter[i] == 210 || (playerDistanceX[0] + playerDistanceY[0]) < 400 || (playerDistanceX[1] + playerDistanceY[1]) < 400 || enemyHealthList[i] < enemyHealthTable[enemyTypeList[i]]))) {enemyActionList[i] = 100; enemyActionCounter[i] = 0;}
 						if (enemyActionList[i] == 100) //shake slimes
 						{
 							if (enemyActionCounter[i] <= 36 && enemyActionCounter[i] % 2 == 0) {enemyPositionYList[i] -= 3;}
@@ -1243,11 +1243,11 @@ namespace Chasing_Styx
 							if ((enemyActionList[i] == 3 && mainAction.cerberusHitBoxCenterX[0] >= enemyHitBoxMidX) || (enemyActionList[i] == 4 && mainAction.cerberusHitBoxCenterX[1] >= enemyHitBoxMidX)) enemyOrientationList[i] = 2; else enemyOrientationList[i] = 6;
 							if (enemyActionCounter[i] == 15 || (enemyTypeList[i] == 24 && enemyActionCounter[i] == 60) || (enemyTypeList[i] == 24 && enemyActionCounter[i] == 105))
 							{
-								int outK = 0;
-								if (enemyOrientationList[i] == 2) outK = 54;
-								projectiles.AddProjectileTracking(80, enemyPositionXList[i] + outK, enemyPositionYList[i] + 24, mainAction.cerberusHitBoxCenterX[enemyActionList[i] - 3], mainAction.cerberusHitBoxCenterY[enemyActionList[i] - 3], 4, 2, 20);
-								projectiles.AddProjectileTrackingOffset(80, enemyPositionXList[i] + outK, enemyPositionYList[i] + 24, mainAction.cerberusHitBoxCenterX[enemyActionList[i] - 3], mainAction.cerberusHitBoxCenterY[enemyActionList[i] - 3], 4, 2, 20, 15);
-								projectiles.AddProjectileTrackingOffset(80, enemyPositionXList[i] + outK, enemyPositionYList[i] + 24, mainAction.cerberusHitBoxCenterX[enemyActionList[i] - 3], mainAction.cerberusHitBoxCenterY[enemyActionList[i] - 3], 4, 2, 20, -15);
+								int shotOffsetX = 0;
+								if (enemyOrientationList[i] == 2) shotOffsetX = 54;
+								projectiles.AddProjectileTracking(80, enemyPositionXList[i] + shotOffsetX, enemyPositionYList[i] + 24, mainAction.cerberusHitBoxCenterX[enemyActionList[i] - 3], mainAction.cerberusHitBoxCenterY[enemyActionList[i] - 3], 4, 2, 20);
+								projectiles.AddProjectileTrackingOffset(80, enemyPositionXList[i] + shotOffsetX, enemyPositionYList[i] + 24, mainAction.cerberusHitBoxCenterX[enemyActionList[i] - 3], mainAction.cerberusHitBoxCenterY[enemyActionList[i] - 3], 4, 2, 20, 15);
+								projectiles.AddProjectileTrackingOffset(80, enemyPositionXList[i] + shotOffsetX, enemyPositionYList[i] + 24, mainAction.cerberusHitBoxCenterX[enemyActionList[i] - 3], mainAction.cerberusHitBoxCenterY[enemyActionList[i] - 3], 4, 2, 20, -15);
 							}
 							if ((enemyTypeList[i] == 23 && enemyActionCounter[i] == 45) || (enemyTypeList[i] == 24 && enemyActionCounter[i] == 135)) {enemyActionList[i] = 1; enemyActionCounter[i] = 0;}
 						}
@@ -1328,12 +1328,12 @@ namespace Chasing_Styx
                            if (Math.Abs(enemyPositionXList [i] + 52 - mainAction.cerberusHitBoxCenterX[0]) < 60 && 
 						       Math.Abs(enemyPositionYList [i] + 52 - mainAction.cerberusHitBoxCenterY[0]) < 60)
 						      {
-						      if (distributeX [0] >= distributeY [0])
+						      if (playerDistanceX [0] >= playerDistanceY [0])
 						         {
 						         if (mainAction.cerberusHitBoxCenterX[0] >= enemyPositionXList [i] + 52) enemyOrientationList[i] = 2;
 						         else enemyOrientationList[i] = 6;
 						         }
-						      else if (distributeX [0] < distributeY [0])
+						      else if (playerDistanceX [0] < playerDistanceY [0])
 						         {
 						         if (mainAction.cerberusHitBoxCenterY[0] >= enemyPositionYList [i] + 52) enemyOrientationList[i] = 4;
 						         else enemyOrientationList[i] = 0;
@@ -1343,12 +1343,12 @@ namespace Chasing_Styx
 						            Math.Abs(enemyPositionXList [i] + 52 - mainAction.cerberusHitBoxCenterX[1]) < 60 && 
 						            Math.Abs(enemyPositionYList [i] + 52 - mainAction.cerberusHitBoxCenterY[1]) < 60)
 						      {
-						      if (distributeX [1] >= distributeY [1])
+						      if (playerDistanceX [1] >= playerDistanceY [1])
 						         {
 						         if (mainAction.cerberusHitBoxCenterX[1] >= enemyPositionXList [i] + 52) enemyOrientationList[i] = 2;
 						         else enemyOrientationList[i] = 6;
 						         }
-						      else if (distributeX [1] < distributeY [1])
+						      else if (playerDistanceX [1] < playerDistanceY [1])
 						         {
 						         if (mainAction.cerberusHitBoxCenterY[1] >= enemyPositionYList [i] + 52) enemyOrientationList[i] = 4;
 						         else enemyOrientationList[i] = 0;
@@ -1389,13 +1389,13 @@ namespace Chasing_Styx
 					//DUMMIES ACTION
 					if (enemyTypeList[i] == 100 || enemyTypeList[i] == 200) 
 					{
-					    if (!player1DashHitBox.Intersects(enemyHitBox) && !player2DashHitBox.Intersects(enemyHitBox) && enemyActionCounter[i] % 15 == 0) //wander
+					    if (!player1HitBox.Intersects(enemyHitBox) && !player2HitBox.Intersects(enemyHitBox) && enemyActionCounter[i] % 15 == 0) //wander
 						   {
 						   int fastSpeed = 18;
-						   if ((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player]) || (enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player]))
+						   if ((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player]) || (enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player]))
 						      {
-                              if (((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player])) && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - fastSpeed, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= fastSpeed; enemyOrientationList[i] = 0;}
-						      else if (((enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && distributeY[player] >= distributeX[player])) && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + fastSpeed, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] += fastSpeed; enemyOrientationList[i] = 4;}
+                              if (((enemyOrientationList[i] == 0 && enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY >= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player])) && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - fastSpeed, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= fastSpeed; enemyOrientationList[i] = 0;}
+						      else if (((enemyOrientationList[i] == 4 && enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player]) || (enemyHitBoxMidY <= mainAction.cerberusHitBoxCenterY[player] && playerDistanceY[player] >= playerDistanceX[player])) && collision.EnemyGroundCollisionBottom(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] + fastSpeed, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] += fastSpeed; enemyOrientationList[i] = 4;}
 						      else
 						         {
 						         if (enemyOrientationList[i] == 6 && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - fastSpeed, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= fastSpeed; enemyOrientationList[i] = 6;}
@@ -1406,8 +1406,8 @@ namespace Chasing_Styx
 						      }
 						   else
 						      {
-						      if (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player] && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + fastSpeed, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] += fastSpeed; enemyOrientationList[i] = 2;}
-						      else if (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && distributeX[player] >= distributeY[player] && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - fastSpeed, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= fastSpeed; enemyOrientationList[i] = 6;}
+						      if (enemyHitBoxMidX <= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player] && collision.EnemyGroundCollisionRight(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] + fastSpeed, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] += fastSpeed; enemyOrientationList[i] = 2;}
+						      else if (enemyHitBoxMidX >= mainAction.cerberusHitBoxCenterX[player] && playerDistanceX[player] >= playerDistanceY[player] && collision.EnemyGroundCollisionLeft(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0] - fastSpeed, enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1], enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionXList[i] -= fastSpeed; enemyOrientationList[i] = 6;}
 						      else
 						         {
 						         if (enemyOrientationList[i] == 0 && collision.EnemyGroundCollisionTop(enemyPositionXList[i] + enemyHitBoxPos[enemyTypeList[i], 0], enemyPositionYList[i] + enemyHitBoxPos[enemyTypeList[i], 1] - fastSpeed, enemyHitBoxPos[enemyTypeList[i], 2], enemyHitBoxPos[enemyTypeList[i], 3]) == false) {enemyPositionYList[i] -= fastSpeed; enemyOrientationList[i] = 0;}
@@ -1422,14 +1422,14 @@ namespace Chasing_Styx
 					//ENEMIES DEALING CONTACT DAMAGE
 					if (enemyActionList[i] >= 0 && enemyActionList[i] < 100 && eventHandler.screenTransition == false)
 					{
-						if (enemyHitBox.Intersects(player1DashHitBox) && mainAction.dashingTime[0] <= 0)
+						if (enemyHitBox.Intersects(player1HitBox) && mainAction.dashingTime[0] <= 0)
 						{
 							if (mainAction.hurtCerberusTime[0] == 0 && mainAction.cerberusHealth[0] > 0)
 							{
 								mainAction.LoseHealth(0);
 							}
 						}
-						if (enemyHitBox.Intersects(player2DashHitBox) && mainAction.dashingTime[1] <= 0)
+						if (enemyHitBox.Intersects(player2HitBox) && mainAction.dashingTime[1] <= 0)
 						{
 							if (mainAction.hurtCerberusTime[1] == 0 && mainAction.cerberusHealth[1] > 0)
 							{

@@ -1740,14 +1740,14 @@ namespace Chasing_Styx
                     {
                         if (cerberusDeath[0])
                         {
-                            int deathDeactivate;
-                            deathDeactivate = cerberusDeathAnimation[0] % 10;
-                            if (deathDeactivate > 4)
-                                deathDeactivate = 1;
-                            else deathDeactivate = 0;
+                            int deathBlinkFrame;
+                            deathBlinkFrame = cerberusDeathAnimation[0] % 10;
+                            if (deathBlinkFrame > 4)
+                                deathBlinkFrame = 1;
+                            else deathBlinkFrame = 0;
 
                             if (cerberusDeathAnimation[0] > 20)
-                                sourceCerberus1 = new Rectangle(64 + 32 * deathDeactivate + playerRow1, 256 + playerColumn1, 32, 32 - swampDrawLevel[0]);
+                                sourceCerberus1 = new Rectangle(64 + 32 * deathBlinkFrame + playerRow1, 256 + playerColumn1, 32, 32 - swampDrawLevel[0]);
                             else if (cerberusDeathAnimation[0] > 10)
                                 sourceCerberus1 = new Rectangle(480, 352 + 64 * currentAvatar[0], 32, 32 - swampDrawLevel[0]);
                             else if (cerberusDeathAnimation[0] > 0)
@@ -1824,14 +1824,14 @@ namespace Chasing_Styx
                     {
                         if (cerberusDeath[1])
                         {
-                            int deathDeactivate;
-                            deathDeactivate = cerberusDeathAnimation[1] % 10;
-                            if (deathDeactivate > 4)
-                                deathDeactivate = 1;
-                            else deathDeactivate = 0;
+                            int deathBlinkFrame;
+                            deathBlinkFrame = cerberusDeathAnimation[1] % 10;
+                            if (deathBlinkFrame > 4)
+                                deathBlinkFrame = 1;
+                            else deathBlinkFrame = 0;
 
                             if (cerberusDeathAnimation[1] > 20)
-                                sourceCerberus2 = new Rectangle(64 + 32 * deathDeactivate + playerRow2, 256 + playerColumn2, 32, 32 - swampDrawLevel[1]);
+                                sourceCerberus2 = new Rectangle(64 + 32 * deathBlinkFrame + playerRow2, 256 + playerColumn2, 32, 32 - swampDrawLevel[1]);
                             else if (cerberusDeathAnimation[1] > 10)
                                 sourceCerberus2 = new Rectangle(480, 352 + 64 * currentAvatar[1], 32, 32 - swampDrawLevel[1]);
                             else if (cerberusDeathAnimation[1] > 0)
@@ -2033,39 +2033,39 @@ namespace Chasing_Styx
                     transparencyFloat = 0.85f;
                 else transparencyFloat = 1;
 
-                int[] randomHeadStart2 = new int[2];
-                int[] randomHeadStart3 = new int[2];
+                int[] avatarHeadOffsetX = new int[2];
+                int[] avatarHeadOffsetY = new int[2];
 
                 for (int i = 0; i <= totalPlayer - 1; i++)
                 {
-                    if (currentAvatar[i] == 0) { randomHeadStart2[i] = 0; randomHeadStart3[i] = 0; }
-                    else if (currentAvatar[i] == 1) { randomHeadStart2[i] = 0; randomHeadStart3[i] = 416; }
-                    else if (currentAvatar[i] == 2) { randomHeadStart2[i] = 256; randomHeadStart3[i] = 0; }
-                    else if (currentAvatar[i] == 3) { randomHeadStart2[i] = 256; randomHeadStart3[i] = 160; }
-                    else if (currentAvatar[i] == 4) { randomHeadStart2[i] = 256; randomHeadStart3[i] = 320; }
-                    else if (currentAvatar[i] == 5) { randomHeadStart2[i] = 256; randomHeadStart3[i] = 480; }
+                    if (currentAvatar[i] == 0) { avatarHeadOffsetX[i] = 0; avatarHeadOffsetY[i] = 0; }
+                    else if (currentAvatar[i] == 1) { avatarHeadOffsetX[i] = 0; avatarHeadOffsetY[i] = 416; }
+                    else if (currentAvatar[i] == 2) { avatarHeadOffsetX[i] = 256; avatarHeadOffsetY[i] = 0; }
+                    else if (currentAvatar[i] == 3) { avatarHeadOffsetX[i] = 256; avatarHeadOffsetY[i] = 160; }
+                    else if (currentAvatar[i] == 4) { avatarHeadOffsetX[i] = 256; avatarHeadOffsetY[i] = 320; }
+                    else if (currentAvatar[i] == 5) { avatarHeadOffsetX[i] = 256; avatarHeadOffsetY[i] = 480; }
                 }
 
                 for (int i = 0; i <= totalPlayer - 1; i++)
                 {
                     if (hurtCerberusTime[i] > 99 && !cerberusDeath[i])
                     {
-                        hurtHeadsX1[i] = 140 + randomHeadStart2[i];
-                        hurtHeadsY1[i] = 0 + randomHeadStart3[i];
+                        hurtHeadsX1[i] = 140 + avatarHeadOffsetX[i];
+                        hurtHeadsY1[i] = 0 + avatarHeadOffsetY[i];
                         hurtHeadsX2[i] = 20;
                         hurtHeadsY2[i] = 20;
                     }
                     else if (cerberusDeathAnimation[i] > cerberusDeathTimer - 15)
                     {
-                        hurtHeadsX1[i] = 140 + randomHeadStart2[i];
-                        hurtHeadsY1[i] = 40 + randomHeadStart3[i];
+                        hurtHeadsX1[i] = 140 + avatarHeadOffsetX[i];
+                        hurtHeadsY1[i] = 40 + avatarHeadOffsetY[i];
                         hurtHeadsX2[i] = 20;
                         hurtHeadsY2[i] = 20;
                     }
                     else if (cerberusDeathAnimation[i] > cerberusDeathTimer - 30)
                     {
-                        hurtHeadsX1[i] = 140 + randomHeadStart2[i];
-                        hurtHeadsY1[i] = 20 + randomHeadStart3[i];
+                        hurtHeadsX1[i] = 140 + avatarHeadOffsetX[i];
+                        hurtHeadsY1[i] = 20 + avatarHeadOffsetY[i];
                         hurtHeadsX2[i] = 20;
                         hurtHeadsY2[i] = 20;
                     }
@@ -2079,7 +2079,7 @@ namespace Chasing_Styx
 
                     if (headSpin[i])
                     {
-                        Rectangle sourceCerberusHead = new Rectangle(120 + randomHeadStart2[i], 20 * cerberusDirection[i] + randomHeadStart3[i], 20, 20);
+                        Rectangle sourceCerberusHead = new Rectangle(120 + avatarHeadOffsetX[i], 20 * cerberusDirection[i] + avatarHeadOffsetY[i], 20, 20);
                         Rectangle destinationHead = new Rectangle(head1PosXOld2[i] - camera.distanceScrolledX, head1PosYOld2[i] - camera.distanceScrolledY, scale * 20, scale * 20);
                         spriteBatch.Draw(heads, destinationHead, sourceCerberusHead, Color.White * 0.6f);
                         Rectangle destinationSpinHead2 = new Rectangle(head2PosXOld2[i] - camera.distanceScrolledX, head2PosYOld2[i] - camera.distanceScrolledY, scale * 20, scale * 20);
@@ -2109,8 +2109,8 @@ namespace Chasing_Styx
                 }
                 else
                 {
-                    cerberusHealthHeads = new Rectangle(cerberusShootingRow[0] * 20 + randomHeadStart2[0], 20 * cerberusDirection[0] + randomHeadStart3[0], 20, 20);
-                    cerberusHealthHeads2 = new Rectangle(60 + cerberusShootingRow[0] * 20 + randomHeadStart2[0], 20 * cerberusDirection[0] + randomHeadStart3[0], 20, 20);
+                    cerberusHealthHeads = new Rectangle(cerberusShootingRow[0] * 20 + avatarHeadOffsetX[0], 20 * cerberusDirection[0] + avatarHeadOffsetY[0], 20, 20);
+                    cerberusHealthHeads2 = new Rectangle(60 + cerberusShootingRow[0] * 20 + avatarHeadOffsetX[0], 20 * cerberusDirection[0] + avatarHeadOffsetY[0], 20, 20);
 
                     destinationHead1 = new Rectangle(head1PosX[0] + randomValue1 - camera.distanceScrolledX, head1PosY[0] + randomValue2 - camera.distanceScrolledY, scale * 20, scale * 20);
                     destinationHead2 = new Rectangle(head2PosX[0] + randomValue3 - camera.distanceScrolledX, head2PosY[0] + randomValue4 - camera.distanceScrolledY, scale * 20, scale * 20);
@@ -2127,8 +2127,8 @@ namespace Chasing_Styx
                     }
                     else
                     {
-                        cerberusHealthHeads3 = new Rectangle(cerberusShootingRow[1] * 20 + randomHeadStart2[1], 20 * cerberusDirection[1] + randomHeadStart3[1], 20, 20);
-                        cerberusHealthHeads4 = new Rectangle(60 + cerberusShootingRow[1] * 20 + randomHeadStart2[1], 20 * cerberusDirection[1] + randomHeadStart3[1], 20, 20);
+                        cerberusHealthHeads3 = new Rectangle(cerberusShootingRow[1] * 20 + avatarHeadOffsetX[1], 20 * cerberusDirection[1] + avatarHeadOffsetY[1], 20, 20);
+                        cerberusHealthHeads4 = new Rectangle(60 + cerberusShootingRow[1] * 20 + avatarHeadOffsetX[1], 20 * cerberusDirection[1] + avatarHeadOffsetY[1], 20, 20);
                     }
                 }
 
@@ -2149,31 +2149,31 @@ namespace Chasing_Styx
                 }
                 else
                 {
-                    int shotDirection2;
-                    int[] shotDirection1 = new int[] { head1PosY[0], head2PosY[0], head1PosY[1], head2PosY[1] };
-                    shotDirection2 = 0;
+                    int headDrawn;
+                    int[] headDrawY = new int[] { head1PosY[0], head2PosY[0], head1PosY[1], head2PosY[1] };
+                    headDrawn = 0;
 
-                    int[] shotDirection3 = new int[] { 0, 1, 2, 3 };
-                    Array.Sort(shotDirection1, shotDirection3);
+                    int[] headDrawOrder = new int[] { 0, 1, 2, 3 };
+                    Array.Sort(headDrawY, headDrawOrder);
 
-                    for (shotDirection2 = 0; shotDirection2 < 4; shotDirection2++)
+                    for (headDrawn = 0; headDrawn < 4; headDrawn++)
                     {
-                        if (shotDirection3[shotDirection2] == 0)
+                        if (headDrawOrder[headDrawn] == 0)
                         {
                             spriteBatch.Draw(heads, destinationHead1, cerberusHealthHeads, Color.White);
                             spriteBatch.Draw(heads, destinationHead1, cerberusHealthHeads2, Color.White * transparencyFloat);
                         }
-                        else if (shotDirection3[shotDirection2] == 1)
+                        else if (headDrawOrder[headDrawn] == 1)
                         {
                             spriteBatch.Draw(heads, destinationHead2, cerberusHealthHeads, Color.White);
                             spriteBatch.Draw(heads, destinationHead2, cerberusHealthHeads2, Color.White * transparencyFloat);
                         }
-                        else if (shotDirection3[shotDirection2] == 2)
+                        else if (headDrawOrder[headDrawn] == 2)
                         {
                             spriteBatch.Draw(heads, destinationHead3, cerberusHealthHeads3, Color.White);
                             spriteBatch.Draw(heads, destinationHead3, cerberusHealthHeads4, Color.White * transparencyFloat);
                         }
-                        else if (shotDirection3[shotDirection2] == 3)
+                        else if (headDrawOrder[headDrawn] == 3)
                         {
                             spriteBatch.Draw(heads, destinationHead4, cerberusHealthHeads3, Color.White);
                             spriteBatch.Draw(heads, destinationHead4, cerberusHealthHeads4, Color.White * transparencyFloat);

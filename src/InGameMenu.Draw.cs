@@ -279,16 +279,16 @@ namespace Chasing_Styx
                 {
                     if (mainAction.itemAcquired[9] > 0)
                     {
-                        Rectangle destinationRectangle = new Rectangle(16, 64, 16, 16);
+                        Rectangle itemRectangle = new Rectangle(16, 64, 16, 16);
                         Rectangle itemDestination = new Rectangle(810, 522, 48, 48);
-                        spriteBatch.Draw(textureGameMenu, itemDestination, destinationRectangle, Color.White);
+                        spriteBatch.Draw(textureGameMenu, itemDestination, itemRectangle, Color.White);
                     }
 
                     if (mainAction.itemAcquired[18] > 0)
                     {
-                        Rectangle destinationRectangle = new Rectangle(16, 64, 16, 16);
+                        Rectangle itemRectangle = new Rectangle(16, 64, 16, 16);
                         Rectangle itemDestination = new Rectangle(810, 570, 48, 48);
-                        spriteBatch.Draw(textureGameMenu, itemDestination, destinationRectangle, Color.White);
+                        spriteBatch.Draw(textureGameMenu, itemDestination, itemRectangle, Color.White);
                     }
                 }
                 for (int i = 0; i <= 1; i++)
@@ -419,22 +419,22 @@ namespace Chasing_Styx
             {
                 if (mainAction.partAcquired[equipCurrentItem[0]] == 1)
                 {
-                    Rectangle bordeeRectangle = new Rectangle(192, 64, 16, 16);
+                    Rectangle arrowRectangle = new Rectangle(192, 64, 16, 16);
                     Rectangle arrowDestination = new Rectangle(522, 210, 48, 48);
-                    spriteBatch.Draw(textureGameMenu, arrowDestination, bordeeRectangle, Color.White);
+                    spriteBatch.Draw(textureGameMenu, arrowDestination, arrowRectangle, Color.White);
 
                     arrowDestination = new Rectangle(714, 210, 48, 48);
-                    spriteBatch.Draw(textureGameMenu, arrowDestination, bordeeRectangle, Color.White);
+                    spriteBatch.Draw(textureGameMenu, arrowDestination, arrowRectangle, Color.White);
 
                     Rectangle back = new Rectangle(128, 16, 16, 16);
 
                     Rectangle iconDestination = new Rectangle(626, 210, 48, 48);
                     spriteBatch.Draw(textureGameMenu, iconDestination, back, Color.White);
 
-                    Rectangle backRectangle = new Rectangle(16 * ((equipCurrentItem[0] - 1) % 9),
+                    Rectangle partRectangle = new Rectangle(16 * ((equipCurrentItem[0] - 1) % 9),
                     112 + 16 * ((equipCurrentItem[0] - 1 - (equipCurrentItem[0] - 1) % 9) / 9), 16, 16);
                     iconDestination = new Rectangle(522, 210, 48, 48);
-                    spriteBatch.Draw(textureGameMenu, iconDestination, backRectangle, Color.White);
+                    spriteBatch.Draw(textureGameMenu, iconDestination, partRectangle, Color.White);
 
                     if (equipCurrentItem[0] < 10 && mainAction.partAcquired[equipCurrentItem[0] + 9] <= 1 ||
                         equipCurrentItem[0] > 9 && mainAction.partAcquired[equipCurrentItem[0] - 9] <= 1)
@@ -442,23 +442,23 @@ namespace Chasing_Styx
                         spriteBatch.DrawString(menuFont, "or", new Vector2(628, 282), Color.Black);
                         spriteBatch.DrawString(menuFont, "or", new Vector2(626, 280), Color.White);
 
-                        bordeeRectangle = new Rectangle(192, 64, 16, 16);
+                        arrowRectangle = new Rectangle(192, 64, 16, 16);
 
                         arrowDestination = new Rectangle(522, 330, 48, 48);
-                        spriteBatch.Draw(textureGameMenu, arrowDestination, bordeeRectangle, Color.White);
+                        spriteBatch.Draw(textureGameMenu, arrowDestination, arrowRectangle, Color.White);
 
                         arrowDestination = new Rectangle(714, 330, 48, 48);
-                        spriteBatch.Draw(textureGameMenu, arrowDestination, bordeeRectangle, Color.White);
+                        spriteBatch.Draw(textureGameMenu, arrowDestination, arrowRectangle, Color.White);
 
                         back = new Rectangle(128, 16, 16, 16);
 
                         iconDestination = new Rectangle(626, 330, 48, 48);
                         spriteBatch.Draw(textureGameMenu, iconDestination, back, Color.White);
 
-                        backRectangle = new Rectangle(16 * ((equipCurrentItem[0] - 1) % 9),
+                        partRectangle = new Rectangle(16 * ((equipCurrentItem[0] - 1) % 9),
                         112 + 16 * ((equipCurrentItem[0] - 1 - (equipCurrentItem[0] - 1) % 9) / 9), 16, 16);
                         iconDestination = new Rectangle(522, 330, 48, 48);
-                        spriteBatch.Draw(textureGameMenu, iconDestination, backRectangle, Color.White);
+                        spriteBatch.Draw(textureGameMenu, iconDestination, partRectangle, Color.White);
                     }
 
                     if (mainAction.itemAcquired[partToAbility[0, (equipCurrentItem[0] - 1) % 9]] > 0)
@@ -1234,12 +1234,12 @@ namespace Chasing_Styx
             }
             if (gameMenuState == 15)
             {
-                string pauseString = "Select file to save progress";
-                Vector2 pauseStringSize = menuFont.MeasureString(pauseString);
-                if (pauseStringSize.X % 2 != 0)
-                    pauseStringSize.X = pauseStringSize.X - 1;
-                spriteBatch.DrawString(menuFont, pauseString, new Vector2(640 - pauseStringSize.X / 2, 535), Color.Black);
-                spriteBatch.DrawString(menuFont, pauseString, new Vector2(640 - pauseStringSize.X / 2, 533), Color.White);
+                string saveString = "Select file to save progress";
+                Vector2 saveStringSize = menuFont.MeasureString(saveString);
+                if (saveStringSize.X % 2 != 0)
+                    saveStringSize.X = saveStringSize.X - 1;
+                spriteBatch.DrawString(menuFont, saveString, new Vector2(640 - saveStringSize.X / 2, 535), Color.Black);
+                spriteBatch.DrawString(menuFont, saveString, new Vector2(640 - saveStringSize.X / 2, 533), Color.White);
             }
 
             if (gameMenuState == 16)

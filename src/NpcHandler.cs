@@ -214,40 +214,40 @@ namespace Chasing_Styx
                     {
                         if (npcActionCounter[3] < 1)
                         {
-                            int[] playerDistanceX = new int[7];
-                            int[] playerDistanceY = new int[7];
+                            int[] npcDistanceX = new int[7];
+                            int[] npcDistanceY = new int[7];
 
-                            int closestPlayer = 0;
+                            int nearestNpc = 0;
                             
                             if (eventHandler.currentLevel == 0 || (eventHandler.currentLevel == 7 && npcAction[2] != 0))
-                                closestPlayer = 2;
+                                nearestNpc = 2;
 
                             else if (eventHandler.currentLevel == 7)
                             {
-                                playerDistanceX[0] = Math.Abs(npcPosX[3] + 52 - (npcPosX[0] + 52));
-                                playerDistanceY[0] = Math.Abs(npcPosY[3] + 52 - (npcPosY[0] + 52));
-                                playerDistanceX[1] = Math.Abs(npcPosX[3] + 52 - (npcPosX[1] + 52));
-                                playerDistanceY[1] = Math.Abs(npcPosY[3] + 52 - (npcPosY[1] + 52));
-                                playerDistanceX[2] = Math.Abs(npcPosX[3] + 52 - (npcPosX[2] + 52));
-                                playerDistanceY[2] = Math.Abs(npcPosY[3] + 52 - (npcPosY[2] + 52));
-                                playerDistanceX[4] = Math.Abs(npcPosX[3] + 52 - (npcPosX[4] + 52));
-                                playerDistanceY[4] = Math.Abs(npcPosY[3] + 52 - (npcPosY[4] + 52));
-                                playerDistanceX[5] = Math.Abs(npcPosX[3] + 52 - (npcPosX[5] + 52));
-                                playerDistanceY[5] = Math.Abs(npcPosY[3] + 52 - (npcPosY[5] + 52));
-                                playerDistanceX[6] = Math.Abs(npcPosX[3] + 52 - (bossHandler.bossPosX[0] + 120));
-                                playerDistanceY[6] = Math.Abs(npcPosY[3] + 52 - (bossHandler.bossPosY[0] + 135));
-                                if (playerDistanceX[1] + playerDistanceY[1] < playerDistanceX[0] + playerDistanceY[0] && playerDistanceX[1] + playerDistanceY[1] < playerDistanceX[2] + playerDistanceY[2] && playerDistanceX[1] + playerDistanceY[1] < playerDistanceX[4] + playerDistanceY[4] && playerDistanceX[1] + playerDistanceY[1] < playerDistanceX[5] + playerDistanceY[5])
-                                    closestPlayer = 1;
-                                else if (playerDistanceX[2] + playerDistanceY[2] < playerDistanceX[0] + playerDistanceY[0] && playerDistanceX[2] + playerDistanceY[2] < playerDistanceX[1] + playerDistanceY[1] && playerDistanceX[2] + playerDistanceY[2] < playerDistanceX[4] + playerDistanceY[4] && playerDistanceX[2] + playerDistanceY[2] < playerDistanceX[5] + playerDistanceY[5])
-                                    closestPlayer = 2;
-                                else if (playerDistanceX[4] + playerDistanceY[4] < playerDistanceX[0] + playerDistanceY[0] && playerDistanceX[4] + playerDistanceY[4] < playerDistanceX[2] + playerDistanceY[2] && playerDistanceX[4] + playerDistanceY[4] < playerDistanceX[1] + playerDistanceY[1] && playerDistanceX[4] + playerDistanceY[4] < playerDistanceX[5] + playerDistanceY[5])
-                                    closestPlayer = 4;
-                                else if (playerDistanceX[5] + playerDistanceY[5] < playerDistanceX[0] + playerDistanceY[0] && playerDistanceX[5] + playerDistanceY[5] < playerDistanceX[2] + playerDistanceY[2] && playerDistanceX[5] + playerDistanceY[5] < playerDistanceX[4] + playerDistanceY[4] && playerDistanceX[5] + playerDistanceY[5] < playerDistanceX[1] + playerDistanceY[1])
-                                    closestPlayer = 5;
+                                npcDistanceX[0] = Math.Abs(npcPosX[3] + 52 - (npcPosX[0] + 52));
+                                npcDistanceY[0] = Math.Abs(npcPosY[3] + 52 - (npcPosY[0] + 52));
+                                npcDistanceX[1] = Math.Abs(npcPosX[3] + 52 - (npcPosX[1] + 52));
+                                npcDistanceY[1] = Math.Abs(npcPosY[3] + 52 - (npcPosY[1] + 52));
+                                npcDistanceX[2] = Math.Abs(npcPosX[3] + 52 - (npcPosX[2] + 52));
+                                npcDistanceY[2] = Math.Abs(npcPosY[3] + 52 - (npcPosY[2] + 52));
+                                npcDistanceX[4] = Math.Abs(npcPosX[3] + 52 - (npcPosX[4] + 52));
+                                npcDistanceY[4] = Math.Abs(npcPosY[3] + 52 - (npcPosY[4] + 52));
+                                npcDistanceX[5] = Math.Abs(npcPosX[3] + 52 - (npcPosX[5] + 52));
+                                npcDistanceY[5] = Math.Abs(npcPosY[3] + 52 - (npcPosY[5] + 52));
+                                npcDistanceX[6] = Math.Abs(npcPosX[3] + 52 - (bossHandler.bossPosX[0] + 120));
+                                npcDistanceY[6] = Math.Abs(npcPosY[3] + 52 - (bossHandler.bossPosY[0] + 135));
+                                if (npcDistanceX[1] + npcDistanceY[1] < npcDistanceX[0] + npcDistanceY[0] && npcDistanceX[1] + npcDistanceY[1] < npcDistanceX[2] + npcDistanceY[2] && npcDistanceX[1] + npcDistanceY[1] < npcDistanceX[4] + npcDistanceY[4] && npcDistanceX[1] + npcDistanceY[1] < npcDistanceX[5] + npcDistanceY[5])
+                                    nearestNpc = 1;
+                                else if (npcDistanceX[2] + npcDistanceY[2] < npcDistanceX[0] + npcDistanceY[0] && npcDistanceX[2] + npcDistanceY[2] < npcDistanceX[1] + npcDistanceY[1] && npcDistanceX[2] + npcDistanceY[2] < npcDistanceX[4] + npcDistanceY[4] && npcDistanceX[2] + npcDistanceY[2] < npcDistanceX[5] + npcDistanceY[5])
+                                    nearestNpc = 2;
+                                else if (npcDistanceX[4] + npcDistanceY[4] < npcDistanceX[0] + npcDistanceY[0] && npcDistanceX[4] + npcDistanceY[4] < npcDistanceX[2] + npcDistanceY[2] && npcDistanceX[4] + npcDistanceY[4] < npcDistanceX[1] + npcDistanceY[1] && npcDistanceX[4] + npcDistanceY[4] < npcDistanceX[5] + npcDistanceY[5])
+                                    nearestNpc = 4;
+                                else if (npcDistanceX[5] + npcDistanceY[5] < npcDistanceX[0] + npcDistanceY[0] && npcDistanceX[5] + npcDistanceY[5] < npcDistanceX[2] + npcDistanceY[2] && npcDistanceX[5] + npcDistanceY[5] < npcDistanceX[4] + npcDistanceY[4] && npcDistanceX[5] + npcDistanceY[5] < npcDistanceX[1] + npcDistanceY[1])
+                                    nearestNpc = 5;
                             }
                             else if (eventHandler.currentLevel == 4)
                             {
-                                closestPlayer = 6;
+                                nearestNpc = 6;
                             }
 
                             if (eventHandler.currentLevel == 4 && eventHandler.bossBattle == false)
@@ -263,14 +263,14 @@ namespace Chasing_Styx
                                 if (Math.Abs(npcPosX[3] + 52 - (bossHandler.bossPosX[0] + 120)) < 100 && Math.Abs(npcPosY[3] + 52 - (bossHandler.bossPosY[0] + 185)) < 100)
                                 {
                                     npcAction[3] = 5;
-                                    if (playerDistanceX[closestPlayer] >= playerDistanceY[closestPlayer]) // Scared or Hurt with X direction movement
+                                    if (npcDistanceX[nearestNpc] >= npcDistanceY[nearestNpc]) // Scared or Hurt with X direction movement
                                     {
                                         if (bossHandler.bossPosX[0] + 120 >= npcPosX[3] + 52)
                                             npcDirection[3] = 2;
                                         else
                                             npcDirection[3] = 6;
                                     }
-                                    else if (playerDistanceX[closestPlayer] < playerDistanceY[closestPlayer])
+                                    else if (npcDistanceX[nearestNpc] < npcDistanceY[nearestNpc])
                                     {
                                         if (bossHandler.bossPosY[0] + 185 >= npcPosY[3] + 52)
                                             npcDirection[3] = 4;
@@ -299,19 +299,19 @@ namespace Chasing_Styx
                             }
                             else
                             {
-                                if (Math.Abs(npcPosX[3] + 52 - (npcPosX[closestPlayer] + 52)) < 60 && Math.Abs(npcPosY[3] + 52 - (npcPosY[closestPlayer] + 52)) < 60) // Within scared range, regular level
+                                if (Math.Abs(npcPosX[3] + 52 - (npcPosX[nearestNpc] + 52)) < 60 && Math.Abs(npcPosY[3] + 52 - (npcPosY[nearestNpc] + 52)) < 60) // Within scared range, regular level
                                 {
                                     npcAction[3] = 5;
-                                    if (playerDistanceX[closestPlayer] >= playerDistanceY[closestPlayer]) // Scared or Hurt with X direction movement
+                                    if (npcDistanceX[nearestNpc] >= npcDistanceY[nearestNpc]) // Scared or Hurt with X direction movement
                                     {
-                                        if (npcPosX[closestPlayer] + 52 >= npcPosX[3] + 52)
+                                        if (npcPosX[nearestNpc] + 52 >= npcPosX[3] + 52)
                                             npcDirection[3] = 2;
                                         else
                                             npcDirection[3] = 6;
                                     }
-                                    else if (playerDistanceX[closestPlayer] < playerDistanceY[closestPlayer])
+                                    else if (npcDistanceX[nearestNpc] < npcDistanceY[nearestNpc])
                                     {
-                                        if (npcPosY[closestPlayer] >= npcPosY[3] + 52)
+                                        if (npcPosY[nearestNpc] >= npcPosY[3] + 52)
                                             npcDirection[3] = 4;
                                         else
                                             npcDirection[3] = 0;
@@ -320,16 +320,16 @@ namespace Chasing_Styx
                                 else // Not Scared or Hurt with Y direction movement
                                 {
                                     npcAction[3] = 3;
-                                    if (Math.Abs(npcPosY[3] + 52 - (npcPosY[closestPlayer] + 52)) >= 60)
+                                    if (Math.Abs(npcPosY[3] + 52 - (npcPosY[nearestNpc] + 52)) >= 60)
                                     {
-                                        if (npcPosY[closestPlayer] + 52 >= npcPosY[3] + 52)
+                                        if (npcPosY[nearestNpc] + 52 >= npcPosY[3] + 52)
                                             npcDirection[3] = 4;
                                         else
                                             npcDirection[3] = 0;
                                     }
                                     else
                                     {
-                                        if (npcPosX[closestPlayer] + 52 >= npcPosX[3] + 52)
+                                        if (npcPosX[nearestNpc] + 52 >= npcPosX[3] + 52)
                                             npcDirection[3] = 2;
                                         else
                                             npcDirection[3] = 6;
@@ -616,14 +616,14 @@ namespace Chasing_Styx
                     {
                         if (npcAction[i] != 0)
                         {
-                            int nightMove = 0;
+                            int swampDrawLevel = 0;
 
                             if ((eventHandler.currentLevel == 4 || (eventHandler.currentLevel == 6 && collision.EnemySwampTile(npcPosX[5] + 20, npcPosY[5] + 45, 45, 45))))
-                                nightMove = 10;
+                                swampDrawLevel = 10;
 
                             if (npcAction[i] == 1) // Idle
                             {
-                                sourceBunny[i] = new Rectangle((0) * 35, (npcDirection[i] / 2) * 35 + i*140, 35, 35 - nightMove);
+                                sourceBunny[i] = new Rectangle((0) * 35, (npcDirection[i] / 2) * 35 + i*140, 35, 35 - swampDrawLevel);
                             }
                             else if (npcAction[i] == 5) // Flee
                             {
@@ -633,7 +633,7 @@ namespace Chasing_Styx
                                     drawSource = 1;
                                 else
                                     drawSource = 2;
-                                sourceBunny[i] = new Rectangle((5 + drawSource) * 35, (npcDirection[i] / 2) * 35 + i * 140, 35, 35 - nightMove);
+                                sourceBunny[i] = new Rectangle((5 + drawSource) * 35, (npcDirection[i] / 2) * 35 + i * 140, 35, 35 - swampDrawLevel);
                             }
                             else if (npcAction[i] > 1 && npcAction[i] < 5) // Walk
                             {
@@ -647,9 +647,9 @@ namespace Chasing_Styx
                                     drawSource = 3;
                                 else
                                     drawSource = 4;
-                                sourceBunny[i] = new Rectangle((drawSource) * 35, (npcDirection[i] / 2) * 35 + i * 140, 35, 35 - nightMove);                                
+                                sourceBunny[i] = new Rectangle((drawSource) * 35, (npcDirection[i] / 2) * 35 + i * 140, 35, 35 - swampDrawLevel);                                
                             }
-                            destinationBunny[i] = new Rectangle(npcPosX[i] - camera.distanceScrolledX, npcPosY[i] - camera.distanceScrolledY, 105, (105 - (nightMove * 3)));
+                            destinationBunny[i] = new Rectangle(npcPosX[i] - camera.distanceScrolledX, npcPosY[i] - camera.distanceScrolledY, 105, (105 - (swampDrawLevel * 3)));
                         }
                         else
                         {

@@ -1040,10 +1040,10 @@ namespace Chasing_Styx
                     {
                         if (bossDecayTime[i] > 30)
                         {
-                            int[] outerTentacleTemp = { bossPosY[0], tentaclePosY[0] + 60, tentaclePosY[1] + 60, tentaclePosY[2] + 60, tentaclePosY[3] + 60 };
+                            int[] tentacleDrawY = { bossPosY[0], tentaclePosY[0] + 60, tentaclePosY[1] + 60, tentaclePosY[2] + 60, tentaclePosY[3] + 60 };
                             int[] tentacleOrder = { 0, 1, 2, 3, 4 };
 
-                            Array.Sort(outerTentacleTemp, tentacleOrder);
+                            Array.Sort(tentacleDrawY, tentacleOrder);
 
                             for (int p = 0; p < 5; p++)
                             {

@@ -1580,7 +1580,7 @@ namespace Chasing_Styx
                     soundManager.SongTransition(112, 0, 10);
 
                     stopwatch.Stop();
-                    saveLoad.currentLoadTime = userInterface.span2;
+                    saveLoad.currentLoadTime = userInterface.survivalTimeLeft;
                     saveLoad.newBestTime = 0;
 
                     if (saveLoad.currentLoadTime.TotalMilliseconds < saveLoad.bestTimes[(mainAction.totalPlayer - 1) * 6 + eventHandler.currentLevel + 17].TotalMilliseconds || (saveLoad.bestTimes[(mainAction.totalPlayer - 1) * 6 + eventHandler.currentLevel + 17].TotalMilliseconds == 0 && !saveLoad.survivalMapComplete[(mainAction.totalPlayer - 1) * 6 + eventHandler.currentLevel - 1]))

@@ -26,16 +26,16 @@ namespace Chasing_Styx
         public int[] arrowLocation = new int[2];
         public int arrowCounter;
 
-        private bool fs;
-        public bool arrowOn{get{return fs;}set{fs = value;}}
+        private bool arrowShown;
+        public bool arrowOn{get{return arrowShown;}set{arrowShown = value;}}
 
         public float UITransparency = 0.7f;
 
         public string uiSoulsMultiplier;
 
         public TimeSpan bossRushTimer;
-        public TimeSpan span1;
-        public TimeSpan span2;
+        public TimeSpan survivalTime;
+        public TimeSpan survivalTimeLeft;
         string timerString;
         
         public string[,] bossNames = { 
@@ -61,7 +61,7 @@ namespace Chasing_Styx
             fontUI = font;
             menuUI = textureMenu;
             levelTitle = levelTitleFont;
-            span1 = new TimeSpan(0, 4, 0);
+            survivalTime = new TimeSpan(0, 4, 0);
         }
 
         public void UpdateUserInterface(EventHandler eventHandler, MainAction mainAction)
@@ -145,11 +145,11 @@ namespace Chasing_Styx
             {
                 bossRushTimer = stopwatch.Elapsed;
 
-                span2 = span1.Subtract(bossRushTimer);
+                survivalTimeLeft = survivalTime.Subtract(bossRushTimer);
 
-                timerString = string.Format("{0:0}:{1:00}:{2:00}", span2.Minutes, span2.Seconds, span2.Milliseconds / 10);
+                timerString = string.Format("{0:0}:{1:00}:{2:00}", survivalTimeLeft.Minutes, survivalTimeLeft.Seconds, survivalTimeLeft.Milliseconds / 10);
 
-                if (span2.TotalMilliseconds < 0)
+                if (survivalTimeLeft.TotalMilliseconds < 0)
                     timerString = "0:00.00";
 
                 spriteBatch.DrawString(fontUI, timerString, new Vector2(562, 602), Color.Black * UITransparency);

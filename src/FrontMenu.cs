@@ -28,15 +28,15 @@ namespace Chasing_Styx
         int[] survivalScreen = { 0, 7, 9, 10, 9, 11, 9 };
         const int logoTime = 360, helpPages = 4;
 
-        public FrontMenu(Texture2D fadingFog, Texture2D backgroundFog1, Texture2D backgroundFog2, SpriteFont font, SpriteFont textFont, Texture2D menuFrame, Texture2D introLogo)
+        public FrontMenu(Texture2D titleBanner, Texture2D studioLogo, Texture2D studioStyxLogo, SpriteFont font, SpriteFont textFont, Texture2D menuFrame, Texture2D manualStills)
         {
-            titleBanner = fadingFog;
-            studioLogo = backgroundFog1;
-            studioStyxLogo = backgroundFog2;
+            this.titleBanner = titleBanner;
+            this.studioLogo = studioLogo;
+            this.studioStyxLogo = studioStyxLogo;
             this.font = font;
             this.textFont = textFont;
             this.menuFrame = menuFrame;
-            manualStills = introLogo;
+            this.manualStills = manualStills;
         }
 
         public void UpdateFrontMenu(Background background, InputManager inputManager, EventHandler eventHandler, MainAction mainAction, System.Diagnostics.Stopwatch stopwatch, SaveLoad saveLoad, NpcHandler npcHandler, SoundManager soundManager, Projectiles projectiles, Collision collision, InGameMenu inGameMenu)

@@ -158,15 +158,15 @@ namespace Chasing_Styx
 
             //Texture2D variables for the background layers, fogs, title banner and logos.
             Texture2D mainlandBackground = Content.Load<Texture2D>("Background/SnowyMountains");
-            Texture2D forestBackground = Content.Load<Texture2D>("Background/chasmFog");
-            Texture2D castleBackground = Content.Load<Texture2D>("Background/TowerBackground");
-            Texture2D graveyardBackground = Content.Load<Texture2D>("Background/blacktreesbackground");
+            Texture2D chasmFog = Content.Load<Texture2D>("Background/chasmFog");
+            Texture2D towerBackground = Content.Load<Texture2D>("Background/TowerBackground");
+            Texture2D blackTreesBackground = Content.Load<Texture2D>("Background/blacktreesbackground");
             Texture2D fadingWhiteFog = Content.Load<Texture2D>("Background/FogForest");
-            Texture2D forestForeground = Content.Load<Texture2D>("Background/FogTempleBottom");
-            Texture2D swampBackground = Content.Load<Texture2D>("Background/FogTempleTop");
-            Texture2D fadingFog = Content.Load<Texture2D>("Background/TitleBanner");
-            Texture2D backgroundFog1 = Content.Load<Texture2D>("Background/ForepawLogo");
-            Texture2D backgroundFog2 = Content.Load<Texture2D>("Background/ForepawStyxLogo");
+            Texture2D fogTempleBottom = Content.Load<Texture2D>("Background/FogTempleBottom");
+            Texture2D fogTempleTop = Content.Load<Texture2D>("Background/FogTempleTop");
+            Texture2D titleBanner = Content.Load<Texture2D>("Background/TitleBanner");
+            Texture2D studioLogo = Content.Load<Texture2D>("Background/ForepawLogo");
+            Texture2D studioStyxLogo = Content.Load<Texture2D>("Background/ForepawStyxLogo");
 
             //Texture variable for Cerberus sprite.
             Texture2D cerberusSprite = Content.Load<Texture2D>("Sprites/CerberusSprite");
@@ -189,7 +189,7 @@ namespace Chasing_Styx
             //Texture2D variable for bosses.
             Texture2D bossTier1Sheet = Content.Load<Texture2D>("Sprites/BossSprites");
             Texture2D bossTier2Sheet = Content.Load<Texture2D>("Sprites/BossSprites2");
-            Texture2D introLogo = Content.Load<Texture2D>("Sprites/ManualStills");
+            Texture2D manualStills = Content.Load<Texture2D>("Sprites/ManualStills");
 
             // Declaration of background soundtracks.
             amusementConduits = Content.Load<SoundEffect>("Music/AmusementConduits");
@@ -255,7 +255,7 @@ namespace Chasing_Styx
 
             //Structured changes to layering the background graphics via Background class
             //Class designations use variables declared above which pertains to textures.
-            background = new Background(mainlandBackground, castleBackground, forestBackground, graveyardBackground, fadingWhiteFog, menuFrame, forestForeground, swampBackground);
+            background = new Background(mainlandBackground, towerBackground, chasmFog, blackTreesBackground, fadingWhiteFog, menuFrame, fogTempleBottom, fogTempleTop);
 
             //Structured changes to main character objects found in class MainAction
             mainAction = new MainAction(cerberusSprite, headsSprite, NpcSheet);
@@ -297,7 +297,7 @@ namespace Chasing_Styx
 
             //FrontMenu class designed to be used as title screen, main options, and help menu calls. 
             //Help menu design consists of a animation sequence of manual sprites. 
-            frontMenu = new FrontMenu(fadingFog, backgroundFog1, backgroundFog2, font, textFont, menuFrame, introLogo);
+            frontMenu = new FrontMenu(titleBanner, studioLogo, studioStyxLogo, font, textFont, menuFrame, manualStills);
 
             //SaveLoad class will handle saving and loading games information.
             saveLoad = new SaveLoad();

@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Xunit;
@@ -22,12 +21,7 @@ namespace Chasing_Styx.Tests
             eventHandler.levelTransition = false;
             eventHandler.screenTransition = true;
             eventHandler.screenTransitionTime = 12;
-            eventHandler.UpdateEvent(GameHost.Part<MainAction>("mainAction"), GameHost.Part<EnemyHandler>("enemyHandler"), GameHost.Part<Camera>("camera"),
-                eventHandler, GameHost.Part<Collision>("collision"), GameHost.Part<BaseLayer>("baseLayer"), GameHost.Part<ObjectsLayer>("objectsLayer"),
-                GameHost.Part<Background>("background"), GameHost.Part<TextBox>("textBox"), GameHost.Part<InputManager>("inputManager"),
-                GameHost.Part<Projectiles>("projectiles"), GameHost.Part<NpcHandler>("npcHandler"), GameHost.Part<BossHandler>("bossHandler"),
-                GameHost.Part<UserInterface>("userInterface"), GameHost.Part<InGameMenu>("inGameMenu"), GameHost.Part<SaveLoad>("saveLoad"),
-                GameHost.Part<Stopwatch>("stopwatch"), GameHost.Part<SoundManager>("soundManager"));
+            BossTests.UpdateEvent();
         }
 
         [Fact]
